@@ -1,0 +1,4 @@
+namespace Com.Telsalio.Amsip {
+	public partial class VideoOrientationCompatibility {
+	}
+}
