@@ -71,26 +71,26 @@ namespace Elvinix.Access.Core.Services.Rest
                 if (!NetworkHelper.Current.Connected)
                     return new RestResponse<TResult>(null, ServiceError.NoInternet);
 
-                BaseAddress = new Uri(url);
+                var baseAddress = new Uri(url);
 
-                // The query string is resolved relative to BaseAddress. For example, {a=1, b=2}
+                // The query string is resolved relative to the url. For example, {a=1, b=2}
                 // becomes "?a=1&b=2", and null gives an empty relative URI, which requests the
                 // base URL itself.
-                string parameterText = parameters != null ? "?" + string.Join("&", parameters.Select(kvp => kvp.Key + "=" + kvp.Value)) : string.Empty;
+                string parameterText = parameters != null ? "?" + string.Join("&", parameters.Select(kvp => Uri.EscapeDataString(kvp.Key) + "=" + Uri.EscapeDataString(kvp.Value))) : string.Empty;
 
                 Log.WriteLog(LogMsgType.Debug, "RESTful GET called.");
-                Log.WriteLog(LogMsgType.Dump, "Url = {0}", url);
+                Log.WriteLog(LogMsgType.Debug, "Url = {0}", url);
                 if (parameters != null)
                 {
                     foreach (var kvp in parameters)
-                        Log.WriteLog(LogMsgType.Dump, "{0} = {1}", kvp.Key, kvp.Value);
+                        Log.WriteLog(LogMsgType.Debug, "{0} = {1}", kvp.Key, kvp.Value);
                 }
 
                 // The response is disposed once its body has been read into a string.
-                using (var response = await GetAsync(parameterText))
+                using (var response = await GetAsync(new Uri(baseAddress, parameterText)))
                 {
                     var data = await response.Content.ReadAsStringAsync();
-                    Log.WriteLog(LogMsgType.Dump, "RESTful GET response = {0}", data);
+                    Log.WriteLog(LogMsgType.Debug, "RESTful GET response = {0}", data);
 
                     // On failure, only the status code reaches the caller, and the body appears
                     // only in the log.
@@ -106,12 +106,12 @@ namespace Elvinix.Access.Core.Services.Rest
             }
             catch (OperationCanceledException toEx)
             {
-                Log.WriteLog(LogMsgType.Info, "RESTful GET timeout: " + toEx.Message);
+                Log.WriteLog(LogMsgType.Note, "RESTful GET timeout: " + toEx.Message);
                 return new RestResponse<TResult>(null, ServiceError.Timeout);
             }
             catch (UnauthorizedAccessException unauthEx)
             {
-                Log.WriteLog(LogMsgType.Info, "RESTful GET unauthorized: " + unauthEx.Message);
+                Log.WriteLog(LogMsgType.Note, "RESTful GET unauthorized: " + unauthEx.Message);
                 return new RestResponse<TResult>(null, ServiceError.Unauthorized);
             }
             catch (Exception exception)
@@ -122,7 +122,7 @@ namespace Elvinix.Access.Core.Services.Rest
         }
 
         /// <summary>
-        /// The url is both BaseAddress and the absolute request URI here.
+        /// The url is the absolute request URI here.
         /// </summary>
         public async Task<RestResponse<TResult>> Post<TResult>(string url, Dictionary<string, string> parameters)
         {
@@ -131,24 +131,22 @@ namespace Elvinix.Access.Core.Services.Rest
                 if (!NetworkHelper.Current.Connected)
                     return new RestResponse<TResult>(null, ServiceError.NoInternet);
 
-                BaseAddress = new Uri(url);
-
                 // A null dictionary makes this constructor throw, and the general handler below
                 // then returns Undefined.
                 var parameterContent = new FormUrlEncodedContent(parameters);
 
                 Log.WriteLog(LogMsgType.Debug, "RESTful POST called.");
-                Log.WriteLog(LogMsgType.Dump, "Url = {0}", url);
+                Log.WriteLog(LogMsgType.Debug, "Url = {0}", url);
                 if (parameters != null)
                 {
                     foreach (var kvp in parameters)
-                        Log.WriteLog(LogMsgType.Dump, "{0} = {1}", kvp.Key, kvp.Value);
+                        Log.WriteLog(LogMsgType.Debug, "{0} = {1}", kvp.Key, kvp.Value);
                 }
 
                 using (var response = await PostAsync(url, parameterContent))
                 {
                     var data = await response.Content.ReadAsStringAsync();
-                    Log.WriteLog(LogMsgType.Dump, "RESTful POST response = {0}", data);
+                    Log.WriteLog(LogMsgType.Debug, "RESTful POST response = {0}", data);
 
                     if (!response.IsSuccessStatusCode)
                     {
@@ -162,12 +160,12 @@ namespace Elvinix.Access.Core.Services.Rest
             }
             catch (OperationCanceledException toEx)
             {
-                Log.WriteLog(LogMsgType.Info, "RESTful POST timeout: " + toEx.Message);
+                Log.WriteLog(LogMsgType.Note, "RESTful POST timeout: " + toEx.Message);
                 return new RestResponse<TResult>(null, ServiceError.Timeout);
             }
             catch (UnauthorizedAccessException unauthEx)
             {
-                Log.WriteLog(LogMsgType.Info, "RESTful POST unauthorized: " + unauthEx.Message);
+                Log.WriteLog(LogMsgType.Note, "RESTful POST unauthorized: " + unauthEx.Message);
                 return new RestResponse<TResult>(null, ServiceError.Unauthorized);
             }
             catch (Exception exception)
@@ -191,15 +189,15 @@ namespace Elvinix.Access.Core.Services.Rest
                 // of one DELETE.
                 traceId = Guid.NewGuid();
 
-                BaseAddress = new Uri(url);
+                var baseAddress = new Uri(url);
 
-                var parameterText = parameters != null ? "?" + string.Join("&", parameters.Select(kvp => kvp.Key + "=" + kvp.Value)) : string.Empty;
+                var parameterText = parameters != null ? "?" + string.Join("&", parameters.Select(kvp => Uri.EscapeDataString(kvp.Key) + "=" + Uri.EscapeDataString(kvp.Value))) : string.Empty;
 
                 Log.WriteLog(LogMsgType.Debug, "[{0}]: RESTful DELETE called.", traceId);
 
                 // ConfigureAwait(false) lets the rest of this method continue off the caller's
                 // synchronization context, unlike Get and Post.
-                using (var response = await DeleteAsync(parameterText).ConfigureAwait(false))
+                using (var response = await DeleteAsync(new Uri(baseAddress, parameterText)).ConfigureAwait(false))
                 {
                     var data = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
@@ -215,17 +213,17 @@ namespace Elvinix.Access.Core.Services.Rest
             }
             catch (OperationCanceledException toEx)
             {
-                Log.WriteLog(LogMsgType.Info, "[{0}]: RESTful DELETE timeout. {1}", traceId, toEx);
+                Log.WriteLog(LogMsgType.Note, "[{0}]: RESTful DELETE timeout. {1}", traceId, toEx);
                 return new RestResponse<TResult>(null, ServiceError.Timeout);
             }
             catch (UnauthorizedAccessException unauthEx)
             {
-                Log.WriteLog(LogMsgType.Info, "[{0}]: RESTful DELETE unauthorized. {1}", traceId, unauthEx);
+                Log.WriteLog(LogMsgType.Note, "[{0}]: RESTful DELETE unauthorized. {1}", traceId, unauthEx);
                 return new RestResponse<TResult>(null, ServiceError.Unauthorized);
             }
             catch (Exception ex)
             {
-                Log.WriteLog(LogMsgType.Info, "[{0}]: Exception: {1}.", traceId, ex);
+                Log.WriteLog(LogMsgType.Note, "[{0}]: Exception: {1}.", traceId, ex);
                 return new RestResponse<TResult>(null, ServiceError.Undefined);
             }
         }

@@ -73,7 +73,6 @@ namespace Elvinix.Access.Core.Services.Soap {
 			// these elements exactly once or this throws. Nonce and Created are regenerated on
 			// every call, so a fresh template per request gets a unique envelope.
 			AddUserName(xml, _username);
-			AddUserName(xml, _username);
 			AddPassword(xml, _password);
 			AddNonce(xml);
 			AddCreated(xml, DateTime.Now.ToUniversalTime());
@@ -138,7 +137,7 @@ namespace Elvinix.Access.Core.Services.Soap {
 		/// <returns>Soap response</returns>
 		protected static async Task<ServiceResponse<XDocument>> Call(XDocument request, string url) {
 			Log.WriteLog(LogMsgType.Debug, "SOAP called.");
-			Log.WriteLog(LogMsgType.Verbose, "Url = {0}", url);
+			Log.WriteLog(LogMsgType.Debug, "Url = {0}", url);
 			// The log gets a copy so that masking the password and token never changes the
 			// envelope that is actually sent.
 			var loggedRequest = new XDocument(request);
@@ -148,7 +147,7 @@ namespace Elvinix.Access.Core.Services.Soap {
 			foreach (var secretElement in secretElements) {
 				secretElement.Value = "***";
 			}
-			Log.WriteLog(LogMsgType.Verbose, "Xml request = {0}", loggedRequest.ToString());
+			Log.WriteLog(LogMsgType.Debug, "Xml request = {0}", loggedRequest.ToString());
 
 			using (var client = new HttpClient()) {
 				// When this elapses, the call ends in an OperationCanceledException, which callers
@@ -159,7 +158,7 @@ namespace Elvinix.Access.Core.Services.Soap {
 				using (var httpResponse = await client.PostAsync(url, content)) {
 					using (var httpConent = httpResponse.Content) {
 						var xmlResponse = await httpConent.ReadAsStringAsync();
-						Log.WriteLog(LogMsgType.Verbose, "Xml response = {0}", xmlResponse);
+						Log.WriteLog(LogMsgType.Debug, "Xml response = {0}", xmlResponse);
 						// The body is parsed before the status is checked, so a body that is not
 						// XML throws even for an error status.
 						var xmlDocument = XDocument.Parse(xmlResponse);
