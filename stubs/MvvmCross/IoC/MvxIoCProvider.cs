@@ -1,7 +1,8 @@
 // Stand-in for MvvmCross (not served by NuGet): a small IoC container with singletons and
-// lazily constructed singletons.
+// lazily constructed singletons, and construction with constructor injection.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace MvvmCross.IoC
 {
@@ -12,6 +13,8 @@ namespace MvvmCross.IoC
         bool CanResolve<T>() where T : class;
         void RegisterSingleton<TInterface>(TInterface theObject) where TInterface : class;
         void RegisterSingleton<TInterface>(Func<TInterface> theConstructor) where TInterface : class;
+        T IoCConstruct<T>() where T : class;
+        object IoCConstruct(Type type);
     }
 
     public class MvxIoCProvider : IMvxIoCProvider
@@ -35,17 +38,32 @@ namespace MvvmCross.IoC
 
         public bool TryResolve<T>(out T resolved) where T : class
         {
-            Func<object> factory;
-            lock (_factories)
-                _factories.TryGetValue(typeof(T), out factory);
-            resolved = factory?.Invoke() as T;
+            resolved = Factory(typeof(T))?.Invoke() as T;
             return resolved != null;
         }
 
-        public bool CanResolve<T>() where T : class
+        public T IoCConstruct<T>() where T : class => (T)IoCConstruct(typeof(T));
+
+        /// <summary>
+        /// Uses the public constructor with the most parameters that can all be resolved, and
+        /// passes it the registered instances.
+        /// </summary>
+        public object IoCConstruct(Type type)
+        {
+            var constructor = type.GetConstructors()
+                .OrderByDescending(c => c.GetParameters().Length)
+                .FirstOrDefault(c => c.GetParameters().All(p => Factory(p.ParameterType) != null));
+            if (constructor == null)
+                throw new InvalidOperationException("Failed to construct type " + type.FullName);
+            return constructor.Invoke(constructor.GetParameters().Select(p => Factory(p.ParameterType)()).ToArray());
+        }
+
+        public bool CanResolve<T>() where T : class => Factory(typeof(T)) != null;
+
+        private Func<object> Factory(Type type)
         {
             lock (_factories)
-                return _factories.ContainsKey(typeof(T));
+                return _factories.TryGetValue(type, out var factory) ? factory : null;
         }
 
         public void RegisterSingleton<TInterface>(TInterface theObject) where TInterface : class

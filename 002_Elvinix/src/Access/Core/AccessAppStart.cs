@@ -16,6 +16,7 @@ namespace Elvinix.Access.Core
     {
         private readonly IStateMachine _stateMachine;
         private readonly IMvxNavigationService _navigationService;
+        private EndOfLifeViewModel _firstViewModel;
         public AccessAppStart(IMvxApplication app, IMvxNavigationService navigationService, IStateMachine statemachine) : base(app, navigationService)
         {
             _stateMachine = statemachine;
@@ -31,8 +32,9 @@ namespace Elvinix.Access.Core
         /// </summary>
         protected override async Task NavigateToFirstViewModel(object hint = null)
         {
-            Log.WriteLog(LogMsgType.Info, $"{nameof(AccessAppStart)} Start.");
-            await _navigationService.Navigate(new EndOfLifeViewModel(_stateMachine));
+            Log.WriteLog(LogMsgType.Note, $"{nameof(AccessAppStart)} Start.");
+            _firstViewModel = new EndOfLifeViewModel(_stateMachine);
+            await _navigationService.Navigate(_firstViewModel);
 
             if (await TryShowViewModel(_stateMachine.GetActiveVertex(StateMachine.States.EndOfLifeState.InitialStateName)))
                 return;
@@ -45,7 +47,7 @@ namespace Elvinix.Access.Core
 
             // Reached only when none of the three active vertices maps to a view model, so startup
             // fails rather than leaving the end-of-life screen as a silent fallback.
-            throw new System.InvalidOperationException($"Invalid state to start app {_stateMachine.GetActiveVertex("REGION_STATE_MACHINE").GetType().Name}.");
+            throw new System.InvalidOperationException($"Invalid state to start app {_stateMachine.GetActiveVertex("REGION_STATE_MACHINE")?.GetType().Name}.");
         }
 
         /// <summary>
@@ -54,7 +56,7 @@ namespace Elvinix.Access.Core
         /// </summary>
         private async void StateMachine_OnStateChanged(object sender, StateChangedEventArgs args)
         {
-            Log.WriteLog(LogMsgType.Info, $"{nameof(AccessAppStart)} OnStateChanged vertex {args.Target.GetType().Name}.");
+            Log.WriteLog(LogMsgType.Note, $"{nameof(AccessAppStart)} OnStateChanged vertex {args.Target.GetType().Name}.");
             await TryShowViewModel(args.Target);
         }
 
@@ -68,8 +70,15 @@ namespace Elvinix.Access.Core
             // Unsubscribes once the first mapped screen is shown, so later state changes are
             // handled by the view models themselves and not also by app start.
             _stateMachine.StateChanged -= StateMachine_OnStateChanged;
-            Log.WriteLog(LogMsgType.Info, $"{nameof(AccessAppStart)} Show {viewmodel.Name}.");
-            return await _navigationService.Navigate(viewmodel);
+            Log.WriteLog(LogMsgType.Note, $"{nameof(AccessAppStart)} Show {viewmodel.Name}.");
+            if (!await _navigationService.Navigate(viewmodel))
+                return false;
+
+            // The end-of-life screen shown first gives way to the mapped screen, so it neither
+            // stays behind it nor keeps following the state machine.
+            if (_firstViewModel != null)
+                await _navigationService.Close(_firstViewModel);
+            return true;
         }
     }
 }

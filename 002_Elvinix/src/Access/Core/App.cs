@@ -35,7 +35,7 @@ namespace Elvinix.Access.Core
             RegisterLocalizer();
             InitLogging();
 
-            Log.WriteLog(LogMsgType.Info, nameof(MvxApplication) + " Initializing...");
+            Log.WriteLog(LogMsgType.Note, nameof(MvxApplication) + " Initializing...");
             RegisterDataModel();
             RegisterHelper();
             RegisterService();
@@ -43,8 +43,8 @@ namespace Elvinix.Access.Core
 
             LogRelevantInformation();
             RegisterCustomAppStart<AccessAppStart>();
-            Mvx.IoCProvider.Resolve<IAnalytic>().TrackGeneralEvent(GeneralEvent.AppStart);
-            Log.WriteLog(LogMsgType.Info, nameof(MvxApplication) + " Initialize done.");
+            Mvx.IoCProvider.Resolve<IAnalytic>().TrackGeneralEvent(GeneralEvent.AppStarted);
+            Log.WriteLog(LogMsgType.Note, nameof(MvxApplication) + " Initialize done.");
         }
         #endregion
 
@@ -121,16 +121,16 @@ namespace Elvinix.Access.Core
         {
             var device = Mvx.IoCProvider.Resolve<IDeviceInfo>();
             var network = Mvx.IoCProvider.Resolve<INetworkHelper>();
-            Log.WriteLog(LogMsgType.Info, $"Version '{device.AppVersion}'");
-            Log.WriteLog(LogMsgType.Info, $"Device ID '{device.UniqueIdType} - {device.UniqueId}'");
-            Log.WriteLog(LogMsgType.Info, $"Name '{device.Name}'");
-            Log.WriteLog(LogMsgType.Info, $"Model '{device.Model}'");
-            Log.WriteLog(LogMsgType.Info, $"Type '{device.Type}'");
-            Log.WriteLog(LogMsgType.Info, $"OS '{device.OS}'");
-            Log.WriteLog(LogMsgType.Info, $"Language '{device.Language}'");
-            Log.WriteLog(LogMsgType.Info, $"IP '{network.IPAddress}'");
-            Log.WriteLog(LogMsgType.Info, "Environment: PRODUCTION");
-            Log.WriteLog(LogMsgType.Info, "Mode: RELEASE");
+            Log.WriteLog(LogMsgType.Note, $"Version '{device.AppVersion}'");
+            Log.WriteLog(LogMsgType.Note, $"Device ID '{device.UniqueIdType} - {device.UniqueId}'");
+            Log.WriteLog(LogMsgType.Note, $"Name '{device.Name}'");
+            Log.WriteLog(LogMsgType.Note, $"Model '{device.Model}'");
+            Log.WriteLog(LogMsgType.Note, $"Type '{device.Type}'");
+            Log.WriteLog(LogMsgType.Note, $"OS '{device.OS}'");
+            Log.WriteLog(LogMsgType.Note, $"Language '{device.Language}'");
+            Log.WriteLog(LogMsgType.Note, $"IP '{network.IPAddress}'");
+            Log.WriteLog(LogMsgType.Note, "Environment: PRODUCTION");
+            Log.WriteLog(LogMsgType.Note, "Mode: RELEASE");
         }
         #endregion
     }

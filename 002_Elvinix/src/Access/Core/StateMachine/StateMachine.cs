@@ -1,5 +1,4 @@
 using MvvmCross;
-using Elvinix.Access.Core.Extensions;
 using Elvinix.Access.Core.Helpers;
 using Elvinix.Access.Core.StateMachine.Base;
 using Elvinix.Access.Core.StateMachine.Interfaces;
@@ -86,11 +85,12 @@ namespace Elvinix.Access.Core.StateMachine
             region);
 
 
-            // After state Onboarding -> LoggedOut
+            // After state Onboarding -> LoggedOut, which ends the first launch
             StateBuilder.AddTo(
                 StateFactory.Create<OnboardingState>()
                 .GoTo<LoggedOutState>()
-                .With(CMD_USER_OK),
+                .With(CMD_USER_OK)
+                .Execute(() => Settings.FirstLaunch = false),
             region);
 
             // After state LoggedOutState , given command CMD_USER_LOGIN => LoggingIn
@@ -131,7 +131,7 @@ namespace Elvinix.Access.Core.StateMachine
                 .With("LOGOUT")
                 .Execute(async () =>
                 {
-                    Log.WriteLog(LogMsgType.GENERAL, "Will do logout");
+                    Log.WriteLog(LogMsgType.Note, "Will do logout");
 
                     //Clear login and password
                     StateModel.CurrentUserName = string.Empty;
@@ -148,10 +148,10 @@ namespace Elvinix.Access.Core.StateMachine
                     // a later login to reuse.
                     Settings.Gateway = null;
 
-                    Log.WriteLog(LogMsgType.GENERAL, "Will unsubscribe from pns");
+                    Log.WriteLog(LogMsgType.Note, "Will unsubscribe from pns");
                     //After logging out, unscribe from Pns server
                     await Mvx.IoCProvider.Resolve<IAccessService>().UnsubscribeFromPns(usernameToUnsubscribe, passwordToUnsubscribe);
-                    Log.WriteLog(LogMsgType.GENERAL, "Unsubscribe from pns done!");
+                    Log.WriteLog(LogMsgType.Note, "Unsubscribe from pns done!");
 
                 }),
             region);

@@ -34,7 +34,7 @@ namespace Elvinix.Access.Core.ViewModels
 
         private void OnClose()
         {
-            Log.WriteLog(LogMsgType.Info, Title + $" Screen: {Close} button pressed");
+            Log.WriteLog(LogMsgType.Note, Title + $" Screen: {Close} button pressed");
             this.StateMachine.Fire("CLOSE");
         }
 
@@ -48,7 +48,7 @@ namespace Elvinix.Access.Core.ViewModels
 
             if (args.Target is LandingPageState)
             {
-                Log.WriteLog(LogMsgType.Info, Title + " screen: Move to landing screen");
+                Log.WriteLog(LogMsgType.Note, Title + " screen: Move to landing screen");
                 Move<SettingViewModel>();
 
                 Analytic.TrackScreenChanged("EndOfLifeView", "LandingView", args.Trigger);

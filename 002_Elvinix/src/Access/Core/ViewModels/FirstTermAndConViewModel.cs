@@ -27,7 +27,7 @@ namespace Elvinix.Access.Core.ViewModels
 
         private void OnAccept()
         {
-            Log.WriteLog(LogMsgType.Info, Title + $" screen: Accept button pressed");
+            Log.WriteLog(LogMsgType.Note, Title + $" screen: Accept button pressed");
             StateMachine.Fire("CMD_USER_OK");
         }
 
@@ -39,7 +39,7 @@ namespace Elvinix.Access.Core.ViewModels
         {
             if (args.Target is OnboardingState)
             {
-                Log.WriteLog(LogMsgType.Info, Title + " screen: Move to onboarding screen");
+                Log.WriteLog(LogMsgType.Note, Title + " screen: Move to onboarding screen");
                 Move<OnboardingViewModel>();
 
                 Analytic.TrackScreenChanged("FirstTermAndConView", "OnboardingView", args.Trigger);

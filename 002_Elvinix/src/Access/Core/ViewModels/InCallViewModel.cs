@@ -4,6 +4,7 @@ using Elvinix.Access.Core.Helpers;
 using Elvinix.Access.Core.StateMachine.Interfaces;
 using Elvinix.Access.Core.StateMachine.States;
 using Elvinix.Access.Core.ViewModels.Base;
+using Elvinix.Access.Core.ViewModels.Settings;
 using Elvinix.Localization;
 using Elvinix.Logging;
 using Elvinix.Shared.Sip;
@@ -91,7 +92,7 @@ namespace Elvinix.Access.Core.ViewModels
 
         private void OnEndcall()
         {
-            Log.WriteLog(LogMsgType.Info, SCREEN_NAME + $" screen: {EndCall} button pressed");
+            Log.WriteLog(LogMsgType.Note, SCREEN_NAME + $" screen: {EndCall} button pressed");
             if (!EnsureCallState())
             {
                 return;
@@ -102,7 +103,7 @@ namespace Elvinix.Access.Core.ViewModels
 
         private void OnMute()
         {
-            Log.WriteLog(LogMsgType.Info, SCREEN_NAME + $" screen: Mute button pressed");
+            Log.WriteLog(LogMsgType.Note, SCREEN_NAME + $" screen: Mute button pressed");
             // The flag is flipped before the SIP call, so the UI shows the new state even if
             // muting fails.
             IsMute = !IsMute;
@@ -118,7 +119,7 @@ namespace Elvinix.Access.Core.ViewModels
 
         private void OnSpeaker()
         {
-            Log.WriteLog(LogMsgType.Info, SCREEN_NAME + $" screen: Speaker button pressed");
+            Log.WriteLog(LogMsgType.Note, SCREEN_NAME + $" screen: Speaker button pressed");
             IsSpeaker = !IsSpeaker;
             OnSetAudioRoute();
         }
@@ -162,7 +163,7 @@ namespace Elvinix.Access.Core.ViewModels
 
             if (args.Target is LandingPageState)
             {
-                Log.WriteLog(LogMsgType.Info, Title + " screen: Move to landing screen");
+                Log.WriteLog(LogMsgType.Note, Title + " screen: Move to landing screen");
                 // _endCallReason stays null if the landing page is reached without passing through
                 // the standby state first.
                 Move<SettingViewModel>(new Dictionary<string, string> { { "trigger", _endCallReason } });
@@ -175,14 +176,14 @@ namespace Elvinix.Access.Core.ViewModels
             // bad-connection message without leaving the screen.
             if(args.Target is VideoState)
             {
-                Log.WriteLog(LogMsgType.Info, "Signal ok again");
+                Log.WriteLog(LogMsgType.Note, "Signal ok again");
                 ShowInCallView();
                 return;
             }
 
             if(args.Target is NoVideoState)
             {
-                Log.WriteLog(LogMsgType.Info, "Signal not ok");
+                Log.WriteLog(LogMsgType.Note, "Signal not ok");
                 ShowBadInternetView();
                 return;
             }

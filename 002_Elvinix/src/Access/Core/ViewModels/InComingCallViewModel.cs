@@ -4,6 +4,7 @@ using Elvinix.Access.Core.Helpers;
 using Elvinix.Access.Core.StateMachine.Interfaces;
 using Elvinix.Access.Core.StateMachine.States;
 using Elvinix.Access.Core.ViewModels.Base;
+using Elvinix.Access.Core.ViewModels.Settings;
 using Elvinix.Localization;
 using Elvinix.Logging;
 using Elvinix.Shared.Sip;
@@ -32,6 +33,8 @@ namespace Elvinix.Access.Core.ViewModels
 
         public string IncomingVideoCall => Localizer.GetText("IncomingVideoCall");
 
+        public string Accept => Localizer.GetText("Accept");
+
         public string Decline => Localizer.GetText("Decline");
 
         private ISipClient SipClient
@@ -57,7 +60,7 @@ namespace Elvinix.Access.Core.ViewModels
         private void OnAccept()
         {
             _tapLock.Lock(() => {
-                Log.WriteLog(LogMsgType.Info, SCREEN_NAME + $" screen: {Accept} button pressed");
+                Log.WriteLog(LogMsgType.Note, SCREEN_NAME + $" screen: {Accept} button pressed");
                 StateMachine.AcceptCall();
             });
         }
@@ -65,7 +68,7 @@ namespace Elvinix.Access.Core.ViewModels
         private void OnDecline()
         {
             _tapLock.Lock(() => {
-                Log.WriteLog(LogMsgType.Info, SCREEN_NAME + $" screen: {Decline} button pressed");
+                Log.WriteLog(LogMsgType.Note, SCREEN_NAME + $" screen: {Decline} button pressed");
                 if (!EnsureCallState())
                 {
                     return;
@@ -80,7 +83,7 @@ namespace Elvinix.Access.Core.ViewModels
         /// </summary>
         protected override void OnConfirmPopup()
         {
-            Log.WriteLog(LogMsgType.Info, Title + $" screen: Popup confirmation button pressed");
+            Log.WriteLog(LogMsgType.Note, Title + $" screen: Popup confirmation button pressed");
             StateMachine.Fire("CMD_USER_OK");
             base.OnConfirmPopup();
         }
@@ -99,7 +102,7 @@ namespace Elvinix.Access.Core.ViewModels
 
             if (args.Target is LandingPageState)
             {
-                Log.WriteLog(LogMsgType.Info, Title + " screen: Move to landing screen");
+                Log.WriteLog(LogMsgType.Note, Title + " screen: Move to landing screen");
                 Move<SettingViewModel>(new Dictionary<string, string> { { "trigger", _missCallReason } });
                 Analytic.TrackScreenChanged("InComingCallView", "LandingView", _missCallReason);
                
@@ -108,7 +111,7 @@ namespace Elvinix.Access.Core.ViewModels
 
             if (args.Target is InCallState)
             {
-                Log.WriteLog(LogMsgType.Info, Title + " screen: Move to incall screen");
+                Log.WriteLog(LogMsgType.Note, Title + " screen: Move to incall screen");
                 Move<InCallViewModel>();
                 Analytic.TrackScreenChanged("InComingCallView", "InCallView", args.Trigger);
             }

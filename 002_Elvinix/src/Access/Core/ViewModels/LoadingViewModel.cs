@@ -71,18 +71,18 @@ namespace Elvinix.Access.Core.ViewModels
                     ShowExitingPopup();
                     break;
                 case FirstTermsAndConditionsState _:
-                    Log.WriteLog(LogMsgType.Information, "Loading screen: Move to first term and condition screen");
+                    Log.WriteLog(LogMsgType.Note, "Loading screen: Move to first term and condition screen");
                     Move<FirstTermAndConViewModel>();
                     Analytic.TrackScreenChanged("LoadingView", "FirstTermAndConView", args.Trigger);
                     break;
                 case LoggedOutState _:
-                    Log.WriteLog(LogMsgType.Information, "Loading screen: Move to login screen");
+                    Log.WriteLog(LogMsgType.Note, "Loading screen: Move to login screen");
                     Move<LoginViewModel>();
                     Analytic.TrackScreenChanged("LoadingView", "LoginView", args.Trigger);
                     break;
 
                 case LandingPageState _:
-                    Log.WriteLog(LogMsgType.Information, "Loading screen: Move to setting screen");
+                    Log.WriteLog(LogMsgType.Note, "Loading screen: Move to setting screen");
                     Move<Settings.SettingViewModel>();
                     Analytic.TrackScreenChanged("LoadingView", "SettingView", args.Trigger);
                     break;

@@ -123,7 +123,7 @@ namespace Elvinix.Access.Core.ViewModels
                 // The spinner turns on even when the data is invalid and no login is started; it
                 // is turned off only by a later state change.
                 IsLoadingIndicatorShown = true;
-                Log.WriteLog(LogMsgType.Information, $"{Title} screen: {LoginText} button pressed");
+                Log.WriteLog(LogMsgType.Note, $"{Title} screen: {LoginText} button pressed");
                 // Rechecked here because the command can run even when the button is shown as
                 // disabled.
                 if (IsLoginButtonEnabled)
@@ -139,7 +139,7 @@ namespace Elvinix.Access.Core.ViewModels
         /// </summary>
         private void OnRetry()
         {
-            Log.WriteLog(LogMsgType.Information, $"{Title} screen: Popup confirmation button pressed");
+            Log.WriteLog(LogMsgType.Note, $"{Title} screen: Popup confirmation button pressed");
             IsLoadingIndicatorShown = true;
             StateMachine.Login(EmailAddress, Password);
             CloseSystemPopup();
@@ -168,13 +168,13 @@ namespace Elvinix.Access.Core.ViewModels
 
         private void GoToSignUpWebCommand()
         {
-            Log.WriteLog(LogMsgType.Information, $"{Title} screen: {NewUserText} pressed");
+            Log.WriteLog(LogMsgType.Note, $"{Title} screen: {NewUserText} pressed");
             OpenWebsite(NewUserUrl);
         }
 
         private void GoToForgotPasswordWebCommand()
         {
-            Log.WriteLog(LogMsgType.Information, $"{Title} screen: {ForgotPasswordText} pressed");
+            Log.WriteLog(LogMsgType.Note, $"{Title} screen: {ForgotPasswordText} pressed");
             OpenWebsite(ForgotPasswordUrl);
         }
 
@@ -260,7 +260,7 @@ namespace Elvinix.Access.Core.ViewModels
                     break;
                 case EndOfLifeState _:
                     _tapLock.ReleaseLock();
-                    Log.WriteLog(LogMsgType.Information, $"{Title} screen: Move to endoflife screen");
+                    Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to endoflife screen");
                     Move<EndOfLifeViewModel>();
                     // A null trigger is logged as the button press.
                     Analytic.TrackScreenChanged("LoginView", "EndOfLifeView", args.Trigger ?? "Login button pressed");

@@ -84,7 +84,7 @@ namespace Elvinix.Access.Core.ViewModels
 
         private void OnNextCommand()
         {
-            Log.WriteLog(LogMsgType.Information, $"Onboarding Screen: {NextTitle} button pressed");
+            Log.WriteLog(LogMsgType.Note, $"Onboarding Screen: {NextTitle} button pressed");
             // Set so that the scroll event raised by the page change that follows does not move
             // the position a second time.
             _nextButtonClicked = true;
@@ -108,7 +108,7 @@ namespace Elvinix.Access.Core.ViewModels
         /// </summary>
         private void OnScrollNextPage()
         {
-            Log.WriteLog(LogMsgType.Information, $"Onboarding screen: Next page scrolled.");
+            Log.WriteLog(LogMsgType.Note, $"Onboarding screen: Next page scrolled.");
             if (!_nextButtonClicked)
             {
                 BoardingPosition++;
@@ -119,7 +119,7 @@ namespace Elvinix.Access.Core.ViewModels
 
         protected override void OnBack()
         {
-            Log.WriteLog(LogMsgType.Information, $"Onboarding screen: Back button pressed");
+            Log.WriteLog(LogMsgType.Note, $"Onboarding screen: Back button pressed");
             if (BoardingPosition > 0)
             {
                 BoardingPosition--;
@@ -142,7 +142,7 @@ namespace Elvinix.Access.Core.ViewModels
             switch (args.Target)
             {
                 case LoggedOutState _:
-                    Log.WriteLog(LogMsgType.Information, $"Onboarding screen: Move to login screen");
+                    Log.WriteLog(LogMsgType.Note, $"Onboarding screen: Move to login screen");
                     Move<LoginViewModel>();
                     Analytic.TrackScreenChanged("OnboardingView", "LoginView", args.Trigger);
                     break;

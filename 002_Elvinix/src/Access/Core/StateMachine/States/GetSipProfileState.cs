@@ -45,7 +45,7 @@ namespace Elvinix.Access.Core.StateMachine.States
             // the state is no longer active.
             if (token.IsCancellationRequested)
             {
-                Log.WriteLog(LogMsgType.Info, "Get SIP profile cancelled");
+                Log.WriteLog(LogMsgType.Note, "Get SIP profile cancelled");
                 return;
             }
 
@@ -77,7 +77,7 @@ namespace Elvinix.Access.Core.StateMachine.States
 
         private async Task<SipUserProfile> GetSipProfile(CancellationToken token)
         {
-            Log.WriteLog(LogMsgType.Trace, "Start getting SIP profile from service.");
+            Log.WriteLog(LogMsgType.Debug, "Start getting SIP profile from service.");
 
             // Without a gateway no attempt is made, which leads to GET_SIP_PROFILE_ERROR.
             if (Settings.Gateway == null)
@@ -98,7 +98,7 @@ namespace Elvinix.Access.Core.StateMachine.States
             {
                 try
                 {
-                    Log.WriteLog(LogMsgType.Trace, $"GetSipProfile {attempt}/{5}");
+                    Log.WriteLog(LogMsgType.Debug, $"GetSipProfile {attempt}/{5}");
                     var response = await AccessService.GetSipProfile(username, password, gatewayId).ConfigureAwait(false);
                     if (token.IsCancellationRequested)
                     {
@@ -106,9 +106,9 @@ namespace Elvinix.Access.Core.StateMachine.States
                         return null;
                     }
 
-                    if (response.Error == ServiceResponseError.Ok)
+                    if (response.Error == ServiceError.None)
                     {
-                        Log.WriteLog(LogMsgType.Trace, "Get SIP profile successfully.");
+                        Log.WriteLog(LogMsgType.Debug, "Get SIP profile successfully.");
                         var sipProfile = response.Result;
                         sipProfile.Server = TrimPort(sipProfile.Server);
                         return sipProfile;
@@ -118,7 +118,8 @@ namespace Elvinix.Access.Core.StateMachine.States
                         Log.WriteLog(LogMsgType.Error, $"Get SIP profile failed: {response.Error}");
                         // Cancellation during the delay throws OperationCanceledException, ending
                         // the retries with null.
-                        await Task.Delay(TimeSpan.FromSeconds(20), token);
+                        if (attempt < 5)
+                            await Task.Delay(TimeSpan.FromSeconds(20), token);
                     }
                 }
                 catch (OperationCanceledException)
@@ -133,7 +134,7 @@ namespace Elvinix.Access.Core.StateMachine.States
                 }
             }
 
-            Log.WriteLog(LogMsgType.Info, "Get SIP profile out of retries");
+            Log.WriteLog(LogMsgType.Note, "Get SIP profile out of retries");
             return null;
         }
 

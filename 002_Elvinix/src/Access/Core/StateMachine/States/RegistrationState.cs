@@ -242,7 +242,7 @@ namespace Elvinix.Access.Core.StateMachine.States
             // Only the two video signal values are handled. Any other property throws.
             switch (args.Property)
             {
-                case VideoSignalState.VideoSignalLow:
+                case VideoSignalState.VideoLowSignal:
                     OnMoveRequest("LOW_SIGNAL");
                     break;
                 case VideoSignalState.VideoSignalOk:

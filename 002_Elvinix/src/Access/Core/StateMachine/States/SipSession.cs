@@ -54,7 +54,7 @@ namespace Elvinix.Access.Core.StateMachine.States
         /// <returns></returns>
         public async Task<bool> Begin(SipUserProfile profile, System.Threading.CancellationToken token, TimeSpan expiration)
         {
-            Log.WriteLog(LogMsgType.Information, "SipSession[{0}]: Begin new session for {1} seconds.", _id, expiration.TotalSeconds);
+            Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: Begin new session for {1} seconds.", _id, expiration.TotalSeconds);
 
             // When Start fails, no registration wait or expiration is started.
             if (_client.Start(profile) == false)
@@ -71,7 +71,7 @@ namespace Elvinix.Access.Core.StateMachine.States
         /// <returns></returns>
         public async Task<bool> Extend(System.Threading.CancellationToken token, TimeSpan expiration)
         {
-            Log.WriteLog(LogMsgType.Information, "SipSession[{0}]: Extend session for {1} seconds.", _id, expiration.TotalSeconds);
+            Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: Extend session for {1} seconds.", _id, expiration.TotalSeconds);
 
             try
             {
@@ -80,11 +80,11 @@ namespace Elvinix.Access.Core.StateMachine.States
                 // Extend does not wait for the registration result. It returns true whether the
                 // period runs out or is cancelled.
                 await Task.Delay(expiration, token);
-                Log.WriteLog(LogMsgType.Information, "SipSession[{0}]: Extended period expired.", _id);
+                Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: Extended period expired.", _id);
             }
             catch (OperationCanceledException)
             {
-                Log.WriteLog(LogMsgType.Information, "SipSession[{0}]: Extended expiration cancelled.", _id);
+                Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: Extended expiration cancelled.", _id);
             }
 
             return true;
@@ -115,7 +115,7 @@ namespace Elvinix.Access.Core.StateMachine.States
                     // true.
                     if (register.IsCanceled == true)
                     {
-                        Log.WriteLog(LogMsgType.Information, "SipSession[{0}]: Register cancelled.", _id);
+                        Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: Register cancelled.", _id);
                         return true;
                     }
 
@@ -128,20 +128,20 @@ namespace Elvinix.Access.Core.StateMachine.States
                         {
                             info = register.Exception.InnerExceptions[0].Message;
                         }
-                        Log.WriteLog(LogMsgType.Information, "SipSession[{0}]: Register errored: '{1}'", _id, info);
+                        Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: Register errored: '{1}'", _id, info);
                         return false;
                     }
 
                     if (register.Result == false)
                     {
-                        Log.WriteLog(LogMsgType.Information, "SipSession[{0}]: Register failed.", _id);
+                        Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: Register failed.", _id);
                         return false;
                     }
                 }
 
                 if (r == expire)
                 {
-                    Log.WriteLog(LogMsgType.Information, expire.IsCanceled
+                    Log.WriteLog(LogMsgType.Note, expire.IsCanceled
                         ? "SipSession[{0}]: Original expiration cancelled."
                         : "SipSession[{0}]: Expired.", _id);
                     return true;
@@ -153,7 +153,7 @@ namespace Elvinix.Access.Core.StateMachine.States
 
         private async Task<bool> WaitRegister(TimeSpan registerTimeout, System.Threading.CancellationToken token)
         {
-            Log.WriteLog(LogMsgType.Information, "SipSession[{0}]: Wait for registering...", _id);
+            Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: Wait for registering...", _id);
 
             // Cancels a wait that is still pending so that its caller returns false instead of
             // hanging. The registration events then complete only the latest wait.
@@ -190,7 +190,7 @@ namespace Elvinix.Access.Core.StateMachine.States
             {
                 token.ThrowIfCancellationRequested();
 
-                Log.WriteLog(LogMsgType.Information, "SipSession[{0}]: Register timeout after {1} seconds", _id, registerTimeout.TotalSeconds);
+                Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: Register timeout after {1} seconds", _id, registerTimeout.TotalSeconds);
                 return false;
             }
 
@@ -203,7 +203,7 @@ namespace Elvinix.Access.Core.StateMachine.States
         /// <returns></returns>
         public Task<bool> End()
         {
-            Log.WriteLog(LogMsgType.Information, "SipSession[{0}]: Ended.", _id);
+            Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: Ended.", _id);
 
             // Runs Stop on a separate task so that End does not block the caller. The value from
             // Stop(false) becomes the task's result.
@@ -212,7 +212,7 @@ namespace Elvinix.Access.Core.StateMachine.States
 
         private void OnRegistrationSucceeded(object sender, SipUserProfile args)
         {
-            Log.WriteLog(LogMsgType.Information, "SipSession[{0}]: OnRegistrationSucceeded", _id);
+            Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: OnRegistrationSucceeded", _id);
             // TrySetResult ignores repeated events once the wait is complete. The field is null
             // until the first wait starts.
             _waitRegistration?.TrySetResult(true);
@@ -220,7 +220,7 @@ namespace Elvinix.Access.Core.StateMachine.States
 
         private void OnRegistrationFailed(object sender, SipUserProfile args)
         {
-            Log.WriteLog(LogMsgType.Information, "SipSession[{0}]: OnRegistrationFailed", _id);
+            Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: OnRegistrationFailed", _id);
             _waitRegistration?.TrySetResult(false);
         }
 

@@ -17,7 +17,9 @@ namespace Elvinix.Access.Core.StateMachine.States
             var region = new Region(REGION_STANDBY_COMPOSITE_STATE);
 
             // The region starts in EndOfLifeState and only reaches LandingPageState after CLOSE.
+            // Entered again by a named trigger, at the end of a call, it starts in LandingPageState.
             this.StateFactory.InitialState()
+                .GoTo<LandingPageState>().If(() => EntryTrigger != null).And()
                 .GoTo<EndOfLifeState>().AddTo(region);
 
             this.StateFactory.Create<EndOfLifeState>()
@@ -75,6 +77,13 @@ namespace Elvinix.Access.Core.StateMachine.States
     public class EndOfLifeState : BaseSimpleState
     {
         public const string CLOSE = "CLOSE";
+
+        /// <summary>
+        /// The logged-in region whose first screen this is: it starts in StandbyCompositeState,
+        /// which starts here. App start asks this region first, so an app opened while a call
+        /// rings or runs shows the call.
+        /// </summary>
+        public const string InitialStateName = LoggedInCompositeState.REGION_LOGGED_IN_APPLICATION;
 
     }
 

@@ -17,7 +17,7 @@ namespace Elvinix.Access.Core.StateMachine.States
             // Uses the factory's RegistrationState so the live registration is the one cancelled.
             if (StateFactory.Create<RegistrationState>() is RegistrationState registrationState)
             {
-                Logging.Log.WriteLog(LogMsgType.Info, "PERFTRACE: UnRegisterState: OnActive: Unregister SIP!");
+                Logging.Log.WriteLog(LogMsgType.Note, "PERFTRACE: UnRegisterState: OnActive: Unregister SIP!");
                 await registrationState.Cancel();
             }
 

@@ -48,7 +48,7 @@ namespace Elvinix.Access.Core.StateMachine.States
         private void OnShouldListenToSipChanged(object sender, bool args)
         {
             // Only completes a pending wait; a change with nobody waiting is ignored here.
-            _wait?.SetResult(args);
+            _wait?.TrySetResult(args);
         }
     }
 }

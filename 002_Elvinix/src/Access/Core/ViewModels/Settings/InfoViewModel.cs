@@ -1,5 +1,6 @@
 using System;
 using MvvmCross.Commands;
+using Elvinix.Access.Core.Helpers;
 using Elvinix.Access.Core.StateMachine.Interfaces;
 using Elvinix.Access.Core.StateMachine.States;
 using Elvinix.Access.Core.ViewModels.Base;
@@ -70,7 +71,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
 
         private void SendErrorLogFile()
         {
-            Log.WriteLog(Logging.LogMsgType.Information, $"{Title} Screen: {SendLogfile} button pressed");
+            Log.WriteLog(Logging.LogMsgType.Note, $"{Title} Screen: {SendLogfile} button pressed");
             var subject = MAIL_SUBJECT;
             var content = PrepareMailBody();
             // Only the support address from the localized text is a recipient; a false return,
@@ -108,7 +109,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
 
             return string.Format(Localizer.LoadSpecificFileResources("MailContent.properties"), DeviceInfo.UniqueId, DeviceInfo.Model, DeviceInfo.Type,
                 DeviceInfo.OS, DeviceInfo.Language, DeviceInfo.AppVersion, NetworkHelper.IPAddress, NetworkHelper.Current.Ssid, NetworkHelper.NetworkStrength,
-                SettingsHelper.AccessOption == AccessOptions.LockedOrDND ? "Yes" : "No", gatewayId, gatewayNetworkName, gatewayHostName,
+                SettingsHelper.AccessOption == AccessOption.Remote ? "Yes" : "No", gatewayId, gatewayNetworkName, gatewayHostName,
                 gatewayFirmware, gatewayIsOnline, registrationStatus, sipServerName, sipUserName, DeviceInfo.RingtoneVolume, DeviceInfo.PushNotificationEnabled ? "Yes": "No");
         }
 
@@ -144,19 +145,19 @@ namespace Elvinix.Access.Core.ViewModels.Settings
 
         private void ViewSystemInfo()
         {
-            Log.WriteLog(Logging.LogMsgType.Information, $"{Title} Screen:{SystemInfo} button pressed");
+            Log.WriteLog(Logging.LogMsgType.Note, $"{Title} Screen:{SystemInfo} button pressed");
             StateMachine.Fire("SYSTEM_INFO");
         }
 
         private void ViewLogFiles()
         {
-            Log.WriteLog(Logging.LogMsgType.Information, $"{Title} Screen: {ViewLog} button pressed");
+            Log.WriteLog(Logging.LogMsgType.Note, $"{Title} Screen: {ViewLog} button pressed");
             StateMachine.Fire("LOGS");
         }
 
         private void ViewTermsAndCond()
         {
-            Log.WriteLog(Logging.LogMsgType.Information, $"{Title} Screen: {TermAndCond} button pressed");
+            Log.WriteLog(Logging.LogMsgType.Note, $"{Title} Screen: {TermAndCond} button pressed");
             StateMachine.Fire("SETTING_TERMS_AND_CONDITIONS");
         }
 
@@ -170,22 +171,22 @@ namespace Elvinix.Access.Core.ViewModels.Settings
             switch (args.Target)
             {
                 case SettingTermsAndConditionsState _:
-                    Log.WriteLog(Logging.LogMsgType.Information, $"{Title} screen: Move to terms and conditions screen");
+                    Log.WriteLog(Logging.LogMsgType.Note, $"{Title} screen: Move to terms and conditions screen");
                     Move<TermAndCondViewModel>();
                     Analytic.TrackScreenChanged("InfoView", "TermAndCondView", args.Trigger);
                     break;
                 case LogsState _:
-                    Log.WriteLog(Logging.LogMsgType.Information, $"{Title} screen: Move to logs screen");
+                    Log.WriteLog(Logging.LogMsgType.Note, $"{Title} screen: Move to logs screen");
                     Move<LogsViewModel>();
                     Analytic.TrackScreenChanged("InfoView", "LogsView", args.Trigger);
                     break;
                 case SystemInfoState _:
-                    Log.WriteLog(Logging.LogMsgType.Information, $"{Title} screen: Move to system info screen");
+                    Log.WriteLog(Logging.LogMsgType.Note, $"{Title} screen: Move to system info screen");
                     Move<SystemInfoViewModel>();
                     Analytic.TrackScreenChanged("InfoView", "SystemInfoView", args.Trigger);
                     break;
                 case LandingPageState _:
-                    Log.WriteLog(Logging.LogMsgType.Information, $"{Title} screen: Move to landing screen");
+                    Log.WriteLog(Logging.LogMsgType.Note, $"{Title} screen: Move to landing screen");
                     Move<SettingViewModel>();
                     Analytic.TrackScreenChanged("InfoView", "LandingView", args.Trigger);
                     break;

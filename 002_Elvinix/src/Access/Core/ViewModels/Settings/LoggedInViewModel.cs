@@ -37,7 +37,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
         #region Command Methods
         private void OnLogout()
         {
-            Log.WriteLog(LogMsgType.INFO, $"{Title} Screen: {Logout} button pressed");
+            Log.WriteLog(LogMsgType.Note, $"{Title} Screen: {Logout} button pressed");
             // Pressing the button only opens the confirmation popup. Nothing logs out until
             // OnConfirmPopup runs.
             ShowLogoutConfirmationPopup();
@@ -52,7 +52,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
         #region Events Triggered By State Machine
         protected override void OnConfirmPopup()
         {
-            Log.WriteLog(LogMsgType.INFO, $"{Title} screen: Popup confirmation button pressed");
+            Log.WriteLog(LogMsgType.Note, $"{Title} screen: Popup confirmation button pressed");
             // This does not navigate. The move to the login screen happens when the state machine
             // reports LoggedOutState back through OnStateChange.
             StateMachine.Logout();
@@ -65,16 +65,14 @@ namespace Elvinix.Access.Core.ViewModels.Settings
             switch (args.Target)
             {
                 case LoggedOutState o:
-                    Log.WriteLog(LogMsgType.INFO, $"{Title} screen: Move to login screen");
+                    Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to login screen");
                     Move<LoginViewModel>();
                     Analytic.TrackScreenChanged("LoggedInView", "LoginView", args.Trigger);
                     break;
                 case LandingPageState o:
-                    Log.WriteLog(LogMsgType.INFO, $"{Title} screen: Move to landing screen");
+                    Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to landing screen");
                     Move<SettingViewModel>();
-                    // The landing case logs "LoginView" as the target screen even though it moves
-                    // to SettingViewModel.
-                    Analytic.TrackScreenChanged("LoggedInView", "LoginView", args.Trigger);
+                    Analytic.TrackScreenChanged("LoggedInView", "LandingView", args.Trigger);
                     break;
             }
         }

@@ -39,7 +39,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
                 // InfoState is the only target handled. Other state changes leave this screen
                 // open.
                 case InfoState o:
-                    Log.WriteLog(LogMsgType.INFO, $"{Title} screen: Move to info screen");
+                    Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to info screen");
                     Move<InfoViewModel>();
                     Analytic.TrackScreenChanged("LogsView", "InfoView", args.Trigger);
                     break;

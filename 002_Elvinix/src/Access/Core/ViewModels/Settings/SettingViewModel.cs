@@ -77,7 +77,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
         /// </summary>
         public bool IsConnectionStatusEnabled
         {
-            get => ConnectionStatus != ConnectionStatus.FetchingInitalize && ConnectionStatus != ConnectionStatus.RemoveActiveStatus &&
+            get => ConnectionStatus != ConnectionStatus.Initialize && ConnectionStatus != ConnectionStatus.RemoveActiveStatus &&
                     ConnectionStatus != ConnectionStatus.HomeActiveStatus;
         }
 
@@ -178,7 +178,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
         #region Access Function Checkup
         private void OnRetry()
         {
-            Log.WriteLog(LogMsgType.INFO, $"{Title} Screen: {Connection} Retry pressed");
+            Log.WriteLog(LogMsgType.Note, $"{Title} Screen: {Connection} Retry pressed");
             // The retry request goes out before the popup closes. The new status comes back later
             // through OnStateChange.
             StateMachine.AccessFunctionRetry();
@@ -190,7 +190,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
             // No popup is shown for any other status.
             if (ConnectionStatus == ConnectionStatus.NoInternet)
             {
-                Log.WriteLog(LogMsgType.INFO, $"{Title} Screen: No internet connection button pressed");
+                Log.WriteLog(LogMsgType.Note, $"{Title} Screen: No internet connection button pressed");
 
                 ShowErrorPopup(Localizer.GetText("AccessNoInternetTitle"),
                                Localizer.GetText("AccessPhoneNoConnectionMessage"),
@@ -199,7 +199,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
             }
             else if (ConnectionStatus == ConnectionStatus.AccessFunctionNotAvailable)
             {
-                Log.WriteLog(LogMsgType.INFO, $"{Title} Screen: Access no function button pressed");
+                Log.WriteLog(LogMsgType.Note, $"{Title} Screen: Access no function button pressed");
 
                 ShowErrorPopup(Localizer.GetText("UnexpectedError"),
                                Localizer.GetText("UnexpectedErrorMessage"),
@@ -212,7 +212,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
         #region Command Methods
         private void GotoLoggedScreen()
         {
-            Log.WriteLog(LogMsgType.INFO, $"{Title} screen: {Connected} button pressed");
+            Log.WriteLog(LogMsgType.Note, $"{Title} screen: {Connected} button pressed");
             // Navigation happens only after the state machine moves to LoggedInfoState. This call
             // just fires the trigger.
             StateMachine.Fire("LOGGED_INFO");
@@ -220,7 +220,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
 
         private void GotoInfoScreen()
         {
-            Log.WriteLog(LogMsgType.INFO, $"{Title} screen: {Info} button pressed");
+            Log.WriteLog(LogMsgType.Note, $"{Title} screen: {Info} button pressed");
             StateMachine.Fire("INFO");
         }
 
@@ -253,14 +253,14 @@ namespace Elvinix.Access.Core.ViewModels.Settings
             switch (args.Target)
             {
                 case LoggedInfoState o:
-                    Log.WriteLog(LogMsgType.INFO, $"{Title} screen: Move to logged info screen");
+                    Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to logged info screen");
                     Move<LoggedInViewModel>();
                     Analytic.TrackScreenChanged("SettingView", "LoggedInView", args.Trigger);
                     break;
                 case InfoState o:
-                    Log.WriteLog(LogMsgType.INFO, $"{Title} screen: Move to info screen");
+                    Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to info screen");
                     Move<InfoViewModel>();
-                    Analytic.TrackScreenChanged("SettingView", "InfoViewView", args.Trigger);
+                    Analytic.TrackScreenChanged("SettingView", "InfoView", args.Trigger);
                     break;
                 // Any state other than a navigation target refreshes the status indicator.
                 default:
@@ -331,10 +331,10 @@ namespace Elvinix.Access.Core.ViewModels.Settings
         /// <param name="connectionStatus">Predefined value for ConnectionStatus</param>
         private void UpdateConnectionStatus(ConnectionStatus connectionStatus)
         {
-            Log.WriteLog(LogMsgType.INFO, $"{Title} screen: status {connectionStatus}");
+            Log.WriteLog(LogMsgType.Note, $"{Title} screen: status {connectionStatus}");
             ConnectionStatus = connectionStatus;
-            // Initialize matches none of these branches, so the previous colors stay in place.
-            if (connectionStatus == ConnectionStatus.FetchingInitalize)
+            // Initialize is the status while the connection is still being fetched.
+            if (connectionStatus == ConnectionStatus.Initialize)
             {
                 ConnectionStatusTextColor = AppColor.DarkGrey;
                 ConnectionStatusIndicatorColor = AppColor.Transparent;

@@ -79,7 +79,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
             switch (args.Target)
             {
                 case SystemInfoState o:
-                    Log.WriteLog(LogMsgType.INFO, $"{Title} screen: Move to SystemInfo screen");
+                    Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to SystemInfo screen");
                     Move<SystemInfoViewModel>();
                     Analytic.TrackScreenChanged("SipInfoView", "SystemInfo", args.Trigger);
                     break;
@@ -190,7 +190,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
             }
             else
             {
-                Log.WriteLog(LogMsgType.INFO, $"{Title} screen: LastRegistrationStatus null");
+                Log.WriteLog(LogMsgType.Note, $"{Title} screen: LastRegistrationStatus null");
             }
         }
         #endregion
