@@ -4,6 +4,61 @@ using Java.Interop;
 
 namespace Com.Telsalio.Amsip
 {
+    // Metadata.xml XPath interface reference: path="/api/package[@name='com.telsalio.amsip']/interface[@name='IAmsipService']"
+    [Register ("com/telsalio/amsip/IAmsipService", "", "Com.Telsalio.Amsip.IAmsipServiceInvoker")]
+    public partial interface IAmsipService : IJavaObject, IJavaPeerable {
+        global::Com.Telsalio.Amsip.AmsipTask? AmsipTask {
+            [Register ("getAmsipTask", "()Lcom/telsalio/amsip/AmsipTask;", "GetGetAmsipTaskHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")] get;
+        }
+
+        bool AutoExitApp {
+            [Register ("getAutoExitApp", "()Z", "GetGetAutoExitAppHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")] get;
+        }
+
+        bool IsHeadesetConnected {
+            [Register ("IsHeadesetConnected", "()Z", "GetIsHeadesetConnectedHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")] get;
+        }
+
+        [Register ("StartAmsipLayer", "()I", "GetStartAmsipLayerHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        int StartAmsipLayer ();
+
+        [Register ("StopAmsipLayer", "()I", "GetStopAmsipLayerHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        int StopAmsipLayer ();
+
+        [Register ("addListener", "(Lcom/telsalio/amsip/IAmsipServiceListener;)V", "GetAddListener_Lcom_telsalio_amsip_IAmsipServiceListener_Handler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        void AddListener (global::Com.Telsalio.Amsip.IAmsipServiceListener? p0);
+
+        [Register ("initiateOutgoingCall", "(Ljava/lang/String;Z)V", "GetInitiateOutgoingCall_Ljava_lang_String_ZHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        void InitiateOutgoingCall (string p0, bool p1);
+
+        [Register ("initiateOutgoingVideoCall", "(Ljava/lang/String;Z)V", "GetInitiateOutgoingVideoCall_Ljava_lang_String_ZHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        void InitiateOutgoingVideoCall (string p0, bool p1);
+
+        [Register ("removeListener", "(Lcom/telsalio/amsip/IAmsipServiceListener;)V", "GetRemoveListener_Lcom_telsalio_amsip_IAmsipServiceListener_Handler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        void RemoveListener (global::Com.Telsalio.Amsip.IAmsipServiceListener? p0);
+
+        [Register ("restartNetworkDetection", "()V", "GetRestartNetworkDetectionHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        void RestartNetworkDetection ();
+
+        [Register ("setAudioInCallMode", "()V", "GetSetAudioInCallModeHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        void SetAudioInCallMode ();
+
+        [Register ("setAudioNormalMode", "()V", "GetSetAudioNormalModeHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        void SetAudioNormalMode ();
+
+        [Register ("setSpeakerModeOff", "()V", "GetSetSpeakerModeOffHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        void SetSpeakerModeOff ();
+
+        [Register ("setSpeakerModeOn", "()V", "GetSetSpeakerModeOnHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        void SetSpeakerModeOn ();
+
+        [Register ("stopPlayer", "()V", "GetStopPlayerHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        void StopPlayer ();
+
+        [Register ("toggleBluetoothSupport", "()V", "GetToggleBluetoothSupportHandler:Com.Telsalio.Amsip.IAmsipServiceInvoker, Com.Telsalio.Amsip")]
+        void ToggleBluetoothSupport ();
+    }
+
     /// <summary>
     /// Wraps a Java object that implements the interface but has no managed peer of its own.
     /// DoNotGenerateAcw stops a Java-side wrapper class from being generated for this invoker.

@@ -5,6 +5,22 @@ using Java.Interop;
 namespace Com.Telsalio.Amsip
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.telsalio.amsip']/interface[@name='IAmsipServiceListener']"
+	[Register ("com/telsalio/amsip/IAmsipServiceListener", "", "Com.Telsalio.Amsip.IAmsipServiceListenerInvoker")]
+	public partial interface IAmsipServiceListener : IJavaObject, IJavaPeerable {
+		[Register ("onNewAmsipCallEvent", "(Lcom/telsalio/amsip/AmsipCall;)V", "GetOnNewAmsipCallEvent_Lcom_telsalio_amsip_AmsipCall_Handler:Com.Telsalio.Amsip.IAmsipServiceListenerInvoker, Com.Telsalio.Amsip")]
+		void OnNewAmsipCallEvent (global::Com.Telsalio.Amsip.AmsipCall? p0);
+
+		[Register ("onRegistrationEvent", "(ILjava/lang/String;ILjava/lang/String;)V", "GetOnRegistrationEvent_ILjava_lang_String_ILjava_lang_String_Handler:Com.Telsalio.Amsip.IAmsipServiceListenerInvoker, Com.Telsalio.Amsip")]
+		void OnRegistrationEvent (int p0, string? p1, int p2, string? p3);
+
+		[Register ("onRemoveAmsipCallEvent", "(Lcom/telsalio/amsip/AmsipCall;)V", "GetOnRemoveAmsipCallEvent_Lcom_telsalio_amsip_AmsipCall_Handler:Com.Telsalio.Amsip.IAmsipServiceListenerInvoker, Com.Telsalio.Amsip")]
+		void OnRemoveAmsipCallEvent (global::Com.Telsalio.Amsip.AmsipCall? p0);
+
+		[Register ("onStatusAmsipCallEvent", "(Lcom/telsalio/amsip/AmsipCall;)V", "GetOnStatusAmsipCallEvent_Lcom_telsalio_amsip_AmsipCall_Handler:Com.Telsalio.Amsip.IAmsipServiceListenerInvoker, Com.Telsalio.Amsip")]
+		void OnStatusAmsipCallEvent (global::Com.Telsalio.Amsip.AmsipCall? p0);
+	}
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.telsalio.amsip']/interface[@name='IAmsipServiceListener']"
 	[global::Android.Runtime.Register ("com/telsalio/amsip/IAmsipServiceListener", DoNotGenerateAcw=true)]
 	internal class IAmsipServiceListenerInvoker : global::Java.Lang.Object, global::Com.Telsalio.Amsip.IAmsipServiceListener {
 

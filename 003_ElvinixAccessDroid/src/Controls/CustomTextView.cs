@@ -1,7 +1,6 @@
 using System;
 using Android.Content;
 using Android.Graphics;
-using Android.Util;
 using Android.Widget;
 using Elvinix.Access.Droid.Helpers;
 using Elvinix.Logging;
@@ -29,22 +28,22 @@ namespace Elvinix.Access.Droid.Controls
             switch (font)
             {
                 case Black:
-                    SetTypeface(FontCache.Get(FontType.MuseoCyrl900), TypefaceStyle.Normal);
+                    SetTypeface(FontCache.Get(FontType.Black), TypefaceStyle.Normal);
                     break;
                 case Bold:
-                    SetTypeface(FontCache.Get(FontType.MuseoCyrl700), TypefaceStyle.Normal);
+                    SetTypeface(FontCache.Get(FontType.Bold), TypefaceStyle.Normal);
                     break;
                 case Light:
-                    SetTypeface(FontCache.Get(FontType.MuseoCyrl300), TypefaceStyle.Normal);
+                    SetTypeface(FontCache.Get(FontType.Light), TypefaceStyle.Normal);
                     break;
                 case Medium:
-                    SetTypeface(FontCache.Get(FontType.MuseoCyrl500), TypefaceStyle.Normal);
+                    SetTypeface(FontCache.Get(FontType.Medium), TypefaceStyle.Normal);
                     break;
                 case Regular:
-                    SetTypeface(FontCache.Get(FontType.MuseoCyrl400), TypefaceStyle.Normal);
+                    SetTypeface(FontCache.Get(FontType.Regular), TypefaceStyle.Normal);
                     break;
                 case Thin:
-                    SetTypeface(FontCache.Get(FontType.MuseoCyrl200), TypefaceStyle.Normal);
+                    SetTypeface(FontCache.Get(FontType.Thin), TypefaceStyle.Normal);
                     break;
                 // Values outside 0..5 are logged and then throw, so inflating the layout fails.
                 default:

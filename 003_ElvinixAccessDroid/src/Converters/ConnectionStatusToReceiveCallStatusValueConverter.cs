@@ -11,15 +11,15 @@ namespace Elvinix.Access.Droid.Converters
         {
             switch (value)
             {
-                // Unknown, NoInternet, Error and Connected all give the "unable" text; only
-                // NoTunnelToHome reports ready to receive calls.
-                case ConnectionStatus.Unknown:
+                // Initialize, NoInternet, AccessFunctionNotAvailable and HomeActiveStatus all give the
+                // "unable" text; only RemoveActiveStatus reports ready to receive calls.
+                case ConnectionStatus.Initialize:
                     return Localizer.GetText("Status_UnableToReceiveCalls");
                 case ConnectionStatus.NoInternet:
-                case ConnectionStatus.Error:
-                case ConnectionStatus.Connected:
+                case ConnectionStatus.AccessFunctionNotAvailable:
+                case ConnectionStatus.HomeActiveStatus:
                     return Localizer.GetText("Status_UnableToReceiveCalls");
-                case ConnectionStatus.NoTunnelToHome:
+                case ConnectionStatus.RemoveActiveStatus:
                     return Localizer.GetText("Status_ReadyToReceiveCalls");
                 // Values outside the listed states give an empty string rather than a status text.
                 default:

@@ -12,16 +12,16 @@ namespace Elvinix.Access.Droid.Converters
             switch (value)
             {
                 // Each state maps to its own localized text; the key names differ from the state
-                // names, e.g. NoTunnelToHome shows the remote-access text.
-                case ConnectionStatus.Unknown:
+                // names, e.g. RemoveActiveStatus shows the remote-access text.
+                case ConnectionStatus.Initialize:
                     return Localizer.GetText("AccessInitializing");
                 case ConnectionStatus.NoInternet:
                     return Localizer.GetText("AccessNoInternetConnection");
-                case ConnectionStatus.Error:
+                case ConnectionStatus.AccessFunctionNotAvailable:
                     return Localizer.GetText("AccessFunctionNotAvailable");
-                case ConnectionStatus.NoTunnelToHome:
+                case ConnectionStatus.RemoveActiveStatus:
                     return Localizer.GetText("AccessRemoteAccessActive");
-                case ConnectionStatus.Connected:
+                case ConnectionStatus.HomeActiveStatus:
                     return Localizer.GetText("AccessHomeAccessActive");
                 // Values outside the listed states give an empty string.
                 default:

@@ -6,7 +6,6 @@ using Android.Net;
 using Android.OS;
 using Java.IO;
 using Elvinix.Access.Core.Helpers;
-using static Android.App.Application;
 using Uri = Android.Net.Uri;
 
 namespace Elvinix.Access.Droid.Helpers
@@ -14,6 +13,7 @@ namespace Elvinix.Access.Droid.Helpers
     public class EmailHelper : IEmailHelper
     {
         private const string TEMP_FOLDER = "/temp/";
+        private static Context Context => Android.App.Application.Context;
 
         public bool SendEmail(string[] toEmail, string[] ccEmail, string subject, string content, List<string> attachFilePaths, bool isAttachLogcat = false)
         {

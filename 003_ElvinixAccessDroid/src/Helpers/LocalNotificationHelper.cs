@@ -6,7 +6,6 @@ using AndroidX.Core.App;
 using Elvinix.Access.Core.Enums;
 using Elvinix.Access.Droid.Views;
 using Elvinix.Localization;
-using static Android.App.Application;
 using NotificationManager = Android.App.NotificationManager;
 
 
@@ -33,6 +32,7 @@ namespace Elvinix.Access.Droid.Helpers
         private readonly Random _random = new Random(DateTime.Now.Millisecond);
 
         #region Local properties
+        private static Context Context => Android.App.Application.Context;
         private Context _context => Context;
         private NotificationManager _notificationManager => (NotificationManager)_context.GetSystemService(Context.NotificationService);
         #endregion

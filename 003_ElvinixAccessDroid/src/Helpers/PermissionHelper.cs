@@ -2,12 +2,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Android;
 using Android.App;
+using Android.Content;
 using Android.Content.PM;
 using Android.OS;
+using Elvinix.Access.Core.StateMachine.Interfaces;
 
 namespace Elvinix.Access.Droid.Helpers
 {
-    public class PermissionHelper : IPermissionHelper
+    public class PermissionHelper : IPermissionHelper, IPermissionChecker
     {
         private static readonly IReadOnlyList<string> _dangerousPermissions = new List<string>
         {
@@ -37,6 +39,14 @@ namespace Elvinix.Access.Droid.Helpers
             return CheckRuntimePermissionsCompat(activity, permissions, out remainingPermissions);
         }
 
+        /// <summary>
+        /// The state machine's question at start: is every permission of the default set granted?
+        /// </summary>
+        public bool CheckPermissions()
+        {
+            return CheckRuntimePermissionsCompat(Application.Context, _dangerousPermissions.ToArray(), out _);
+        }
+
         public void RequestRuntimePermissionsCompat(Activity activity, out int requestCode, string[] permissions = null)
         {
             requestCode = -1;
@@ -57,7 +67,7 @@ namespace Elvinix.Access.Droid.Helpers
             }
         }
 
-        private bool CheckRuntimePermissionsCompat(Activity activity, string[] permissions,
+        private bool CheckRuntimePermissionsCompat(Context activity, string[] permissions,
             out List<string> remainingPermissions)
         {
             remainingPermissions = new List<string>();

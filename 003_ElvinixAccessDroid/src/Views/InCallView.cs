@@ -176,13 +176,13 @@ namespace Elvinix.Access.Droid.Views
 
         private void OnVideoStarted()
         {
-            Log.WriteLog(LogMsgType.Information, "Start showing video");
+            Log.WriteLog(LogMsgType.Note, "Start showing video");
             HideLoadingIcon();
         }
 
         private void HideLoadingIcon()
         {
-            Log.WriteLog(LogMsgType.Information, "Stop Animation");
+            Log.WriteLog(LogMsgType.Note, "Stop Animation");
             _loadingIcon.Visibility = ViewStates.Gone;
         }
 
@@ -193,7 +193,7 @@ namespace Elvinix.Access.Droid.Views
         /// </summary>
         private void StartLoadingAnimation()
         {
-            Log.WriteLog(LogMsgType.Information, "Waiting for video");
+            Log.WriteLog(LogMsgType.Note, "Waiting for video");
             _loadingCircle = FindViewById<Circle>(Resource.Id.Loading_Circle);
             _loadingAnimation = new CircleAngleAnimation(_loadingCircle, ROTATION_ANGLE, ROTATION_DURATION);
             _loadingAnimation.AnimationEnd += OnLoadingAnimationEnd;

@@ -48,6 +48,12 @@ namespace Elvinix.Access.Droid.Views
                     // The helper supplies the request code, and results carrying any other code
                     // are ignored.
                     _permissionHelper.RequestRuntimePermissionsCompat(this, out _requestCode);
+                    // Nothing was asked, as every permission is granted already, so no result
+                    // will come either.
+                    if (_requestCode == -1)
+                    {
+                        GrantAllPermissionsCommand?.Execute(null);
+                    }
                 }
             }
         }
@@ -127,15 +133,16 @@ namespace Elvinix.Access.Droid.Views
         {
             base.CreateBinding();
             var set = this.CreateBindingSet<LoadingView, LoadingViewModel>();
-            set.Bind(this)
-               .For(v => v.IsWaitingForGrantingPermissions)
-               .To(vm => vm.IsWaitingForGrantingPermissions);
+            // The commands are bound first, as the request may need them as soon as it is made.
             set.Bind(this)
                .For(v => v.DenyAnyPermissionsCommand)
                .To(vm => vm.DenyAnyPermissionsCommand);
             set.Bind(this)
                .For(v => v.GrantAllPermissionsCommand)
                .To(vm => vm.GrantAllPermissionsCommand);
+            set.Bind(this)
+               .For(v => v.IsWaitingForGrantingPermissions)
+               .To(vm => vm.IsWaitingForGrantingPermissions);
             set.Bind(this)
                .For(v => v.IsUserAgreedToExitApp)
                .To(vm => vm.IsUserAgreedToExitApp);

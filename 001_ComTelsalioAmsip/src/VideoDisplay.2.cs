@@ -1,4 +1,0 @@
-namespace Com.Telsalio.Amsip {
-	public partial class VideoDisplay {
-	}
-}

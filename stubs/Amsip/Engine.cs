@@ -1,0 +1,332 @@
+// Plain stand-in for the Java side of the amsip engine (com/telsalio/amsip/AmsipTask, and the
+// AudioCompatibility and AmsipMediaCodecFinder statics), registered into the JNI stand-in by
+// Engine.Register(). Options are recorded; the network and the registration are answered from what
+// the app passes; events wait in a queue read by ameventwait/ameventget and the ameventget* getters;
+// sessions are answered, muted and stopped. The door station (DoorStation.cs) drives the calls.
+// Calls it does not model answer zero/null, as the JNI stand-in does for any unknown member.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Android.Runtime;
+
+namespace Amsip
+{
+    public sealed class Engine : JavaSideObject
+    {
+        // EXOSIP event types, as in AmsipTask.Exosip*.
+        public const int RegistrationSuccess = 0, RegistrationFailure = 1, CallInvite = 2, CallAck = 12,
+            CallCancelled = 13, CallClosed = 21, CallReleased = 22;
+
+        const string TaskClass = "com/telsalio/amsip/AmsipTask";
+
+        sealed class SipEvent
+        {
+            public int Type, Cid, Did, Tid, Rid, StatusCode;
+            public string Reason, Method;
+            public List<KeyValuePair<string, string>> Headers = new List<KeyValuePair<string, string>>();
+        }
+
+        sealed class SipCall
+        {
+            public int Cid, Did, Tid;
+            public bool Answered, Muted;
+            public float PacketLoss;
+            public List<KeyValuePair<string, string>> Headers;
+        }
+
+        readonly object gate = new object();
+        readonly List<(string Id, object[] Args)> options = new List<(string, object[])>();
+        readonly List<string> passwords = new List<string>();
+        readonly Queue<SipEvent> pending = new Queue<SipEvent>();
+        readonly Dictionary<long, SipEvent> delivered = new Dictionary<long, SipEvent>();
+        bool initialized, registered;
+        int port, rid, lastId;
+        long lastEvent;
+        string identity, registrar;
+        SipCall call;
+
+        Engine() : base(TaskClass)
+        {
+        }
+
+        /// <summary>The engine GetAmsipTask() hands out; the door station talks to it.</summary>
+        public static Engine Current { get; private set; }
+
+        /// <summary>Registers the engine's Java classes with a fresh engine; call once at start.</summary>
+        public static Engine Register()
+        {
+            Current = new Engine();
+            JavaClassRegistry.Register(TaskClass, new JavaSideObject(TaskClass,
+                (id, a) => id == "getAmsipTask.()Lcom/telsalio/amsip/AmsipTask;" ? Current : null));
+            JavaClassRegistry.Register("com/telsalio/amsip/AudioCompatibility", AudioCompatibility());
+            JavaClassRegistry.Register("com/telsalio/amsip/AmsipMediaCodecFinder", CodecFinder());
+            return Current;
+        }
+
+        /// <summary>Android's values for the audio set-up the app reads back (AudioManager.MODE_IN_COMMUNICATION
+        /// = 3, STREAM_VOICE_CALL = 0, AudioSource.VOICE_COMMUNICATION = 7); the device supports any rate.</summary>
+        static JavaSideObject AudioCompatibility()
+        {
+            JavaSideObject audio = null;
+            audio = new JavaSideObject("com/telsalio/amsip/AudioCompatibility", (id, a) => {
+                switch (id) {
+                case "configureAudioManagerMode.(Landroid/content/Context;)V":
+                    audio.Fields["mAudiomanager_mode_internal.I"] = audio.Fields["mAudiomanager_mode_speakermode.I"] = 3;
+                    return null;
+                case "configureAudioManagerStreamType.()V":
+                    audio.Fields["mAudiomanager_stream_type.I"] = 0;
+                    return null;
+                case "configureAudioRecordAudioSource.()V":
+                    audio.Fields["mAudiomanager_audio_source_internal.I"] = audio.Fields["mAudiomanager_audio_source_speakermode.I"] = 7;
+                    return null;
+                case "getRate.(I)I":
+                    return a[0];
+                }
+                return null;
+            });
+            return audio;
+        }
+
+        /// <summary>The stand-in device has no MediaCodec, so the lists it finds are empty.</summary>
+        static JavaSideObject CodecFinder()
+        {
+            JavaSideObject finder = null;
+            finder = new JavaSideObject("com/telsalio/amsip/AmsipMediaCodecFinder", (id, a) => {
+                if (id != "listAllMediaCodec.(Ljava/lang/String;IZZ)V")
+                    return null;
+                if ((string)a[0] == "video/avc")
+                    finder.Fields["avcEncoders.Ljava/util/List;"] = finder.Fields["avcDecoders.Ljava/util/List;"] = new List<JavaSideObject>();
+                finder.Fields["codecLoaded.Z"] = true;
+                return null;
+            });
+            return finder;
+        }
+
+        public IReadOnlyList<(string Id, object[] Args)> Options { get { lock (gate) return options.ToList(); } }
+
+        public bool Registered { get { lock (gate) return registered; } }
+
+        public bool InCall { get { lock (gate) return call?.Answered == true; } }
+
+        public bool Muted { get { lock (gate) return call?.Muted == true; } }
+
+        public override object Call(string id, object[] a)
+        {
+            lock (gate) {
+                switch (id) {
+                case "aminit.(I)I":
+                    initialized = (int)a[0] >= 0 && (int)a[0] <= 7;
+                    return initialized ? 0 : -2;
+                case "amquit.()I":
+                    initialized = false;
+                    port = rid = 0;
+                    registered = false;
+                    passwords.Clear();
+                    call = null;
+                    pending.Clear();
+                    delivered.Clear();
+                    return 0;
+                case "amnetworkstart.(Ljava/lang/String;I)I":
+                    return StartNetwork((string)a[0], (int)a[1]);
+                case "amregisterstart.(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;I)I":
+                    return port == 0 ? -1 : Registration(++rid, (string)a[0], (string)a[1]);
+                case "amregisterrefresh.(II)I":
+                    return (int)a[0] != rid || port == 0 ? -1 : Registration(rid, identity, registrar);
+                case "amregisterstop.(I)I":
+                    if ((int)a[0] != rid)
+                        return -1;
+                    registered = false;
+                    return 0;
+                case "ameventwait.(II)J":
+                    return NextEvent((int)a[0] * 1000 + (int)a[1]);
+                case "ameventget.()J":
+                    return NextEvent(0);
+                case "ameventrelease.(J)V":
+                    delivered.Remove((long)a[0]);
+                    return null;
+                case "amsessionanswer.(IIII)I":
+                case "amsessionanswerrequest.(III)I":
+                    return Answer((int)a[0], (int)a[1], (int)a[2]);
+                case "amsessionstop.(III)I":
+                    if (call == null || call.Cid != (int)a[0])
+                        return -1;
+                    End(CallReleased, null);
+                    return 0;
+                case "amsessionmute.(I)I":
+                case "amsessionunmute.(I)I":
+                    if (call == null || !call.Answered || call.Cid != (int)a[0])
+                        return -1;
+                    call.Muted = id.StartsWith("amsessionmute");
+                    return 0;
+                case "amsessiongetvideoremotepacketloss.(I)F":
+                case "amsessiongetaudioremotepacketloss.(I)F":
+                    return call != null && call.Cid == (int)a[0] ? call.PacketLoss : -1f;
+                }
+                if (id.StartsWith("ameventget"))
+                    return EventValue(id, a);
+                if (id.StartsWith("amoption") || id.StartsWith("amcodec") || id.StartsWith("amvideocodec") || id.StartsWith("register")) {
+                    options.Add((id, a));
+                    if (id.StartsWith("amoptionsetpassword"))
+                        passwords.Add((string)a[2]);
+                    return initialized ? 0 : -1;
+                }
+                return null;
+            }
+        }
+
+        /// <summary>The local port now listening (the transport's standard port when 0 is passed).</summary>
+        int StartNetwork(string transport, int requested)
+        {
+            var known = new[] { "UDP", "TCP", "TLS", "DTLS" };
+            if (!initialized)
+                return -1;
+            if (!known.Contains(transport?.ToUpperInvariant()) || requested < 0)
+                return -2;
+            port = requested != 0 ? requested : transport.ToUpperInvariant().EndsWith("TLS") ? 5061 : 5060;
+            return port;
+        }
+
+        /// <summary>400 without an identity or a registrar host, 401 without a password, else 200.</summary>
+        int Registration(int id, string aor, string server)
+        {
+            identity = aor;
+            registrar = server;
+            var host = Param($"<{server}>", "host");
+            var hasPassword = passwords.Any(p => !string.IsNullOrEmpty(p));
+            int status = string.IsNullOrEmpty(aor) || string.IsNullOrEmpty(host) ? 400 : hasPassword ? 200 : 401;
+            registered = status == 200;
+            var e = new SipEvent { Type = status == 200 ? RegistrationSuccess : RegistrationFailure, Rid = id, StatusCode = status,
+                Reason = status == 200 ? "OK" : status == 401 ? "Unauthorized" : "Bad Request", Method = "REGISTER" };
+            e.Headers.Add(new KeyValuePair<string, string>("To", $"<{aor}>"));
+            Enqueue(e);
+            return id;
+        }
+
+        long NextEvent(int timeoutMs)
+        {
+            var until = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+            while (pending.Count == 0) {
+                var left = until - DateTime.UtcNow;
+                if (left <= TimeSpan.Zero)
+                    return 0;
+                Monitor.Wait(gate, left);
+            }
+            delivered[++lastEvent] = pending.Dequeue();
+            return lastEvent;
+        }
+
+        object EventValue(string id, object[] a)
+        {
+            if (!delivered.TryGetValue((long)a[0], out var e))
+                return null;
+            var name = id.Substring(0, id.IndexOf('.'));
+            switch (name) {
+            case "ameventgettype": return e.Type;
+            case "ameventgetcid": return e.Cid;
+            case "ameventgetdid": return e.Did;
+            case "ameventgettid": return e.Tid;
+            case "ameventgetrid": return e.Rid;
+            case "ameventgetstatuscode": return e.StatusCode;
+            case "ameventgetreason": return e.Reason;
+            case "ameventgetmethod": return e.Method;
+            case "ameventgetrequestheader":
+                return e.Headers.Where(h => string.Equals(h.Key, (string)a[1], StringComparison.OrdinalIgnoreCase)).Select(h => h.Value).ElementAtOrDefault((int)a[2]);
+            case "ameventgetrequestfromparam":
+            case "ameventgetrequesttoparam":
+                var header = e.Headers.FirstOrDefault(h => h.Key == (name.EndsWith("fromparam") ? "From" : "To")).Value;
+                return header == null ? null : Param(header, (string)a[1]);
+            }
+            return null;
+        }
+
+        /// <summary>A part of a From/To value `"Name" &lt;sip:user@host:port&gt;;tag=1`: displayname,
+        /// username, host, or a ;parameter.</summary>
+        static string Param(string value, string name)
+        {
+            int open = value.IndexOf('<'), close = value.IndexOf('>');
+            var uri = value.Substring(open + 1, close - open - 1);
+            uri = uri.Substring(uri.IndexOf(':') + 1);
+            int at = uri.IndexOf('@');
+            switch (name) {
+            case "displayname": return value.Substring(0, open).Trim().Trim('"');
+            case "username": return at < 0 ? "" : uri.Substring(0, at);
+            case "host": return uri.Substring(at + 1).Split(':', ';')[0];
+            }
+            var param = value.Substring(close + 1).Split(';').FirstOrDefault(p => p.StartsWith(name + "="));
+            return param?.Substring(name.Length + 1);
+        }
+
+        void Enqueue(SipEvent e)
+        {
+            pending.Enqueue(e);
+            Monitor.PulseAll(gate);
+        }
+
+        SipEvent CallEvent(int type, string method) => new SipEvent { Type = type, Cid = call.Cid, Did = call.Did, Tid = call.Tid, Method = method, Headers = call.Headers };
+
+        int Answer(int tidOrCid, int did, int code)
+        {
+            if (call == null || (call.Tid != tidOrCid && call.Cid != tidOrCid) || call.Did != did || call.Answered)
+                return -1;
+            if (code >= 300)
+                End(CallReleased, null);
+            else if (code >= 200) {
+                call.Answered = true;
+                Enqueue(CallEvent(CallAck, "ACK"));
+            }
+            return 0;
+        }
+
+        void End(int type, string method)
+        {
+            if (type != CallReleased)
+                Enqueue(CallEvent(type, method));
+            Enqueue(CallEvent(CallReleased, null));
+            call = null;
+        }
+
+        internal bool Ring(string station, string button)
+        {
+            lock (gate) {
+                if (!registered || call != null)
+                    return false;
+                call = new SipCall { Cid = ++lastId, Did = ++lastId, Tid = ++lastId };
+                var host = Param($"<{registrar}>", "host");
+                var user = new string(station.ToLowerInvariant().Select(c => char.IsLetterOrDigit(c) ? c : '-').ToArray());
+                call.Headers = new List<KeyValuePair<string, string>> {
+                    new KeyValuePair<string, string>("From", $"\"{station}\" <sip:{user}@{host}>;tag={call.Cid}"),
+                    new KeyValuePair<string, string>("To", $"<{identity}>"),
+                    new KeyValuePair<string, string>("Call-ID", $"{call.Cid}@{host}"),
+                    new KeyValuePair<string, string>("Subject", button),
+                };
+                Enqueue(CallEvent(CallInvite, "INVITE"));
+                return true;
+            }
+        }
+
+        /// <summary>A ringing call is cancelled; an answered one is closed (BYE).</summary>
+        internal bool HangUp(bool onlyIfRinging)
+        {
+            lock (gate) {
+                if (call == null || (onlyIfRinging && call.Answered))
+                    return false;
+                if (call.Answered)
+                    End(CallClosed, "BYE");
+                else
+                    End(CallCancelled, "CANCEL");
+                return true;
+            }
+        }
+
+        internal bool SetPacketLoss(float percent)
+        {
+            lock (gate) {
+                if (call == null)
+                    return false;
+                call.PacketLoss = percent;
+                return true;
+            }
+        }
+    }
+}

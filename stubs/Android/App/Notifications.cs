@@ -1,0 +1,225 @@
+// Plain stand-in for the Android host: notifications (posted into the device's list the host reads),
+// channels, pending intents, the keyguard, and dialogs (shown over their activity).
+using System;
+using Android.Content;
+using Android.Host;
+using Android.OS;
+using Android.Views;
+
+namespace Android.App
+{
+    public enum NotificationImportance
+    {
+        Unspecified = -1000,
+        None = 0,
+        Min = 1,
+        Low = 2,
+        Default = 3,
+        High = 4,
+        Max = 5
+    }
+
+    public class Notification : Java.Lang.Object, IParcelable
+    {
+        public const string ExtraTitle = "android.title";
+        public const string ExtraText = "android.text";
+
+        public string ChannelId { get; internal set; }
+
+        public string Group { get; internal set; }
+
+        public int Icon { get; internal set; }
+
+        public int Color { get; internal set; }
+
+        public int Priority { get; internal set; }
+
+        public bool AutoCancel { get; internal set; }
+
+        public PendingIntent ContentIntent { get; internal set; }
+
+        public PendingIntent FullScreenIntent { get; internal set; }
+
+        public Bundle Extras { get; private set; } = new Bundle();
+
+        internal Notification Copy()
+        {
+            var copy = (Notification)MemberwiseClone();
+            copy.Extras = new Bundle(Extras);
+            return copy;
+        }
+
+        public override string ToString() => "Notification(channel=" + ChannelId + " title=" + Extras.GetString(ExtraTitle) + ")";
+    }
+
+    public class NotificationChannel : Java.Lang.Object
+    {
+        public NotificationChannel(string id, string name, NotificationImportance importance)
+        {
+            Id = id;
+            Name = name;
+            Importance = importance;
+        }
+
+        public string Id { get; }
+
+        public string Name { get; }
+
+        public NotificationImportance Importance { get; set; }
+
+        public bool LightsEnabled { get; private set; }
+
+        public bool VibrationEnabled { get; private set; }
+
+        public void EnableLights(bool lights) => LightsEnabled = lights;
+
+        public void EnableVibration(bool vibration) => VibrationEnabled = vibration;
+    }
+
+    public class NotificationManager : Java.Lang.Object
+    {
+        internal NotificationManager()
+        {
+        }
+
+        public void Notify(int id, Notification notification) => Device.Notify(id, notification, null);
+
+        public void Cancel(int id) => Device.CancelNotification(id);
+
+        public void CancelAll() => Device.CancelNotification(null);
+
+        public void CreateNotificationChannel(NotificationChannel channel) => Device.Channels[channel.Id] = channel;
+
+        public NotificationChannel GetNotificationChannel(string channelId) => Device.Channels.TryGetValue(channelId, out var channel) ? channel : null;
+
+        public bool AreNotificationsEnabled() => true;
+    }
+
+    [Flags]
+    public enum PendingIntentFlags
+    {
+        Mutable = 0x2000000,
+        Immutable = 0x4000000,
+        UpdateCurrent = 0x8000000,
+        CancelCurrent = 0x10000000,
+        NoCreate = 0x20000000,
+        OneShot = 0x40000000
+    }
+
+    public sealed class PendingIntent : Java.Lang.Object, IParcelable
+    {
+        private readonly Context _context;
+
+        private PendingIntent(Context context, Intent intent)
+        {
+            _context = context;
+            Intent = new Intent(intent);
+        }
+
+        internal Intent Intent { get; }
+
+        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, intent);
+
+
+        /// <summary>Performs the operation: starts the activity, in a new task.</summary>
+        public void Send() => _context.StartActivity(new Intent(Intent).AddFlags(ActivityFlags.NewTask));
+    }
+
+    public class KeyguardManager : Java.Lang.Object
+    {
+        internal KeyguardManager()
+        {
+        }
+
+        public bool IsKeyguardLocked => Device.Locked;
+
+    }
+
+    /// <summary>A dialog window over its activity; the host's Describe lists a showing one.</summary>
+    public class Dialog : Java.Lang.Object
+    {
+        private bool _created;
+
+        public Dialog(Context context)
+        {
+            Context = context;
+            Window = new Window(context, () => IsShowing);
+        }
+
+        public Dialog(Context context, int themeResId) : this(context)
+        {
+        }
+
+        public Context Context { get; }
+
+        public Window Window { get; }
+
+        public bool IsShowing { get; private set; }
+
+        internal bool Cancelable { get; private set; } = true;
+
+        public string Title { get; private set; }
+
+        public event EventHandler DismissEvent;
+
+        public event EventHandler CancelEvent;
+
+        protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        public void SetCancelable(bool flag) => Cancelable = flag;
+
+        public void SetTitle(string title) => Title = title;
+
+        public void SetContentView(int layoutResID)
+        {
+            Window.Content.RemoveAllViews();
+            LayoutInflater.From(Context).Inflate(layoutResID, Window.Content, true);
+        }
+
+        public void SetContentView(View view)
+        {
+            Window.Content.RemoveAllViews();
+            Window.Content.AddView(view);
+        }
+
+        public View FindViewById(int id) => Window.Content.FindViewById(id);
+
+        public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
+
+        public virtual void Show()
+        {
+            if (!_created)
+            {
+                _created = true;
+                OnCreate(null);
+            }
+
+            if (IsShowing)
+            {
+                return;
+            }
+
+            IsShowing = true;
+            Device.Dialogs.Add(this);
+        }
+
+        public virtual void Dismiss()
+        {
+            if (!Device.Dialogs.Remove(this) && !IsShowing)
+            {
+                return;
+            }
+
+            IsShowing = false;
+            DismissEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        public virtual void Cancel()
+        {
+            CancelEvent?.Invoke(this, EventArgs.Empty);
+            Dismiss();
+        }
+    }
+}

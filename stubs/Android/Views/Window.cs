@@ -1,0 +1,167 @@
+// Plain stand-in for the Android host: Window (decor view with the content frame, flags, focus),
+// the window manager's display, and the touch and key events the host sends.
+using System;
+using Android.App;
+using Android.Content;
+using Android.Graphics;
+using Android.Util;
+using Android.Widget;
+
+namespace Android.Views
+{
+    [Flags]
+    public enum WindowManagerFlags
+    {
+        KeepScreenOn = 0x80,
+        Fullscreen = 0x400,
+        ShowWhenLocked = 0x80000,
+        TurnScreenOn = 0x200000,
+        DismissKeyguard = 0x400000
+    }
+
+    [Flags]
+    public enum SoftInput
+    {
+        StateUnspecified = 0,
+        StateHidden = 2,
+        StateAlwaysHidden = 3,
+        AdjustResize = 0x10,
+        AdjustPan = 0x20,
+        AdjustNothing = 0x30
+    }
+
+    public class Window : Java.Lang.Object
+    {
+        private readonly Func<bool> _isVisible;
+
+        internal Window(Activity activity) : this(activity, () => activity.State >= Activity.Stage.Started && activity.State <= Activity.Stage.Paused)
+        {
+        }
+
+        internal Window(Context context, Func<bool> isVisible)
+        {
+            Context = context;
+            _isVisible = isVisible;
+            var decor = new DecorView(context, this);
+            Content = new FrameLayout(context) { Id = Android.Resource.Id.Content };
+            decor.AddView(Content, new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
+            DecorView = decor;
+        }
+
+        public Context Context { get; }
+
+        public View DecorView { get; }
+
+        internal FrameLayout Content { get; }
+
+        internal bool IsVisible => _isVisible();
+
+        internal View FocusedView { get; set; }
+
+        public View CurrentFocus => FocusedView;
+
+        public WindowManagerFlags Flags { get; private set; }
+
+        public SoftInput SoftInputMode { get; private set; }
+
+        public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
+
+        public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
+
+        public void SetSoftInputMode(SoftInput mode) => SoftInputMode = mode;
+
+        public View FindViewById(int id) => DecorView.FindViewById(id);
+    }
+
+    public enum SurfaceOrientation
+    {
+        Rotation0 = 0,
+        Rotation90 = 1,
+        Rotation180 = 2,
+        Rotation270 = 3
+    }
+
+    public interface IWindowManager
+    {
+        Display DefaultDisplay { get; }
+    }
+
+    public class Display : Java.Lang.Object
+    {
+        internal Display(int width, int height, float density)
+        {
+            NaturalWidth = width;
+            NaturalHeight = height;
+            Density = density;
+        }
+
+        internal int NaturalWidth { get; }
+
+        internal int NaturalHeight { get; }
+
+        internal float Density { get; }
+
+        public SurfaceOrientation Rotation { get; internal set; }
+
+        internal bool Landscape => Rotation == SurfaceOrientation.Rotation90 || Rotation == SurfaceOrientation.Rotation270;
+
+        public int Width => Landscape ? NaturalHeight : NaturalWidth;
+
+        public int Height => Landscape ? NaturalWidth : NaturalHeight;
+
+        public void GetSize(Point outSize)
+        {
+            outSize.X = Width;
+            outSize.Y = Height;
+        }
+
+        internal DisplayMetrics Metrics() => new DisplayMetrics
+        {
+            WidthPixels = Width,
+            HeightPixels = Height,
+            Density = Density,
+            ScaledDensity = Density,
+            DensityDpi = (int)(160 * Density),
+            Xdpi = 160 * Density,
+            Ydpi = 160 * Density
+        };
+    }
+
+    public enum MotionEventActions
+    {
+        Down = 0,
+        Up = 1,
+        Move = 2,
+        Cancel = 3
+    }
+
+    public sealed class MotionEvent : Java.Lang.Object
+    {
+        private MotionEvent(MotionEventActions action)
+        {
+            Action = action;
+        }
+
+        public MotionEventActions Action { get; }
+
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) => new MotionEvent(action);
+    }
+
+    public sealed class KeyEvent : Java.Lang.Object
+    {
+    }
+}
+
+namespace Android.Util
+{
+    public class DisplayMetrics : Java.Lang.Object
+    {
+        public int WidthPixels { get; set; }
+        public int HeightPixels { get; set; }
+        public float Density { get; set; }
+        public float ScaledDensity { get; set; }
+        public int DensityDpi { get; set; }
+        public float Xdpi { get; set; }
+        public float Ydpi { get; set; }
+    }
+}
