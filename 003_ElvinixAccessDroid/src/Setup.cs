@@ -4,11 +4,13 @@ using Elvinix.Access.Core;
 using Elvinix.Access.Core.Helpers;
 using Elvinix.Access.Core.StateMachine.Interfaces;
 using Elvinix.Access.Core.ViewModels.Base;
+using Elvinix.Access.Droid.AmSipClient;
 using Elvinix.Access.Droid.Helpers;
 using Elvinix.Logging;
 using Elvinix.Logging.Analytics;
 using Elvinix.Mobile.Shared.Helpers.Interface;
 using Elvinix.Shared.Helpers;
+using Elvinix.Shared.Sip;
 
 namespace Elvinix.Access.Droid
 {
@@ -35,6 +37,7 @@ namespace Elvinix.Access.Droid
             var permissionHelper = new PermissionHelper();
             ioc.RegisterSingleton<IPermissionHelper>(permissionHelper);
             ioc.RegisterSingleton<IPermissionChecker>(permissionHelper);
+            ioc.RegisterSingleton<ISipClient>(new AndroidSipClient());
             // Started here, so that App's first event (app started) is tracked.
             var analytic = new AppCenterAnalytic();
             analytic.Initialize();

@@ -80,6 +80,8 @@ namespace Elvinix.Access.Droid.AmSipClient
         public static event EventHandler<EventArgs> CallCancelled;
         public static event EventHandler<EventArgs> CallClosed;
         public static event EventHandler<EventArgs> CallRequestFailure;
+        public static event EventHandler<CallMissedEventArgs> CallMissed;
+        public static event EventHandler<CallEndedEventArgs> CallEnded;
         public static event EventHandler TaskRemovedFailed;
 
         public AmSipService()
@@ -128,11 +130,12 @@ namespace Elvinix.Access.Droid.AmSipClient
 
         private void HandleCallMissed(object sender, CallMissedEventArgs args)
         {
-
+            CallMissed?.Invoke(this, args);
         }
 
         private void HandleCallEnded(object sender, CallEndedEventArgs args)
         {
+            CallEnded?.Invoke(this, args);
         }
 
         private void HandleIncomingCall(object sender, IncomingCallEventArgs args)
@@ -225,6 +228,8 @@ namespace Elvinix.Access.Droid.AmSipClient
             AmSipManager.CallCancelled += HandleCallCancelled;
             AmSipManager.CallClosed += HandleCallClosed;
             AmSipManager.CallRequestFailure += HandleCallRequestFailure;
+            AmSipManager.CallMissed += HandleCallMissed;
+            AmSipManager.CallEnded += HandleCallEnded;
 
             IsStarted = true;
         }
@@ -249,6 +254,8 @@ namespace Elvinix.Access.Droid.AmSipClient
                 AmSipManager.CallCancelled -= HandleCallCancelled;
                 AmSipManager.CallClosed -= HandleCallClosed;
                 AmSipManager.CallRequestFailure -= HandleCallRequestFailure;
+                AmSipManager.CallMissed -= HandleCallMissed;
+                AmSipManager.CallEnded -= HandleCallEnded;
 
 
                 // The call and the layer are stopped while the manager is still assigned, because

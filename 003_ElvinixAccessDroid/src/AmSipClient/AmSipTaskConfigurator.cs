@@ -70,7 +70,7 @@ namespace Elvinix.Access.Droid.AmSipClient
 				{
 					result = _amsipTask.Registermsh264mediaencoder((int)Android.OS.Build.VERSION.SdkInt);
 					if (result >= 0)
-						Log.WriteLog(LogMsgType.DEBUG, "MediaCodec Encoder H264 available");
+						Log.WriteLog(LogMsgType.Debug, "MediaCodec Encoder H264 available");
 					// The 'as' cast yields null if the first entry is not an AmsipMediaCodecInfo,
 					// and only the first encoder found is used.
 					Com.Telsalio.Amsip.H264MediaCodecEncoder.MMediaCodecInfo = Com.Telsalio.Amsip.AmsipMediaCodecFinder.AvcEncoders[0] as Com.Telsalio.Amsip.AmsipMediaCodecInfo;
@@ -79,7 +79,7 @@ namespace Elvinix.Access.Droid.AmSipClient
 				{
 					result = _amsipTask.Registermsh264mediadecoder((int)Android.OS.Build.VERSION.SdkInt);
 					if (result >= 0)
-						Log.WriteLog(LogMsgType.DEBUG, "MediaCodec Decoder H264 available");
+						Log.WriteLog(LogMsgType.Debug, "MediaCodec Decoder H264 available");
 					Com.Telsalio.Amsip.H264MediaCodecDecoder.MMediaCodecInfo = Com.Telsalio.Amsip.AmsipMediaCodecFinder.AvcDecoders[0] as Com.Telsalio.Amsip.AmsipMediaCodecInfo;
 				}
 				// These filter toggles run whenever the codec finder loaded, even when no encoder
@@ -95,7 +95,7 @@ namespace Elvinix.Access.Droid.AmSipClient
 			if (earpieceMode)
 			{
 				_amsipTask.Amoptionenableechocanceller(0, 0, 0);
-				Log.WriteLog(LogMsgType.DEBUG, "earpiece_mode: echo canceller disabled");
+				Log.WriteLog(LogMsgType.Debug, "earpiece_mode: echo canceller disabled");
 				try
 				{
 					// InvariantCulture keeps "0.02" parsing on devices whose locale uses a decimal
@@ -107,7 +107,7 @@ namespace Elvinix.Access.Droid.AmSipClient
 					// Any parse failure above skips this call entirely, while the echo canceller
 					// setting made before the try block still stands.
 					_amsipTask.Amoptionsetecholimitation(0, thres, speed, force, sustain);
-					Log.WriteLog(LogMsgType.DEBUG, "earpiece_mode: echo limitation disabled");
+					Log.WriteLog(LogMsgType.Debug, "earpiece_mode: echo limitation disabled");
 				}
 				catch (Exception e)
 				{
@@ -121,7 +121,7 @@ namespace Elvinix.Access.Droid.AmSipClient
 				if (ec)
 				{ //It seems that echo canceller doesn't work correctly on all devices. Do not use it for the time being.
 					_amsipTask.Amoptionenableechocanceller(0, 0, 0);
-					Log.WriteLog(LogMsgType.DEBUG, "speaker_mode: echo canceller enabled");
+					Log.WriteLog(LogMsgType.Debug, "speaker_mode: echo canceller enabled");
 					try
 					{
 						float thres = float.Parse(_configuration.GetString("key_threshold", "0.02"), CultureInfo.InvariantCulture);
@@ -129,7 +129,7 @@ namespace Elvinix.Access.Droid.AmSipClient
 						float force = float.Parse(_configuration.GetString("key_force", "50.0"), CultureInfo.InvariantCulture);
 						int sustain = int.Parse(_configuration.GetString("key_sustain", "300"));
 						_amsipTask.Amoptionsetecholimitation(1, thres, speed, force, sustain);
-						Log.WriteLog(LogMsgType.DEBUG, "speaker_mode: echo limitation enabled");
+						Log.WriteLog(LogMsgType.Debug, "speaker_mode: echo limitation enabled");
 					}
 					catch (Exception e)
 					{
@@ -145,14 +145,14 @@ namespace Elvinix.Access.Droid.AmSipClient
 						float force = float.Parse(_configuration.GetString("key_force", "50.0"), CultureInfo.InvariantCulture);
 						int sustain = int.Parse(_configuration.GetString("key_sustain", "300"));
 						_amsipTask.Amoptionsetecholimitation(0, thres, speed, force, sustain);
-						Log.WriteLog(LogMsgType.DEBUG, "speaker_mode: echo limitation disabled");
+						Log.WriteLog(LogMsgType.Debug, "speaker_mode: echo limitation disabled");
 					}
 					catch (Exception e)
 					{
 						Log.WriteLog(e);
 					}
 					_amsipTask.Amoptionenableechocanceller(1, 160, 3200);
-					Log.WriteLog(LogMsgType.DEBUG, "speaker_mode: echo canceller enabled");
+					Log.WriteLog(LogMsgType.Debug, "speaker_mode: echo canceller enabled");
 
 				}
 			}
@@ -202,12 +202,12 @@ namespace Elvinix.Access.Droid.AmSipClient
 			if (echocancellationEnabled == 1 || gainControlEnabled == 1 || noisesuppressionEnabled == 1 || highpassfilterEnabled == 1)
 			{
 				_amsipTask.Amoptionenablewebrtcapm(1, echocancellationEnabled, comfort, route, noisesuppressionEnabled, ns, gainControlEnabled, mode, target, comp, highpassfilterEnabled);
-				Log.WriteLog(LogMsgType.DEBUG, "speaker_mode: audio processing (aec/ns/agc/hpf) enabled");
+				Log.WriteLog(LogMsgType.Debug, "speaker_mode: audio processing (aec/ns/agc/hpf) enabled");
 			}
 			else
 			{
 				_amsipTask.Amoptionenablewebrtcapm(0, echocancellationEnabled, comfort, route, noisesuppressionEnabled, ns, gainControlEnabled, mode, target, comp, highpassfilterEnabled);
-				Log.WriteLog(LogMsgType.DEBUG, "speaker_mode: audio processing (aec/ns/agc/hpf) disabled");
+				Log.WriteLog(LogMsgType.Debug, "speaker_mode: audio processing (aec/ns/agc/hpf) disabled");
 			}
 		}
 
@@ -219,13 +219,13 @@ namespace Elvinix.Access.Droid.AmSipClient
 			// Both gains share one try, so if only the input gain fails to parse, the output gain
 			// keeps its parsed value and the input gain stays 1.0.
 			try { output = float.Parse(_configuration.GetString("key_outputgain_speakeron", "1.0"), CultureInfo.InvariantCulture); input = float.Parse(_configuration.GetString("key_inputgain_speakeron", "1.0"), CultureInfo.InvariantCulture); }
-			catch { Log.WriteLog(LogMsgType.DEBUG, "setSpeakerModeOn: Exception for gain settings"); }
+			catch { Log.WriteLog(LogMsgType.Debug, "setSpeakerModeOn: Exception for gain settings"); }
 			// The gain is applied even after a parse failure, using whatever values were set.
 			_amsipTask.Amoptionsetvolumegain(input, output);
 			// Logged only when a gain differs from unity, e.g. input 1.5 with output 1.0.
 			if (output != 1.0 || input != 1.0)
 			{
-				Log.WriteLog(LogMsgType.DEBUG, "setSpeakerModeOn: amoptionsetvolumegain enabled (input=" + input + "output=" + output + ")");
+				Log.WriteLog(LogMsgType.Debug, "setSpeakerModeOn: amoptionsetvolumegain enabled (input=" + input + "output=" + output + ")");
 			}
 		}
 
@@ -234,11 +234,11 @@ namespace Elvinix.Access.Droid.AmSipClient
 			float output = 1.0f;
 			float input = 1.0f;
 			try { output = float.Parse(_configuration.GetString("key_outputgain_speakeroff", "1.0"), CultureInfo.InvariantCulture); input = float.Parse(_configuration.GetString("key_inputgain_speakeroff", "1.0"), CultureInfo.InvariantCulture); }
-			catch { Log.WriteLog(LogMsgType.DEBUG, "setSpeakerModeOff: Exception for gain settings"); }
+			catch { Log.WriteLog(LogMsgType.Debug, "setSpeakerModeOff: Exception for gain settings"); }
 			_amsipTask.Amoptionsetvolumegain(input, output);
 			if (output != 1.0 || input != 1.0)
 			{
-				Log.WriteLog(LogMsgType.DEBUG, "setSpeakerModeOff: amoptionsetvolumegain enabled (input=" + input + "output=" + output + ")");
+				Log.WriteLog(LogMsgType.Debug, "setSpeakerModeOff: amoptionsetvolumegain enabled (input=" + input + "output=" + output + ")");
 			}
 		}
 
@@ -267,14 +267,14 @@ namespace Elvinix.Access.Droid.AmSipClient
 				{
 					var result = _amsipTask.Registermsh264mediaencoder((int)Android.OS.Build.VERSION.SdkInt);
 					if (result >= 0)
-						Log.WriteLog(LogMsgType.DEBUG, "MediaCodec Encoder H264 available");
+						Log.WriteLog(LogMsgType.Debug, "MediaCodec Encoder H264 available");
 					Com.Telsalio.Amsip.H264MediaCodecEncoder.MMediaCodecInfo = Com.Telsalio.Amsip.AmsipMediaCodecFinder.AvcEncoders[0] as Com.Telsalio.Amsip.AmsipMediaCodecInfo;
 				}
 				if (Com.Telsalio.Amsip.AmsipMediaCodecFinder.AvcDecoders.Count > 0)
 				{
 					var result = _amsipTask.Registermsh264mediadecoder((int)Android.OS.Build.VERSION.SdkInt);
 					if (result >= 0)
-						Log.WriteLog(LogMsgType.DEBUG, "MediaCodec Decoder H264 available");
+						Log.WriteLog(LogMsgType.Debug, "MediaCodec Decoder H264 available");
 					Com.Telsalio.Amsip.H264MediaCodecDecoder.MMediaCodecInfo = Com.Telsalio.Amsip.AmsipMediaCodecFinder.AvcDecoders[0] as Com.Telsalio.Amsip.AmsipMediaCodecInfo;
 					_amsipTask.Amoptiondisablefilter("MSH264MediaCodecEnc");
 					_amsipTask.Amoptionenablefilter("MSX264Enc");
@@ -415,7 +415,7 @@ namespace Elvinix.Access.Droid.AmSipClient
 				result = _amsipTask.Amoptionsetrate(Com.Telsalio.Amsip.AudioCompatibility.GetRate(8000));
 			if (result != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionsetrate failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionsetrate failed");
 			}
 		}
 
@@ -426,60 +426,60 @@ namespace Elvinix.Access.Droid.AmSipClient
 			var result = _amsipTask.Amoptionenablerport(1);
 			if (result != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionenablerport failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionenablerport failed");
 			}
 			result = _amsipTask.Amoptionsetdnscapabilities(2);
 			if (result != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionsetdnscapabilities failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionsetdnscapabilities failed");
 			}
 
 			result = _amsipTask.Amoptionsetinitialaudioport(18066);
 			if (result != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionsetinitialaudioport failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionsetinitialaudioport failed");
 			}
 			result = _amsipTask.Amoptionselectinsoundcard(0);
 			if (result != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionselectinsoundcard failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionselectinsoundcard failed");
 			}
 
 			result = _amsipTask.Amoptionselectoutsoundcard(0);
 			if (result != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionselectoutsoundcard failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionselectoutsoundcard failed");
 			}
 
 			result = _amsipTask.Amoptionsetallowedmethods("INVITE, ACK, BYE, OPTIONS, CANCEL, INFO, UPDATE, REFER, NOTIFY, MESSAGE");
 			if (result != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionsetallowedmethods failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionsetallowedmethods failed");
 			}
 
 			result = _amsipTask.Amoptionsetsupportedextensions("100rel, replaces");
 			if (result != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionsetsupportedextensions failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionsetsupportedextensions failed");
 			}
 
 			result = _amsipTask.Amoptionenablesessiontimers(0);
 			if (result != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionenablesessiontimers failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionenablesessiontimers failed");
 			}
 
 			// The account domain is passed to this option.
 			result = _amsipTask.Amoptionsetipv4forgateway(account.Domain);
 			if (result != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionsetipv4forgateway failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionsetipv4forgateway failed");
 			}
 
 			result = _amsipTask.Amoptionenablesymmetricrtp(1);
 			if (result != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionenablesymmetricrtp failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionenablesymmetricrtp failed");
 			}
 		}
 
@@ -495,7 +495,7 @@ namespace Elvinix.Access.Droid.AmSipClient
 			var result = _amsipTask.Amoptionsetpassword("", account.Userid, password);
 			if (result != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionsetpassword failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionsetpassword failed");
 			}
 		}
 
@@ -519,7 +519,7 @@ namespace Elvinix.Access.Droid.AmSipClient
 			}
 			if (ret != 0)
 			{
-				Log.WriteLog(LogMsgType.ERROR, "amoptionenableoptionnalencryption failed");
+				Log.WriteLog(LogMsgType.Error, "amoptionenableoptionnalencryption failed");
 			}
 		}
 

@@ -12,7 +12,6 @@ using Elvinix.Access.Core.StateMachine.States;
 using Elvinix.Access.Droid.AmSipClient;
 using Elvinix.Access.Droid.Helpers;
 using Elvinix.Access.Droid.Views;
-using Elvinix.Logging;
 using Plugin.Settings;
 
 namespace Elvinix.Access.Droid.PNS;
@@ -21,7 +20,7 @@ public sealed class AccessHandler : IDisposable
 {
     #region Member variables
 
-    private static readonly string DefaultAccessOption = AccessOption.CallsEnabled.ToString();
+    private static readonly string DefaultAccessOption = AccessOption.Always.ToString();
 
     protected static bool Handling { get; set; }
 
@@ -38,6 +37,7 @@ public sealed class AccessHandler : IDisposable
     private TaskCompletionSource<bool> _ringingWait = new();
     private readonly TimeSpan _ringingWaitTimeout = TimeSpan.FromSeconds(40);
     private Application _application;
+    private IStateMachine _stateMachine;
 
     #endregion
 
@@ -90,10 +90,10 @@ public sealed class AccessHandler : IDisposable
                     (string)null);
         
             // A stored value that does not parse as AccessOption counts as calls enabled.
-            return !Enum.TryParse(setting, out AccessOption option) || option == AccessOption.CallsEnabled;
+            return !Enum.TryParse(setting, out AccessOption option) || option == AccessOption.Always;
         }
         var settingsHelper = Mvx.IoCProvider.Resolve<ISettingsHelper>();
-        return settingsHelper.AccessOption == AccessOption.CallsEnabled;
+        return settingsHelper.AccessOption == AccessOption.Always;
     }
 
     /// <summary>
@@ -105,7 +105,8 @@ public sealed class AccessHandler : IDisposable
         // Must run before SetupStateMachine, which resolves from the MvvmCross IoC container that
         // this setup initializes.
         EnsureSetup();
-        var stateMachine = SetupStateMachine();
+        var stateMachine = _stateMachine = SetupStateMachine();
+        stateMachine.StateChanged += OnStateChanged;
         var callResult = IsCallable(stateMachine);
         callResult ??= await WaitForCallable();
         if (callResult == null || !callResult.Value)
@@ -205,7 +206,7 @@ public sealed class AccessHandler : IDisposable
         var completed = await Task.WhenAny(taskSource, Task.Delay(_callableWaitTimeout));
         if (completed == taskSource)
         {
-            if (taskSource.IsFaulted)
+            if (!taskSource.IsCompletedSuccessfully)
             {
                 Log.Info(_accessTag, "WaitForCallable is faulted.");
                 return null;
@@ -244,7 +245,7 @@ public sealed class AccessHandler : IDisposable
         var completed = await Task.WhenAny(taskSource, Task.Delay(_ringingWaitTimeout));
         if (completed == taskSource)
         {
-            if (taskSource.IsFaulted)
+            if (!taskSource.IsCompletedSuccessfully)
             {
                 Log.Info(_accessTag, "WaitForRinging is faulted.");
                 return null;
@@ -309,6 +310,12 @@ public sealed class AccessHandler : IDisposable
         }
 
         _context = null;
+
+        if (_stateMachine != null)
+        {
+            _stateMachine.StateChanged -= OnStateChanged;
+            _stateMachine = null;
+        }
 
         // Cancelling completes any wait still pending; a source that already has a result is left
         // unchanged.
