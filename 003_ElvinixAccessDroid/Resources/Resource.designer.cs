@@ -333,6 +333,54 @@ namespace Elvinix.Access.Droid
 
             // aapt resource value: 0x7F090058
             public const int youWillCustomTextView = 2131296344;
+
+            // aapt resource value: 0x7F090059
+            public const int confirmation_popup = 2131296345;
+
+            // aapt resource value: 0x7F09005A
+            public const int connection_status_indicator = 2131296346;
+
+            // aapt resource value: 0x7F09005B
+            public const int info_title = 2131296347;
+
+            // aapt resource value: 0x7F09005C
+            public const int loggedin_label = 2131296348;
+
+            // aapt resource value: 0x7F09005D
+            public const int loggedin_title = 2131296349;
+
+            // aapt resource value: 0x7F09005E
+            public const int logs_content = 2131296350;
+
+            // aapt resource value: 0x7F09005F
+            public const int logs_title = 2131296351;
+
+            // aapt resource value: 0x7F090060
+            public const int refresh_profile_button = 2131296352;
+
+            // aapt resource value: 0x7F090061
+            public const int registration_status = 2131296353;
+
+            // aapt resource value: 0x7F090062
+            public const int sip_password_edit_text = 2131296354;
+
+            // aapt resource value: 0x7F090063
+            public const int sipinfo_button = 2131296355;
+
+            // aapt resource value: 0x7F090064
+            public const int sipinfo_content = 2131296356;
+
+            // aapt resource value: 0x7F090065
+            public const int sipinfo_title = 2131296357;
+
+            // aapt resource value: 0x7F090066
+            public const int systeminfo_content = 2131296358;
+
+            // aapt resource value: 0x7F090067
+            public const int systeminfo_title = 2131296359;
+
+            // aapt resource value: 0x7F090068
+            public const int update_password_button = 2131296360;
         }
 
         public partial class Layout
@@ -387,6 +435,18 @@ namespace Elvinix.Access.Droid
 
             // aapt resource value: 0x7F0C0010
             public const int stub_settings_button = 2131492880;
+
+            // aapt resource value: 0x7F0C0011
+            public const int logs_view = 2131492881;
+
+            // aapt resource value: 0x7F0C0012
+            public const int sipinfo_view = 2131492882;
+
+            // aapt resource value: 0x7F0C0013
+            public const int systeminfo_view = 2131492883;
+
+            // aapt resource value: 0x7F0C0014
+            public const int termandcon_view = 2131492884;
         }
 
         public partial class Xml

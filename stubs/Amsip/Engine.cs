@@ -2,12 +2,15 @@
 // AudioCompatibility and AmsipMediaCodecFinder statics), registered into the JNI stand-in by
 // Engine.Register(). Options are recorded; the network and the registration are answered from what
 // the app passes; events wait in a queue read by ameventwait/ameventget and the ameventget* getters;
-// sessions are answered, muted and stopped. The door station (DoorStation.cs) drives the calls.
+// sessions are answered, muted and stopped; while a call is answered, each event wait draws a frame
+// of the door station's video into the app's VideoDisplay. The door station (DoorStation.cs) drives
+// the calls.
 // Calls it does not model answer zero/null, as the JNI stand-in does for any unknown member.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using Android.Graphics;
 using Android.Runtime;
 
 namespace Amsip
@@ -19,6 +22,7 @@ namespace Amsip
             CallCancelled = 13, CallClosed = 21, CallReleased = 22;
 
         const string TaskClass = "com/telsalio/amsip/AmsipTask";
+        const string DisplayClass = "com/telsalio/amsip/VideoDisplay";
 
         sealed class SipEvent
         {
@@ -45,6 +49,7 @@ namespace Amsip
         long lastEvent;
         string identity, registrar;
         SipCall call;
+        JavaSideObject display;
 
         Engine() : base(TaskClass)
         {
@@ -61,7 +66,31 @@ namespace Amsip
                 (id, a) => id == "getAmsipTask.()Lcom/telsalio/amsip/AmsipTask;" ? Current : null));
             JavaClassRegistry.Register("com/telsalio/amsip/AudioCompatibility", AudioCompatibility());
             JavaClassRegistry.Register("com/telsalio/amsip/AmsipMediaCodecFinder", CodecFinder());
+            JavaClassRegistry.Register(DisplayClass, new JavaSideObject(DisplayClass), (ctor, a) => Current.NewDisplay());
             return Current;
+        }
+
+        /// <summary>The Java side of a VideoDisplay the app made; the video goes to the latest one.
+        /// lockIncomingImage hands out the bitmap of the frame.</summary>
+        JavaSideObject NewDisplay()
+        {
+            Bitmap frame = null;
+            lock (gate)
+                return display = new JavaSideObject(DisplayClass, (id, a) => id == "lockIncomingImage.(II)Landroid/graphics/Bitmap;"
+                    ? frame ??= Bitmap.CreateBitmap((int)a[0], (int)a[1], Bitmap.Config.Argb8888) : null);
+        }
+
+        /// <summary>A frame of an answered call's video, drawn as the engine's video thread does: the
+        /// display's bitmap is locked, then unlocked to show it.</summary>
+        void DrawFrame()
+        {
+            JavaSideObject target;
+            lock (gate)
+                target = call?.Answered == true ? display : null;
+            if (target == null)
+                return;
+            JNIEnv.CallPeer(target, "lockIncomingImage", "(II)Landroid/graphics/Bitmap;", 640, 480);
+            JNIEnv.CallPeer(target, "unlockIncomingImage", "()V");
         }
 
         /// <summary>Android's values for the audio set-up the app reads back (AudioManager.MODE_IN_COMMUNICATION
@@ -113,6 +142,8 @@ namespace Amsip
 
         public override object Call(string id, object[] a)
         {
+            if (id == "ameventwait.(II)J")
+                DrawFrame();
             lock (gate) {
                 switch (id) {
                 case "aminit.(I)I":

@@ -1,12 +1,15 @@
 // The host example: a stand-in phone. It starts the Cloud replacement (unless ELVINIX_SIMULATOR
-// already points the app at one), starts the app on the Android stand-in the way a phone does, and
-// then reads one command a line from standard input; after each it waits until the app is idle
-// and prints what changed.
+// already points the app at one), puts each gateway of the Cloud's data on the Wi-Fi network its
+// NetworkName names, starts the app on the Android stand-in the way a phone does, and then reads
+// one command a line from standard input; after each it waits until the app is idle and prints
+// what changed.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.Json;
 using Android.Host;
 using Elvinix.Cloud;
 
@@ -15,7 +18,7 @@ namespace Elvinix.Phone
     public static class Program
     {
         private const string Help = "commands: screen | tap ID | type ID TEXT | done ID | swipe next|prev | back | grant | deny | push | "
-            + "ring NAME BUTTON | cancel | hangup | signal low|ok | network off | network on SSID | mail | sleep SECONDS | quit";
+            + "ring NAME BUTTON | cancel | hangup | signal low|ok | network off | network on SSID | mail | mailapp on|off | sleep SECONDS | quit";
 
         public static int Main(string[] args)
         {
@@ -28,6 +31,7 @@ namespace Elvinix.Phone
                 Environment.SetEnvironmentVariable("ELVINIX_SIMULATOR", "127.0.0.1:" + port);
             }
 
+            AddGatewaysToLan();
             Amsip.Engine.Register();
             Device.Boot(typeof(Elvinix.Access.Droid.Setup).Assembly);
             Console.WriteLine("device folder: " + Device.DeviceDir);
@@ -119,6 +123,9 @@ namespace Elvinix.Phone
                     if (Device.Mails.Count == 0)
                         Console.WriteLine("no mail");
                     return true;
+                case "mailapp" when argument == "on" || argument == "off":
+                    Device.InstallMailApp(argument == "on");
+                    return true;
                 case "sleep" when double.TryParse(argument, out var seconds):
                     Device.Sleep(TimeSpan.FromSeconds(seconds));
                     return true;
@@ -159,6 +166,17 @@ namespace Elvinix.Phone
             Console.WriteLine(mail.Body);
             foreach (var attachment in mail.Attachments ?? new string[0])
                 Console.WriteLine("  attachment: " + attachment);
+        }
+
+        /// <summary>Each gateway of CloudData.json is on the Wi-Fi network named by its NetworkName.</summary>
+        private static void AddGatewaysToLan()
+        {
+            var json = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "CloudData.json"));
+            using (var data = JsonDocument.Parse(json, new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip }))
+            {
+                foreach (var gateway in data.RootElement.GetProperty("Accounts").EnumerateArray().SelectMany(a => a.GetProperty("Gateways").EnumerateArray()))
+                    Lan.Add(gateway.GetProperty("NetworkName").GetString(), gateway.GetProperty("Hostname").GetString());
+            }
         }
 
         private static int FreePort()

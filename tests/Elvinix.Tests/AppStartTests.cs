@@ -1,8 +1,8 @@
 using System;
 using Android.Host;
-using Android.Widget;
 using Microsoft.AppCenter.Analytics;
 using Xunit;
+using static Elvinix.Tests.AppTestSupport;
 
 namespace Elvinix.Tests
 {
@@ -53,35 +53,6 @@ namespace Elvinix.Tests
                     Environment.SetEnvironmentVariable("ELVINIX_DEVICE_DIR", previousDeviceDir);
                 }
             }
-        }
-
-        private static void Start(string deviceDir)
-        {
-            Device.Boot(typeof(Access.Droid.Setup).Assembly, deviceDir);
-            Device.Launch();
-        }
-
-        private static string Screen()
-        {
-            Device.WaitForIdle();
-            return Device.TopActivity?.GetType().Name;
-        }
-
-        private static void Tap(string id)
-        {
-            Assert.True(Device.Click(Device.FindView(id)), id);
-            Device.WaitForIdle();
-        }
-
-        private static void Type(string id, string text)
-        {
-            Assert.True(Device.Type((TextView)Device.FindView(id), text), id);
-        }
-
-        private static string Text(string id)
-        {
-            Device.WaitForIdle();
-            return ((TextView)Device.FindView(id)).Text;
         }
     }
 }

@@ -181,6 +181,7 @@ namespace Elvinix.Tests
         public event EventHandler CallStarted;
         public event EventHandler<CallEndedEventArgs> CallEnded;
         public event EventHandler<CallPropertyChangedEventArgs> CallPropertyChanged;
+        public event EventHandler<string> LastRegistrationStatusChanged { add { } remove { } }
 
         public bool StartSucceeds { get; set; } = true;
         public SipUserProfile Started { get; private set; }

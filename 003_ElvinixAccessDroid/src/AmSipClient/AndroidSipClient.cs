@@ -28,6 +28,7 @@ namespace Elvinix.Access.Droid.AmSipClient
             AmSipService.CallMissed += (sender, args) => CallMissed?.Invoke(this, args);
             AmSipService.CallEnded += (sender, args) => CallEnded?.Invoke(this, args);
             AmSipService.CallPropertyChanged += (sender, args) => CallPropertyChanged?.Invoke(this, args);
+            AmSipService.LastRegistrationStatusChanged += (sender, status) => LastRegistrationStatusChanged?.Invoke(this, status);
         }
 
         #region Properties
@@ -50,6 +51,7 @@ namespace Elvinix.Access.Droid.AmSipClient
         public event EventHandler CallStarted;
         public event EventHandler<CallEndedEventArgs> CallEnded;
         public event EventHandler<CallPropertyChangedEventArgs> CallPropertyChanged;
+        public event EventHandler<string> LastRegistrationStatusChanged;
 
         #endregion
 

@@ -14,10 +14,12 @@ namespace Elvinix.Access.Droid.Views
     public class SplashScreen : MvxSplashScreenActivity
     {
         /// <summary>
-        /// Colours and sizes are read before the setup starts, so every screen's controls find them.
+        /// Colours, sizes and fonts are read before the setup starts, so every screen's controls
+        /// find them.
         /// </summary>
         protected override void OnCreate(Bundle bundle)
         {
+            FontCache.Initialise();
             ColorHelper.InitColors(this);
             DimensionHelper.InitDimension(this);
             ResolutionHelper.InitStaticVariable(this);

@@ -378,8 +378,9 @@ namespace Android.Host
         }
 
         /// <summary>Waits until the app is idle: for QuietPeriod no work ran on the main thread or
-        /// is due within it, the thread pool had nothing queued and finished no work item (a worker that
-        /// blocks for good, such as the log writer, does not count), and no async void
+        /// is due within it, no work of the app ran on another thread (a worker that blocks for
+        /// good, such as the log writer, does not count, nor does other work of the process, such
+        /// as a test host's own timers) and the thread pool had nothing queued, and no async void
         /// method started on the main thread is still running; or the main thread alone has been
         /// quiet for SettlePeriod (whatever background threads and awaits do). False when timeout
         /// passes first.</summary>
@@ -394,19 +395,11 @@ namespace Android.Host
             var quiet = (long)QuietPeriod.TotalMilliseconds;
             var settle = (long)SettlePeriod.TotalMilliseconds;
             var watch = Stopwatch.StartNew();
-            long mainQuietSince = -1, poolQuietSince = 0;
-            var completed = ThreadPool.CompletedWorkItemCount;
+            long mainQuietSince = -1;
             while (watch.ElapsedMilliseconds < limit)
             {
                 Thread.Sleep(10);
                 var now = watch.ElapsedMilliseconds;
-                var nowCompleted = ThreadPool.CompletedWorkItemCount;
-                if (nowCompleted != completed || ThreadPool.PendingWorkItemCount > 0 || MainLoop.PendingOperations > 0)
-                {
-                    completed = nowCompleted;
-                    poolQuietSince = now;
-                }
-
                 if (!MainLoop.IsQuiet(quiet))
                 {
                     mainQuietSince = -1;
@@ -418,7 +411,7 @@ namespace Android.Host
                     mainQuietSince = now;
                 }
 
-                if (now - poolQuietSince >= quiet || now - mainQuietSince >= settle)
+                if (MainLoop.PendingOperations == 0 && MainLoop.IsBackgroundQuiet(quiet) || now - mainQuietSince >= settle)
                 {
                     return true;
                 }

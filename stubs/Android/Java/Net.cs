@@ -1,7 +1,8 @@
 // Plain stand-in for the Android host: java.net.Socket over System.Net.Sockets and InetAddress.
+// Names resolve and hosts answer on the device's LAN (Host/Lan.cs); sockets connect on loopback
+// only, so nothing leaves the machine.
 using System.IO;
 using System.Net;
-using System.Net.NetworkInformation;
 using System.Net.Sockets;
 
 namespace Java.Net
@@ -45,54 +46,15 @@ namespace Java.Net
                 return new InetAddress(address);
             }
 
-            try
-            {
-                return new InetAddress(Dns.GetHostAddresses(host)[0]);
-            }
-            catch (System.Exception)
-            {
-                throw new UnknownHostException("Unable to resolve host \"" + host + "\"");
-            }
+            address = host == "localhost" ? IPAddress.Loopback : Android.Host.Lan.Resolve(host);
+            return address != null ? new InetAddress(address) : throw new UnknownHostException("Unable to resolve host \"" + host + "\"");
         }
 
-        /// <summary>Java's test: an ICMP echo, else a TCP connection to the echo port (a refused
-        /// connection counts, the host answered). Always false while the device is offline.</summary>
+        /// <summary>True for loopback and for a host on the device's LAN while the device is
+        /// on it; false while the device is offline.</summary>
         public bool IsReachable(int timeout)
         {
-            if (!Android.Host.Device.Network.Connected)
-            {
-                return false;
-            }
-
-            try
-            {
-                using (var ping = new Ping())
-                {
-                    if (ping.Send(Address, timeout).Status == IPStatus.Success)
-                    {
-                        return true;
-                    }
-                }
-            }
-            catch (System.Exception)
-            {
-            }
-
-            using (var client = new TcpClient(Address.AddressFamily))
-            {
-                try
-                {
-                    return client.ConnectAsync(Address, 7).Wait(timeout);
-                }
-                catch (System.AggregateException e) when (e.InnerException is System.Net.Sockets.SocketException s && s.SocketErrorCode == SocketError.ConnectionRefused)
-                {
-                    return true;
-                }
-                catch (System.AggregateException)
-                {
-                    return false;
-                }
-            }
+            return Android.Host.Device.Network.Connected && (IPAddress.IsLoopback(Address) || Android.Host.Lan.Reachable(Address));
         }
 
         public override string ToString() => "/" + HostAddress;
@@ -104,6 +66,11 @@ namespace Java.Net
 
         public Socket(InetAddress address, int port)
         {
+            if (!IPAddress.IsLoopback(address.Address))
+            {
+                throw new ConnectException("failed to connect to " + address + " (port " + port + "): Network is unreachable");
+            }
+
             _client = new TcpClient(address.Address.AddressFamily);
             try
             {

@@ -1,7 +1,8 @@
 // Plain stand-in for Android.Runtime.JNIEnv: a handle table instead of a JVM. A handle maps to a
 // string or array (local references, dropped by DeleteLocalRef or TransferLocalRef), to a Java-side
 // object or class (JavaClassRegistry.cs), or to a managed peer passed to Java that has no Java side.
-// Method calls decode their arguments by the descriptor of the member id and go to the Java side.
+// Method calls decode their arguments by the descriptor of the member id and go to the Java side;
+// CallPeer is the way back, for Java calling a method a managed peer overrides.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -157,6 +158,26 @@ namespace Android.Runtime
         /// <summary>A call on a Java-side object; without one (a peer with no Java side) it
         /// answers null, read as zero.</summary>
         internal static object Call(JavaSideObject target, string id, long* args) => target?.Call(id, Decode(id, args));
+
+        /// <summary>Java calling a method of its object that the managed peer overrides: the call
+        /// goes through the marshal method named by the connector of the method's [Register], as
+        /// the runtime's registered natives do; null when the object has no managed peer.</summary>
+        public static object CallPeer(JavaSideObject target, string name, string signature, params object[] args)
+        {
+            var handle = HandleOf(target);
+            Java.Lang.Object peer;
+            lock (gate)
+                peers.TryGetValue(handle, out peer);
+            for (var type = peer?.GetType(); type != null; type = type.BaseType) {
+                var register = type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly)
+                    .Select(m => m.GetCustomAttribute<RegisterAttribute>(false)).FirstOrDefault(r => r?.Name == name && r.Signature == signature);
+                if (register != null) {
+                    var marshal = (Delegate)type.GetMethod(register.Connector, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                    return marshal.DynamicInvoke(new object[] { IntPtr.Zero, handle }.Concat(args).ToArray());
+                }
+            }
+            return null;
+        }
 
         static object Call(IntPtr jobject, IntPtr jmethod, JValue* args) => Call(Resolve(jobject) as JavaSideObject, ((MethodId)Resolve(jmethod)).Id, (long*)args);
 

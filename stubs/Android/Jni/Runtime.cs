@@ -64,8 +64,8 @@ namespace Android.Runtime
         }
     }
 
-    /// <summary>Java never calls back into managed code here, so the marshal delegate is kept as
-    /// it is.</summary>
+    /// <summary>The marshal delegate is kept as it is; JNIEnv.CallPeer calls it when Java calls
+    /// back into managed code.</summary>
     public static class JNINativeWrapper
     {
         public static Delegate CreateDelegate(Delegate dlg) => dlg;

@@ -18,6 +18,7 @@ namespace Elvinix.Shared.Sip
         event EventHandler CallStarted;
         event EventHandler<CallEndedEventArgs> CallEnded;
         event EventHandler<CallPropertyChangedEventArgs> CallPropertyChanged;
+        event EventHandler<string> LastRegistrationStatusChanged;
 
         bool Start(SipUserProfile profile);
         /// <summary>

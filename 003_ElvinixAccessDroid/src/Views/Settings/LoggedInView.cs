@@ -2,6 +2,7 @@ using Android.App;
 using Android.Content.PM;
 using Elvinix.Access.Droid.Controls;
 using Elvinix.Access.Droid.Views.Base;
+using Elvinix.Localization;
 
 namespace Elvinix.Access.Droid.Views.Settings
 {
@@ -30,6 +31,8 @@ namespace Elvinix.Access.Droid.Views.Settings
             SetFullScreenPopupLayout(Resource.Layout.confirmation_popup);
 
             SetConfirmationPopupControlIds();
+            // The view model has no text for the cancel button; its command is bound in the layout.
+            _cancelConfirmationPopupButton.Text = Localizer.GetText("Cancel");
         }
 
         /// <summary>

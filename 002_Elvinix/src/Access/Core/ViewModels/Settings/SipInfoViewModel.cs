@@ -67,6 +67,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
         #region Constructor
         public SipInfoViewModel(IStateMachine statemachine) : base(statemachine)
         {
+            SipClient.LastRegistrationStatusChanged += SipClient_LastRegistrationStatusChanged;
             SetText();
         }
         #endregion
@@ -181,6 +182,18 @@ namespace Elvinix.Access.Core.ViewModels.Settings
         #endregion
 
         #region Events
+        /// <summary>
+        /// The client outlives the screen, so a finished view lets go of its event.
+        /// </summary>
+        public override void ViewDestroy(bool viewFinishing = true)
+        {
+            base.ViewDestroy(viewFinishing);
+            if (viewFinishing)
+            {
+                SipClient.LastRegistrationStatusChanged -= SipClient_LastRegistrationStatusChanged;
+            }
+        }
+
         private void SipClient_LastRegistrationStatusChanged(object sender, string e)
         {
             // A null status is only logged, so the last stored status stays.
