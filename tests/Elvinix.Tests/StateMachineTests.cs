@@ -102,7 +102,7 @@ namespace Elvinix.Tests
             };
             foreach (var (trigger, target) in steps)
             {
-                var move = await _h.Fire<IVertex>(trigger);
+                var move = await _h.After<IVertex>(() => _h.Machine.Fire(trigger), trigger);
                 Assert.IsType(target, move.Target);
                 Assert.Same(move.Target, _h.Active(StandbyCompositeState.REGION_STANDBY_COMPOSITE_STATE));
             }

@@ -43,6 +43,11 @@ namespace Elvinix.Access.Droid.AmSipClient
         private static AmSipManager _instance;
 
         private readonly object _callLock = new object();
+        /// <summary>
+        /// Starting, stopping and registering come from the session and the service on different
+        /// threads, so they run one at a time.
+        /// </summary>
+        private readonly object _layerLock = new object();
         private readonly AmSipTaskConfigurator _configurator = AmSipTaskConfigurator.GetInstance();
         private readonly SipAudioManager _audioManager = SipAudioManager.GetInstance(Application.Context);
         private readonly Stopwatch _videoSignalWatch = new Stopwatch();
@@ -122,34 +127,37 @@ namespace Elvinix.Access.Droid.AmSipClient
         /// </summary>
         public int StartAmsipLayer()
         {
-            if (_port > 0)
+            lock (_layerLock)
             {
+                if (_port > 0)
+                {
+                    Register();
+                    return _port;
+                }
+
+                _configurator.Init();
+                _amsipTask = AmsipTask.GetAmsipTask();
+                _configurator.ConfigureApmSettings();
+                _configurator.ConfigureCodecs();
+                _configurator.ConfigureUpDownRate();
+                _configurator.ConfigureAudioRate();
+                _configurator.ConfigureNetworkStuffs(_account);
+                _configurator.ConfigureUsernamePassword(_account);
+                _configurator.configureEncryption();
+
+                _port = _configurator.StartNetwork(_account);
+                if (_port <= 0)
+                {
+                    Log.WriteLog(LogMsgType.Error, "{0}: amnetworkstart failed: {1}", TAG, _port);
+                    return _port;
+                }
+
+                StartEventLoop();
+                if (Mvx.IoCProvider?.TryResolve(out _networkHelper) == true)
+                    _networkHelper.NetworkChanged += HandleNetworkChanged;
                 Register();
                 return _port;
             }
-
-            _configurator.Init();
-            _amsipTask = AmsipTask.GetAmsipTask();
-            _configurator.ConfigureApmSettings();
-            _configurator.ConfigureCodecs();
-            _configurator.ConfigureUpDownRate();
-            _configurator.ConfigureAudioRate();
-            _configurator.ConfigureNetworkStuffs(_account);
-            _configurator.ConfigureUsernamePassword(_account);
-            _configurator.configureEncryption();
-
-            _port = _configurator.StartNetwork(_account);
-            if (_port <= 0)
-            {
-                Log.WriteLog(LogMsgType.Error, "{0}: amnetworkstart failed: {1}", TAG, _port);
-                return _port;
-            }
-
-            StartEventLoop();
-            if (Mvx.IoCProvider?.TryResolve(out _networkHelper) == true)
-                _networkHelper.NetworkChanged += HandleNetworkChanged;
-            Register();
-            return _port;
         }
 
         /// <summary>
@@ -157,24 +165,27 @@ namespace Elvinix.Access.Droid.AmSipClient
         /// </summary>
         public int StopAmsipLayer()
         {
-            StopEventLoop();
-            ReleaseCall();
-            if (_networkHelper != null)
+            lock (_layerLock)
             {
-                _networkHelper.NetworkChanged -= HandleNetworkChanged;
-                _networkHelper = null;
+                StopEventLoop();
+                ReleaseCall();
+                if (_networkHelper != null)
+                {
+                    _networkHelper.NetworkChanged -= HandleNetworkChanged;
+                    _networkHelper = null;
+                }
+
+                if (_amsipTask == null)
+                    return 0;
+
+                if (_registrationId > 0)
+                    _amsipTask.Amregisterstop(_registrationId);
+                _registrationId = 0;
+                _port = 0;
+                var result = _amsipTask.Amquit();
+                _amsipTask = null;
+                return result;
             }
-
-            if (_amsipTask == null)
-                return 0;
-
-            if (_registrationId > 0)
-                _amsipTask.Amregisterstop(_registrationId);
-            _registrationId = 0;
-            _port = 0;
-            var result = _amsipTask.Amquit();
-            _amsipTask = null;
-            return result;
         }
 
         /// <summary>
@@ -183,11 +194,14 @@ namespace Elvinix.Access.Droid.AmSipClient
         /// </summary>
         public void Register()
         {
-            if (_port <= 0)
-                return;
+            lock (_layerLock)
+            {
+                if (_port <= 0)
+                    return;
 
-            if (_registrationId <= 0 || _amsipTask.Amregisterrefresh(_registrationId, REGISTER_INTERVAL) < 0)
-                _registrationId = _configurator.StartRegistration(_account);
+                if (_registrationId <= 0 || _amsipTask.Amregisterrefresh(_registrationId, REGISTER_INTERVAL) < 0)
+                    _registrationId = _configurator.StartRegistration(_account);
+            }
         }
 
         public void Destroy()
