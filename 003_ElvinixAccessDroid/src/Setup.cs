@@ -31,9 +31,7 @@ namespace Elvinix.Access.Droid
             ioc.RegisterSingleton<IWebsiteOpener>(deviceInfo);
             ioc.RegisterSingleton<ICryptoSecurityHelper>(new CryptoSecurityHelper());
             ioc.RegisterSingleton<IEmailHelper>(new EmailHelper());
-            var notificationHelper = new LocalNotificationHelper();
-            ioc.RegisterSingleton<ILocalNotificationHelper>(notificationHelper);
-            ioc.RegisterSingleton<ILocalForegroundNotificationHelper>(notificationHelper);
+            ioc.RegisterSingleton<ILocalForegroundNotificationHelper>(new LocalNotificationHelper());
             var permissionHelper = new PermissionHelper();
             ioc.RegisterSingleton<IPermissionHelper>(permissionHelper);
             ioc.RegisterSingleton<IPermissionChecker>(permissionHelper);

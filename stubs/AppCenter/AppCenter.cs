@@ -1,18 +1,12 @@
-// Plain stand-in for App Center (Microsoft.AppCenter): Start only records the app secret.
+// Plain stand-in for App Center (Microsoft.AppCenter): Start is accepted and does nothing.
 using System;
 
 namespace Microsoft.AppCenter
 {
     public static class AppCenter
     {
-        /// <summary>
-        /// The secret of the last Start; null until then.
-        /// </summary>
-        public static string Secret { get; private set; }
-
         public static void Start(string appSecret, params Type[] services)
         {
-            Secret = appSecret;
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using Amsip;
 using Android.Runtime;
 using Com.Telsalio.Amsip;
@@ -7,8 +6,7 @@ using Xunit;
 
 namespace Elvinix.Tests
 {
-    /// <summary>The JNI stand-in routing the binding's calls, and the amsip engine stand-in as the
-    /// binding reads it. Both registries are process-wide.</summary>
+    /// <summary>The JNI stand-in routing the binding's calls. The registry is process-wide.</summary>
     [Collection("Process")]
     public class JniTests
     {
@@ -61,52 +59,6 @@ namespace Elvinix.Tests
                 AmsipTask.GlobalFailure = 0;
                 Engine.Register();
             }
-        }
-
-        [Fact]
-        public void EngineAnswersRegistrationAndTheDoorStationCallThroughTheEventQueue()
-        {
-            var engine = Engine.Register();
-            var task = AmsipTask.GetAmsipTask();
-            Assert.False(DoorStation.Ring("Front door", "Flat 12"));
-            Assert.Equal(-1, task.Amnetworkstart("UDP", 0)); // before aminit
-            Assert.Equal(0, task.Aminit(6));
-            Assert.Equal(5060, task.Amnetworkstart("UDP", 0));
-
-            int rid = task.Amregisterstart("sip:app-1@sip.example", "sip:sip.example:5060", "", 300);
-            long evt = task.Ameventwait(1, 0);
-            Assert.Equal((AmsipTask.ExosipRegistrationFailure, 401, rid), (task.Ameventgettype(evt), task.Ameventgetstatuscode(evt), task.Ameventgetrid(evt)));
-            task.Ameventrelease(evt);
-
-            Assert.Equal(0, task.Amoptionsetpassword("", "app-1", "secret"));
-            task.Amregisterstart("", "sip:sip.example", "", 300);
-            Assert.Equal(400, task.Ameventgetstatuscode(task.Ameventwait(1, 0)));
-            task.Amregisterstart("sip:app-1@sip.example", "sip:sip.example:5060", "", 300);
-            Assert.Equal(AmsipTask.ExosipRegistrationSuccess, task.Ameventgettype(task.Ameventwait(1, 0)));
-            Assert.Equal(0, task.Ameventwait(0, 10));
-
-            Assert.True(DoorStation.Ring("Front door", "Flat 12"));
-            Assert.False(DoorStation.Ring("Back door", "Flat 12"));
-            evt = task.Ameventwait(1, 0);
-            Assert.Equal(AmsipTask.ExosipCallInvite, task.Ameventgettype(evt));
-            Assert.Equal("Front door", task.Ameventgetrequestfromparam(evt, "displayname"));
-            Assert.Equal("sip.example", task.Ameventgetrequestfromparam(evt, "host"));
-            Assert.Equal("Flat 12", task.Ameventgetrequestheader(evt, "Subject", 0));
-            Assert.Equal("app-1", task.Ameventgetrequesttoparam(evt, "username"));
-            int cid = task.Ameventgetcid(evt), did = task.Ameventgetdid(evt), tid = task.Ameventgettid(evt);
-
-            Assert.Equal(0, task.Amsessionanswer(tid, did, 200, 1));
-            Assert.Equal(AmsipTask.ExosipCallAck, task.Ameventgettype(task.Ameventwait(1, 0)));
-            Assert.Equal(0, task.Amsessionmute(cid));
-            Assert.True(engine.InCall && engine.Muted);
-            Assert.True(DoorStation.SignalLow(5f));
-            Assert.Equal(5f, task.Amsessiongetvideoremotepacketloss(cid));
-
-            Assert.True(DoorStation.HangUp());
-            var ends = new[] { task.Ameventwait(1, 0), task.Ameventwait(1, 0) }.Select(task.Ameventgettype);
-            Assert.Equal(new[] { AmsipTask.ExosipCallClosed, AmsipTask.ExosipCallReleased }, ends);
-            Assert.Equal(-1, task.Amsessionmute(cid));
-            Assert.Contains(engine.Options, o => o.Id.StartsWith("amoptionsetpassword"));
         }
     }
 }

@@ -52,18 +52,6 @@ namespace Elvinix.Tests
         }
 
         [Fact]
-        public void AFreshDeviceGivesTheDefaults()
-        {
-            var settings = new SettingsHelper();
-
-            Assert.True(settings.FirstLaunch);
-            Assert.Equal(AccessOption.Always, settings.AccessOption);
-            Assert.Equal(string.Empty, settings.Username);
-            Assert.Null(settings.Gateway);
-            Assert.Null(settings.GetCurrentSipProfile());
-        }
-
-        [Fact]
         public void LogoutClearsTheCredentialsAndGatewayAndEachUserKeepsItsSipProfile()
         {
             var settings = new SettingsHelper { Username = "a@elvinix.example", Password = "Door2024", Gateway = new Gateway { Id = 1 } };

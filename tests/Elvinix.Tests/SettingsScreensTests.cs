@@ -111,7 +111,7 @@ namespace Elvinix.Tests
         }
 
         [Fact]
-        public void LoggedIn_LogoutAfterTheConfirmation_LandsOnLogin_AndUnsubscribesTheDevice()
+        public void LoggedIn_LogoutAfterTheConfirmation_LandsOnLogin_UnsubscribesTheDevice_AndClearsTheStoredLogin()
         {
             Tap("connected_button");
             AwaitScreen("LoggedInView");
@@ -129,21 +129,11 @@ namespace Elvinix.Tests
             Tap("logout_popup_button");
             AwaitScreen("LoginView");
             TestSupport.WaitUntil(() => !_cloud.Devices(CoreTestSupport.User).Contains(PushToken));
-        }
-
-        [Fact]
-        public void LogoutClearsTheStoredLogin_SoARestartAsksForItAgain()
-        {
-            Tap("connected_button");
-            AwaitScreen("LoggedInView");
-            Tap("logout_button");
-            Tap("logout_popup_button");
-            AwaitScreen("LoginView");
 
             Assert.Equal(string.Empty, Settings.Username);
             Assert.Equal(string.Empty, Settings.Password);
             Assert.Null(Settings.Gateway);
-            Start(_deviceDir);
+            Start(_deviceDir); // the stored login is gone: a restart asks for it again
             AwaitScreen("LoginView");
         }
 

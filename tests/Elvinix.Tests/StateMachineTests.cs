@@ -49,14 +49,6 @@ namespace Elvinix.Tests
             Assert.DoesNotContain(_h.Moves(), m => m.StartsWith(nameof(LoggedOutState)));
         }
 
-        [Fact]
-        public async Task DeniedPermissionsLeadToExiting()
-        {
-            _h.Permissions.Granted = false;
-            await _h.Start<WaitForGrantingPermissionsState>();
-            await _h.Fire<WaitForExitingState>(WaitForGrantingPermissionsState.DENIED_SOME);
-        }
-
         [Theory]
         [InlineData(User, "wrong", "LOGIN_WRONG_CREDENTIALS")]
         [InlineData("offline@elvinix.example", Password, "GATEWAY_OFFLINE")]

@@ -91,8 +91,6 @@ namespace AndroidX.Core.App
 {
     public class NotificationCompat : Java.Lang.Object
     {
-        public const int PriorityLow = -1;
-        public const int PriorityDefault = 0;
         public const int PriorityHigh = 1;
 
         public class Builder : Java.Lang.Object

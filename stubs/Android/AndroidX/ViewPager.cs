@@ -14,8 +14,6 @@ namespace AndroidX.ViewPager.Widget
 {
     public abstract class PagerAdapter : Java.Lang.Object
     {
-        internal event Action Changed;
-
         public abstract int Count { get; }
 
         public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) =>
@@ -37,10 +35,6 @@ namespace AndroidX.ViewPager.Widget
         public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object)
         {
         }
-
-        public virtual int GetItemPosition(Java.Lang.Object @object) => -1;
-
-        public void NotifyDataSetChanged() => Changed?.Invoke();
     }
 
     public class ViewPager : ViewGroup
@@ -70,7 +64,6 @@ namespace AndroidX.ViewPager.Widget
             {
                 if (_adapter != null)
                 {
-                    _adapter.Changed -= Populate;
                     _adapter.StartUpdate(this);
                     foreach (var item in _items.ToList())
                     {
@@ -86,7 +79,6 @@ namespace AndroidX.ViewPager.Widget
                 if (_adapter != null)
                 {
                     var adapter = _adapter;
-                    _adapter.Changed += Populate;
                     // The pages are made by the first layout pass, which also reports the position.
                     Post(() =>
                     {

@@ -122,11 +122,7 @@ namespace Android.App
 
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
 
-        public void RunOnUiThread(Action action) => MainLoop.RunOnMain(action);
-
         public void RequestPermissions(string[] permissions, int requestCode) => Device.RequestPermissions(this, permissions, requestCode);
-
-        public virtual bool ShouldShowRequestPermissionRationale(string permission) => Device.WasDenied(permission);
 
         internal void PerformCreate(Bundle state) => OnCreate(state);
         internal void PerformStart() => OnStart();
@@ -152,10 +148,6 @@ namespace Android.App
         public static Context Context => Device.Application;
 
         public virtual void OnCreate()
-        {
-        }
-
-        public virtual void OnTerminate()
         {
         }
     }

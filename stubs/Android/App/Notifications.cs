@@ -86,11 +86,7 @@ namespace Android.App
 
         public void Cancel(int id) => Device.CancelNotification(id);
 
-        public void CancelAll() => Device.CancelNotification(null);
-
         public void CreateNotificationChannel(NotificationChannel channel) => Device.Channels[channel.Id] = channel;
-
-        public NotificationChannel GetNotificationChannel(string channelId) => Device.Channels.TryGetValue(channelId, out var channel) ? channel : null;
 
         public bool AreNotificationsEnabled() => true;
     }
@@ -108,21 +104,14 @@ namespace Android.App
 
     public sealed class PendingIntent : Java.Lang.Object, IParcelable
     {
-        private readonly Context _context;
-
         private PendingIntent(Context context, Intent intent)
         {
-            _context = context;
             Intent = new Intent(intent);
         }
 
         internal Intent Intent { get; }
 
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, intent);
-
-
-        /// <summary>Performs the operation: starts the activity, in a new task.</summary>
-        public void Send() => _context.StartActivity(new Intent(Intent).AddFlags(ActivityFlags.NewTask));
     }
 
     public class KeyguardManager : Java.Lang.Object
@@ -167,10 +156,6 @@ namespace Android.App
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
         }
-
-        public void SetCancelable(bool flag) => Cancelable = flag;
-
-        public void SetTitle(string title) => Title = title;
 
         public void SetContentView(int layoutResID)
         {

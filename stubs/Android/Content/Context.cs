@@ -9,18 +9,10 @@ using Android.Util;
 
 namespace Android.Content
 {
-    public enum FileCreationMode
-    {
-        Private = 0,
-        Append = 32768
-    }
-
     public abstract class Context : Java.Lang.Object
     {
-        public const string ActivityService = "activity";
         public const string AudioService = "audio";
         public const string ConnectivityService = "connectivity";
-        public const string InputMethodService = "input_method";
         public const string KeyguardService = "keyguard";
         public const string LayoutInflaterService = "layout_inflater";
         public const string NotificationService = "notification";
@@ -77,8 +69,6 @@ namespace Android.Content
 
         public virtual ComponentName StartService(Intent service) => Device.StartService(service);
 
-        public virtual ComponentName StartForegroundService(Intent service) => Device.StartService(service);
-
         public virtual bool StopService(Intent service) => Device.StopService(service);
 
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) => Device.RegisterReceiver(this, receiver, filter);
@@ -88,8 +78,6 @@ namespace Android.Content
         public virtual void SendBroadcast(Intent intent) => Device.SendBroadcast(intent);
 
         public virtual Permission CheckSelfPermission(string permission) => Device.CheckPermission(permission);
-
-        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Open(name);
 
         public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs) => ObtainStyledAttributes(set, attrs, 0, 0);
 
@@ -174,10 +162,6 @@ namespace Android.Content
         public void AddAction(string action) => _actions.Add(action);
 
         public bool HasAction(string action) => _actions.Contains(action);
-
-        public int CountActions() => _actions.Count;
-
-        public string GetAction(int index) => _actions[index];
     }
 
     public class ActivityNotFoundException : Java.Lang.RuntimeException

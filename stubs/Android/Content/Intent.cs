@@ -33,11 +33,9 @@ namespace Android.Content
         public const string ActionSendMultiple = "android.intent.action.SEND_MULTIPLE";
         public const string ActionChooser = "android.intent.action.CHOOSER";
         public const string CategoryLauncher = "android.intent.category.LAUNCHER";
-        public const string CategoryDefault = "android.intent.category.DEFAULT";
         public const string ExtraStream = "android.intent.extra.STREAM";
         public const string ExtraEmail = "android.intent.extra.EMAIL";
         public const string ExtraCc = "android.intent.extra.CC";
-        public const string ExtraBcc = "android.intent.extra.BCC";
         public const string ExtraSubject = "android.intent.extra.SUBJECT";
         public const string ExtraText = "android.intent.extra.TEXT";
         public const string ExtraTitle = "android.intent.extra.TITLE";
@@ -86,8 +84,6 @@ namespace Android.Content
 
         public Uri Data { get; set; }
 
-        public string DataString => Data?.ToString();
-
         public string Package { get; set; }
 
         public ComponentName Component { get; set; }
@@ -101,12 +97,6 @@ namespace Android.Content
 
         /// <summary>The .NET type named by the component, when it is one of the app's classes.</summary>
         internal Type TargetType { get; private set; }
-
-        public Intent SetAction(string action)
-        {
-            Action = action;
-            return this;
-        }
 
         public Intent SetData(Uri data)
         {
@@ -154,8 +144,6 @@ namespace Android.Content
             return this;
         }
 
-        public bool HasExtra(string name) => _extras != null && _extras.ContainsKey(name);
-
         private Intent Put(string name, object value)
         {
             (_extras ??= new Bundle()).Values[name] = value;
@@ -172,17 +160,9 @@ namespace Android.Content
 
         public Intent PutExtra(string name, int value) => Put(name, value);
 
-        public Intent PutExtra(string name, long value) => Put(name, value);
-
         public Intent PutExtra(string name, IParcelable value) => Put(name, value);
 
         public Intent PutExtra(string name, IParcelable[] value) => Put(name, value);
-
-        public Intent PutExtras(Bundle extras)
-        {
-            (_extras ??= new Bundle()).PutAll(extras);
-            return this;
-        }
 
         public Intent PutParcelableArrayListExtra(string name, IList<IParcelable> value) => Put(name, value?.ToList());
 
@@ -190,15 +170,7 @@ namespace Android.Content
 
         public string[] GetStringArrayExtra(string name) => Get(name) as string[];
 
-        public bool GetBooleanExtra(string name, bool defaultValue) => Get(name) is bool b ? b : defaultValue;
-
-        public int GetIntExtra(string name, int defaultValue) => Get(name) is int i ? i : defaultValue;
-
-        public long GetLongExtra(string name, long defaultValue) => Get(name) is long l ? l : defaultValue;
-
         public Java.Lang.Object GetParcelableExtra(string name) => Get(name) as Java.Lang.Object;
-
-        public IParcelable[] GetParcelableArrayExtra(string name) => Get(name) as IParcelable[];
 
         public IList GetParcelableArrayListExtra(string name) => Get(name) as IList;
 
@@ -233,15 +205,6 @@ namespace Android.Content.PM
     {
         public LabeledIntent(Intent origIntent, string sourcePackage, string nonLocalizedLabel, int icon) : base(origIntent)
         {
-            SourcePackage = sourcePackage;
-            NonLocalizedLabel = nonLocalizedLabel;
-            IconResource = icon;
         }
-
-        public string SourcePackage { get; }
-
-        public string NonLocalizedLabel { get; }
-
-        public int IconResource { get; }
     }
 }

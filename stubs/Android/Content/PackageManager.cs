@@ -39,8 +39,6 @@ namespace Android.Content.PM
         public string VersionName { get; internal set; }
 
         public int VersionCode { get; internal set; }
-
-        public long LongVersionCode => VersionCode;
     }
 
     public class PackageManager : Java.Lang.Object

@@ -46,8 +46,6 @@ namespace Android.Content.Res
         /// <summary>The dimension as a plain number (dp, sp and px are not scaled).</summary>
         public float GetDimension(int id) => AppResources.ResolveDimension(Reference(id));
 
-        public int GetDimensionPixelSize(int id) => (int)Math.Round(GetDimension(id));
-
         public Drawable GetDrawable(int id) => Drawable.FromResource(id);
 
         public int GetIdentifier(string name, string defType, string defPackage) => AppResources.IdOf(defType, name);

@@ -21,10 +21,6 @@ namespace Android.Content
 
         int GetInt(string key, int defValue);
 
-        long GetLong(string key, long defValue);
-
-        float GetFloat(string key, float defValue);
-
         ISharedPreferencesEditor Edit();
     }
 
@@ -35,10 +31,6 @@ namespace Android.Content
         ISharedPreferencesEditor PutBoolean(string key, bool value);
 
         ISharedPreferencesEditor PutInt(string key, int value);
-
-        ISharedPreferencesEditor PutLong(string key, long value);
-
-        ISharedPreferencesEditor PutFloat(string key, float value);
 
         ISharedPreferencesEditor Remove(string key);
 
@@ -130,10 +122,6 @@ namespace Android.Content
 
         public int GetInt(string key, int defValue) => Get(key) is int i ? i : defValue;
 
-        public long GetLong(string key, long defValue) => Get(key) switch { long l => l, int i => i, _ => defValue };
-
-        public float GetFloat(string key, float defValue) => Get(key) switch { float f => f, int i => i, long l => l, _ => defValue };
-
         public ISharedPreferencesEditor Edit() => new Editor(this);
 
         private void Save(Dictionary<string, object> changes, HashSet<string> removed, bool clear)
@@ -188,10 +176,6 @@ namespace Android.Content
             public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
 
             public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
-
-            public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
-
-            public ISharedPreferencesEditor PutFloat(string key, float value) => Put(key, value);
 
             public ISharedPreferencesEditor Remove(string key)
             {

@@ -22,36 +22,14 @@ namespace Firebase.Messaging
 
     public class RemoteMessage : Java.Lang.Object
     {
-        private readonly Notification _notification;
-
-        public RemoteMessage(string from, IDictionary<string, string> data, string title = null, string body = null)
+        public RemoteMessage(string from, IDictionary<string, string> data)
         {
             From = from;
             Data = new Dictionary<string, string>(data ?? new Dictionary<string, string>());
-            MessageId = "0:" + System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-            _notification = title == null && body == null ? null : new Notification(title, body);
         }
 
         public string From { get; }
 
         public IDictionary<string, string> Data { get; }
-
-        public string MessageId { get; }
-
-        /// <summary>The notification part, null for a data-only message.</summary>
-        public Notification GetNotification() => _notification;
-
-        public class Notification : Java.Lang.Object
-        {
-            internal Notification(string title, string body)
-            {
-                Title = title;
-                Body = body;
-            }
-
-            public string Title { get; }
-
-            public string Body { get; }
-        }
     }
 }

@@ -27,17 +27,9 @@ namespace Android.Graphics
 
         public byte A => (byte)(_argb >> 24);
         public byte R => (byte)(_argb >> 16);
-        public byte G => (byte)(_argb >> 8);
         public byte B => (byte)_argb;
 
         public int ToArgb() => _argb;
-
-        public static Color Argb(int alpha, int red, int green, int blue) => new Color(red, green, blue, alpha);
-
-        public static Color Rgb(int red, int green, int blue) => new Color(red, green, blue);
-
-        /// <summary>#RRGGBB or #AARRGGBB.</summary>
-        public static Color ParseColor(string colorString) => new Color(AppResources.ResolveColor(colorString));
 
         public static Color Black => new Color(unchecked((int)0xFF000000));
         public static Color White => new Color(unchecked((int)0xFFFFFFFF));

@@ -105,7 +105,7 @@ namespace Android.Host
 
         /// <summary>Delivers a data message to the app's FirebaseMessagingService; false when the
         /// app has none.</summary>
-        public static bool Push(IDictionary<string, string> data, string from = "fcm", string title = null, string body = null)
+        public static bool Push(IDictionary<string, string> data, string from = "fcm")
         {
             if (PushServiceType() == null)
             {
@@ -113,7 +113,7 @@ namespace Android.Host
                 return false;
             }
 
-            var message = new RemoteMessage(from, data, title, body);
+            var message = new RemoteMessage(from, data);
             MainLoop.Invoke(() => DeliverToPushService(service => service.OnMessageReceived(message)));
             return true;
         }
@@ -232,17 +232,6 @@ namespace Android.Host
                     }
                 }
             }
-        }
-
-        /// <summary>Taps a notification: sends its content intent; an auto-cancel one goes away.</summary>
-        public static void OpenNotification(PostedNotification notification)
-        {
-            if (notification.Notification.AutoCancel)
-            {
-                CancelNotification(notification.Id);
-            }
-
-            notification.Notification.ContentIntent?.Send();
         }
 
         internal static Java.Lang.Object SystemService(Context context, string name)

@@ -129,9 +129,6 @@ namespace Android.Host
 
         public static IReadOnlyList<Service> Services => MainLoop.Invoke(() => RunningServices.ToList());
 
-        /// <summary>The app is in the background (moved back, or nothing on the stack).</summary>
-        public static bool InBackground => MainLoop.Invoke(() => _inBackground || Stack.Count == 0);
-
         public static IReadOnlyList<Exception> Crashes
         {
             get
@@ -160,17 +157,6 @@ namespace Android.Host
         internal static Ringtone PlayingRingtone { get; set; }
 
         internal static readonly List<PowerManager.WakeLock> WakeLocks = new List<PowerManager.WakeLock>();
-
-        public static int HeldWakeLocks
-        {
-            get
-            {
-                lock (WakeLocks)
-                {
-                    return WakeLocks.Count;
-                }
-            }
-        }
 
         /// <summary>Settings.System values (e.g. vibrate_when_ringing = "1").</summary>
         public static System.Collections.Concurrent.ConcurrentDictionary<string, string> SystemSettings { get; } = new System.Collections.Concurrent.ConcurrentDictionary<string, string>();

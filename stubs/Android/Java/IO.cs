@@ -61,8 +61,6 @@ namespace Java.IO
             }
         }
 
-        public File ParentFile => Parent == null ? null : new File(Parent);
-
         public bool IsDirectory => Directory.Exists(Path);
 
         public bool IsFile => System.IO.File.Exists(Path);

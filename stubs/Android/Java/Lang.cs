@@ -87,8 +87,6 @@ namespace Java.Lang
 
         public string Name { get; set; }
 
-        public bool IsAlive => _thread != null && _thread.IsAlive;
-
         public virtual void Run()
         {
             _runnable?.Invoke();

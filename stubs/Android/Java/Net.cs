@@ -89,15 +89,12 @@ namespace Java.Net
 
         public bool IsConnected => _client.Connected;
 
-        public bool IsClosed { get; private set; }
-
         public Stream OutputStream => _client.GetStream();
 
         public Stream InputStream => _client.GetStream();
 
         public void Close()
         {
-            IsClosed = true;
             _client.Dispose();
         }
     }

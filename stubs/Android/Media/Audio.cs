@@ -117,8 +117,6 @@ namespace Android.Media
 
         internal Android.Net.Uri Uri { get; }
 
-        public bool IsPlaying => Device.PlayingRingtone == this;
-
         public void Play() => Device.PlayingRingtone = this;
 
         public void Stop()
@@ -134,8 +132,6 @@ namespace Android.Media
     {
         public static Android.Net.Uri GetActualDefaultRingtoneUri(Context context, RingtoneType type) =>
             Android.Net.Uri.Parse("content://settings/system/" + (type == RingtoneType.Notification ? "notification_sound" : type == RingtoneType.Alarm ? "alarm_alert" : "ringtone"));
-
-        public static Android.Net.Uri GetDefaultUri(RingtoneType type) => GetActualDefaultRingtoneUri(null, type);
 
         public static Ringtone GetRingtone(Context context, Android.Net.Uri ringtoneUri) => ringtoneUri == null ? null : new Ringtone(ringtoneUri);
     }

@@ -72,7 +72,6 @@ namespace Android.Renderscripts
             {
             }
 
-            public static MipmapControl MipmapNone { get; } = new MipmapControl();
             public static MipmapControl MipmapFull { get; } = new MipmapControl();
         }
     }

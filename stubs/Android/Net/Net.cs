@@ -73,19 +73,15 @@ namespace Android.Net
 
     public class NetworkInfo : Java.Lang.Object
     {
-        internal NetworkInfo(ConnectivityType type, bool connected, string extraInfo)
+        internal NetworkInfo(ConnectivityType type, bool connected)
         {
             Type = type;
             IsConnected = connected;
-            ExtraInfo = extraInfo;
         }
 
         public ConnectivityType Type { get; }
 
         public bool IsConnected { get; }
-
-        /// <summary>The quoted SSID on Wi-Fi.</summary>
-        public string ExtraInfo { get; }
     }
 
     public class ConnectivityManager : Java.Lang.Object
@@ -105,7 +101,7 @@ namespace Android.Net
             {
                 var network = Device.Network;
                 return network.Connected
-                    ? new NetworkInfo(network.OnWifi ? ConnectivityType.Wifi : ConnectivityType.Mobile, true, network.OnWifi ? "\"" + network.Ssid + "\"" : null)
+                    ? new NetworkInfo(network.OnWifi ? ConnectivityType.Wifi : ConnectivityType.Mobile, true)
                     : null;
             }
         }
@@ -170,13 +166,5 @@ namespace Android.Net.Wifi
 
             return (int)((rssi + 100) * (numLevels - 1) / 45f);
         }
-    }
-}
-
-namespace Android.Text.Format
-{
-    public static class Formatter
-    {
-        public static string FormatIpAddress(int ipv4Address) => new IPAddress(BitConverter.GetBytes(ipv4Address)).ToString();
     }
 }

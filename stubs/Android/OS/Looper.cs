@@ -16,8 +16,6 @@ namespace Android.OS
 
         /// <summary>The main looper on the main thread, else null (no other thread has a looper).</summary>
         public static Looper MyLooper() => MainLoop.IsMainThread ? MainLooper : null;
-
-        public bool IsCurrentThread => MainLoop.IsMainThread;
     }
 
     public class Handler : Java.Lang.Object
@@ -44,10 +42,6 @@ namespace Android.OS
             MainLoop.Post(action, delayMillis, this);
             return true;
         }
-
-        public void RemoveCallbacks(Action action) => MainLoop.Remove(this, action);
-
-        public void RemoveCallbacksAndMessages(Java.Lang.Object token) => MainLoop.Remove(this);
     }
 
     public interface IParcelable
@@ -77,8 +71,6 @@ namespace Android.OS
             }
         }
 
-        public ICollection<string> KeySet() => Values.Keys;
-
         public bool ContainsKey(string key) => Values.ContainsKey(key);
 
         public object Get(string key) => Values.TryGetValue(key, out var value) ? value : null;
@@ -94,14 +86,6 @@ namespace Android.OS
         public void PutInt(string key, int value) => Values[key] = value;
 
         public int GetInt(string key, int defaultValue = 0) => Get(key) is int i ? i : defaultValue;
-
-        public void PutAll(Bundle other)
-        {
-            foreach (var pair in other.Values)
-            {
-                Values[pair.Key] = pair.Value;
-            }
-        }
     }
 
     public enum BuildVersionCodes

@@ -10,16 +10,8 @@ namespace Android.Util
 {
     public interface IAttributeSet : IJavaObject
     {
-        int AttributeCount { get; }
-
-        string GetAttributeName(int index);
-
-        string GetAttributeValue(int index);
-
         /// <summary>The raw text of the attribute, or null when the element does not have it.</summary>
         string GetAttributeValue(string namespaceURI, string name);
-
-        string IdAttribute { get; }
     }
 
     /// <summary>The attributes of one layout element.</summary>
@@ -38,15 +30,7 @@ namespace Android.Util
 
         internal XElement Element { get; }
 
-        public int AttributeCount => _attributes.Length;
-
-        public string GetAttributeName(int index) => _attributes[index].Name.LocalName;
-
-        public string GetAttributeValue(int index) => _attributes[index].Value;
-
         public string GetAttributeValue(string namespaceURI, string name) => Element.Attribute(XName.Get(name, namespaceURI ?? string.Empty))?.Value;
-
-        public string IdAttribute => GetAttributeValue(AndroidNs, "id");
 
         /// <summary>An app attribute (local:/app:) by name: res-auto first, else any non-android namespace.</summary>
         internal string GetAppAttribute(string name)

@@ -50,8 +50,6 @@ namespace Android.Util
             }
         }
 
-        public static int Verbose(string tag, string msg) => WriteLine(LogPriority.Verbose, tag, msg);
-
         public static int Debug(string tag, string msg) => WriteLine(LogPriority.Debug, tag, msg);
 
         public static int Info(string tag, string msg) => WriteLine(LogPriority.Info, tag, msg);

@@ -350,8 +350,6 @@ namespace Android.Views
 
         public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
 
-        public int IndexOfChild(View child) => _children.IndexOf(child);
-
         public virtual void AddView(View child) => AddView(child, -1);
 
         public virtual void AddView(View child, int index)
@@ -387,8 +385,6 @@ namespace Android.Views
                 Detach(view);
             }
         }
-
-        public virtual void RemoveViewAt(int index) => RemoveView(GetChildAt(index));
 
         public virtual void RemoveAllViews()
         {
@@ -449,7 +445,6 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)

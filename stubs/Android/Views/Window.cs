@@ -58,15 +58,11 @@ namespace Android.Views
 
         internal View FocusedView { get; set; }
 
-        public View CurrentFocus => FocusedView;
-
         public WindowManagerFlags Flags { get; private set; }
 
         public SoftInput SoftInputMode { get; private set; }
 
         public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
-
-        public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
 
         public void SetSoftInputMode(SoftInput mode) => SoftInputMode = mode;
 
@@ -117,13 +113,7 @@ namespace Android.Views
 
         internal DisplayMetrics Metrics() => new DisplayMetrics
         {
-            WidthPixels = Width,
-            HeightPixels = Height,
-            Density = Density,
-            ScaledDensity = Density,
-            DensityDpi = (int)(160 * Density),
-            Xdpi = 160 * Density,
-            Ydpi = 160 * Density
+            Density = Density
         };
     }
 
@@ -156,12 +146,6 @@ namespace Android.Util
 {
     public class DisplayMetrics : Java.Lang.Object
     {
-        public int WidthPixels { get; set; }
-        public int HeightPixels { get; set; }
         public float Density { get; set; }
-        public float ScaledDensity { get; set; }
-        public int DensityDpi { get; set; }
-        public float Xdpi { get; set; }
-        public float Ydpi { get; set; }
     }
 }

@@ -15,8 +15,6 @@ namespace Android.Webkit
         }
 
         public string DefaultTextEncodingName { get; set; } = "UTF-8";
-
-        public bool JavaScriptEnabled { get; set; }
     }
 
     public class WebView : AbsoluteLayout
@@ -39,12 +37,6 @@ namespace Android.Webkit
 
         /// <summary>The page text given to LoadData (base64 decoded when so encoded).</summary>
         public string Data { get; private set; }
-
-        public void LoadUrl(string url)
-        {
-            Url = url;
-            Data = null;
-        }
 
         public void LoadData(string data, string mimeType, string encoding)
         {

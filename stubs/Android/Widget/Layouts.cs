@@ -99,8 +99,6 @@ namespace Android.Widget
         protected ProgressBar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
-
-        public int Progress { get; set; }
     }
 
     public class ImageView : View
@@ -137,8 +135,6 @@ namespace Android.Widget
             Bitmap = bm;
             Drawable = null;
         }
-
-        public void SetImageResource(int resId) => SetImageDrawable(resId == 0 ? null : Drawable.FromResource(resId));
     }
 
     public class ImageButton : ImageView

@@ -199,10 +199,6 @@ namespace Android.Widget
             FocusableInTouchMode = true;
             Clickable = true;
         }
-
-        public int SelectionStart { get; private set; }
-
-        public void SetSelection(int index) => SelectionStart = index;
     }
 
     public class Button : TextView

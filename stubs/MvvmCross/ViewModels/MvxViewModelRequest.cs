@@ -24,7 +24,6 @@ namespace MvvmCross.ViewModels
     {
         public Type ViewModelType { get; set; }
         public IMvxBundle ParameterValues { get; set; }
-        public IMvxBundle PresentationValues { get; set; }
     }
 
     /// <summary>A request for a view model that already exists.</summary>
