@@ -21,9 +21,11 @@ namespace MvvmCross.IoC
     {
         private readonly Dictionary<Type, Func<object>> _factories = new Dictionary<Type, Func<object>>();
 
-        /// <summary>Creates a new container and makes it Mvx.IoCProvider.</summary>
+        /// <summary>Makes a container Mvx.IoCProvider; as in MvvmCross, one that exists is kept.</summary>
         public static IMvxIoCProvider Initialize()
         {
+            if (Mvx.IoCProvider != null)
+                return Mvx.IoCProvider;
             var provider = new MvxIoCProvider();
             Mvx.IoCProvider = provider;
             return provider;
