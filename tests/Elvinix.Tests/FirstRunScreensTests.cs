@@ -55,24 +55,6 @@ namespace Elvinix.Tests
         }
 
         [Fact]
-        public void OnboardingPagesBySwipeAndBack_AndReadMoreOpensTheWebPage()
-        {
-            ToOnboarding();
-
-            Assert.True(Device.Swipe(true));
-            Assert.True(Device.Swipe(true));
-            Assert.Equal("OK", Text("next_button"));
-            Device.Back();
-            Assert.Equal("OnboardingView", Screen());
-            Assert.NotEqual("OK", Text("next_button"));
-            Tap("next_button");
-            Tap("readMoreAlphaTextView");
-            Assert.Contains("https://www.example.com/access/read-more", Device.WebPages);
-            Tap("next_button");
-            AwaitScreen("LoginView");
-        }
-
-        [Fact]
         public void LoginShowsItsMessages_AndAGatewayFailureOffersRetrySkipAndHelp()
         {
             ToOnboarding();

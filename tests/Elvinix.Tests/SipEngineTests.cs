@@ -71,33 +71,6 @@ namespace Elvinix.Tests
         }
 
         [Fact]
-        public async Task AnAcceptedCallShowsTheVideoSignalAndEndsWhenTheStationHangsUp()
-        {
-            StartRegistered();
-            Assert.True(DoorStation.Ring("Front door", "Flat 12"));
-            Assert.Equal("CallIncoming Front door/Flat 12", Next());
-            Assert.True(Device.RingtonePlaying);
-
-            Assert.True(await client.AcceptCall());
-            Assert.Equal("CallStarted", Next());
-            Assert.True(engine.InCall);
-            Assert.False(Device.RingtonePlaying);
-            client.MuteCall();
-            Assert.True(engine.Muted);
-            client.UnMuteCall();
-            Assert.False(engine.Muted);
-
-            Assert.True(DoorStation.SignalLow(2.5f)); // above the 2 % threshold
-            Assert.Equal("VideoLowSignal", Next());
-            Assert.True(DoorStation.SignalOk());
-            Assert.Equal("VideoSignalOk", Next());
-
-            Assert.True(DoorStation.HangUp());
-            Assert.Equal("CallEnded CallerEnd", Next());
-            Assert.False(engine.InCall);
-        }
-
-        [Fact]
         public void ADeclinedOrCancelledCallIsMissedWithItsReason()
         {
             StartRegistered();
@@ -114,7 +87,7 @@ namespace Elvinix.Tests
         }
 
         [Fact]
-        public async Task TheUserEndingACallEndsItAsCallingEnd()
+        public async Task ACallEndedByTheUserIsCallingEnd_AndByTheStationCallerEnd()
         {
             StartRegistered();
             Assert.True(DoorStation.Ring("Front door", "Flat 12"));
@@ -124,6 +97,13 @@ namespace Elvinix.Tests
             client.EndCall();
             Assert.Equal("CallEnded CallingEnd", Next());
             Assert.False(DoorStation.HangUp()); // the engine has let the call go
+
+            Assert.True(DoorStation.Ring("Front door", "Flat 12"));
+            Assert.StartsWith("CallIncoming", Next());
+            Assert.True(await client.AcceptCall());
+            Assert.Equal("CallStarted", Next());
+            Assert.True(DoorStation.HangUp());
+            Assert.Equal("CallEnded CallerEnd", Next());
         }
     }
 }

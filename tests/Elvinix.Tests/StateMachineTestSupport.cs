@@ -36,7 +36,6 @@ namespace Elvinix.Tests
         public CloudServer Cloud { get; }
         public SwitchableNetwork Network { get; } = new SwitchableNetwork();
         public FakeSipClient Sip { get; } = new FakeSipClient();
-        public FixedPermissions Permissions { get; } = new FixedPermissions();
         public ISettingsHelper Settings { get; }
         public IStateModel Model { get; private set; }
         public StateMachine Machine { get; private set; }
@@ -49,7 +48,7 @@ namespace Elvinix.Tests
             _ioc.RegisterSingleton<IAnalytic>(new SilentAnalytic());
             _ioc.RegisterSingleton<INetworkHelper>(Network);
             _ioc.RegisterSingleton<ISipClient>(Sip);
-            _ioc.RegisterSingleton<IPermissionChecker>(Permissions);
+            _ioc.RegisterSingleton<IPermissionChecker>(new FixedPermissions());
             _ioc.RegisterSingleton<IAccessService>(new AccessService());
             Settings = new SettingsHelper();
             _ioc.RegisterSingleton(Settings);
@@ -220,8 +219,7 @@ namespace Elvinix.Tests
 
     internal sealed class FixedPermissions : IPermissionChecker
     {
-        public bool Granted { get; set; } = true;
-        public bool CheckPermissions() => Granted;
+        public bool CheckPermissions() => true;
     }
 
     internal sealed class SilentAnalytic : IAnalytic

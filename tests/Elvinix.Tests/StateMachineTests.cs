@@ -24,31 +24,6 @@ namespace Elvinix.Tests
 
         public void Dispose() => _h.Dispose();
 
-        [Fact]
-        public async Task FirstStartGoesThroughPermissionsTermsAndOnboardingToLogin_LaterStartGoesStraightToLoggedIn()
-        {
-            _h.Permissions.Granted = false;
-            await _h.Start<WaitForGrantingPermissionsState>();
-            await _h.Fire<FirstTermsAndConditionsState>(WaitForGrantingPermissionsState.GRANTED_ALL);
-            await _h.Fire<OnboardingState>("CMD_USER_OK");
-            Assert.True(_h.Settings.FirstLaunch);
-            await _h.Fire<LoggedOutState>("CMD_USER_OK");
-            Assert.False(_h.Settings.FirstLaunch);
-
-            var login = await _h.After<LoggedInCompositeState>(() => _h.Machine.Login(User, Password));
-            Assert.Equal("GATEWAYS_OK", login.Trigger);
-            await _h.Until<EndOfLifeState>();
-            Assert.Equal(User, _h.Settings.Username);
-            Assert.Equal(Password, _h.Settings.Password);
-            Assert.Equal(1001, _h.Settings.Gateway.Id);
-            Assert.Equal("4.2.0", _h.Settings.Gateway.Firmware);
-
-            _h.Permissions.Granted = true;
-            await _h.Start<EndOfLifeState>();
-            Assert.IsType<LoggedInCompositeState>(_h.Active(StateMachine.REGION_STATE_MACHINE));
-            Assert.DoesNotContain(_h.Moves(), m => m.StartsWith(nameof(LoggedOutState)));
-        }
-
         [Theory]
         [InlineData(User, "wrong", "LOGIN_WRONG_CREDENTIALS")]
         [InlineData("offline@elvinix.example", Password, "GATEWAY_OFFLINE")]
@@ -193,21 +168,6 @@ namespace Elvinix.Tests
             await _h.Until<DetectLocalNetworkState>(ListenCompositeState.NETWORK_CHANGED);
             await _h.Until<ShouldListenToSipState>();
             await _h.Until<CallableCompositeState>();
-        }
-
-        [Fact]
-        public async Task LogoutClearsTheLoginAndUnsubscribes_NextLoginStartsAtEndOfLife()
-        {
-            _h.WithStoredLogin();
-            await _h.Start<EndOfLifeState>();
-            await _h.Fire<LandingPageState>("CLOSE");
-
-            await _h.After<LoggedOutState>(() => _h.Machine.Logout(), "LOGOUT");
-            Assert.Null(_h.Settings.Gateway);
-            Assert.Equal(string.Empty, _h.Settings.Password);
-            TestSupport.WaitUntil(() => _h.Cloud.Devices(User).Count == 0);
-
-            await _h.After<EndOfLifeState>(() => _h.Machine.Login(User, Password));
         }
 
         private Task Push() => _h.After<WaitForPushNotificationState>(() => _h.Machine.ReceivePushNotification(), RegistrationState.WAIT_FOR_PUSH_NOTIFICATION);

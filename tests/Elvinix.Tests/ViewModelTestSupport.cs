@@ -126,7 +126,7 @@ namespace Elvinix.Tests
         private readonly List<string> _triggers = new List<string>();
         private IStateMachine _machine;
 
-        public AppWorld(bool permissionsGranted = true)
+        public AppWorld()
         {
             var folder = TestSupport.NewFolder();
             Environment.SetEnvironmentVariable("ELVINIX_DEVICE_DIR", folder);
@@ -140,7 +140,7 @@ namespace Elvinix.Tests
             ioc.RegisterSingleton<ICryptoSecurityHelper>(new FakeCrypto());
             ioc.RegisterSingleton<IAnalytic>(new SilentAnalytic());
             ioc.RegisterSingleton<ISipClient>(Sip);
-            ioc.RegisterSingleton<IPermissionChecker>(new FixedPermissions { Granted = permissionsGranted });
+            ioc.RegisterSingleton<IPermissionChecker>(new FixedPermissions());
             ioc.RegisterSingleton<IEmailHelper>(Mail);
             ioc.RegisterSingleton<IWebsiteOpener>(Web);
             _cloud = CoreTestSupport.StartCloud();

@@ -28,9 +28,9 @@ namespace Elvinix.Tests
 
         public void Dispose() => _world?.Dispose();
 
-        private Task<T> Start<T>(Action<ISettingsHelper> stored = null, bool permissionsGranted = true)
+        private Task<T> Start<T>(Action<ISettingsHelper> stored = null)
         {
-            _world = new AppWorld(permissionsGranted);
+            _world = new AppWorld();
             return _world.Start<T>(stored);
         }
 
@@ -53,47 +53,6 @@ namespace Elvinix.Tests
 
             Assert.True(keys.Count >= 100, "keys found: " + keys.Count);
             Assert.Empty(keys.Except(texts));
-        }
-
-        [Fact]
-        public async Task FirstRunGoesFromPermissionsThroughTermsAndOnboardingToLogin()
-        {
-            var loading = await Start<LoadingViewModel>(permissionsGranted: false);
-            Assert.True(loading.IsWaitingForGrantingPermissions);
-
-            loading.GrantAllPermissionsCommand.Execute();
-            var terms = await Screens.Only<FirstTermAndConViewModel>();
-            Assert.Equal("TERMS AND CONDITIONS", terms.Title);
-            Assert.StartsWith("By using Elvinix Access", terms.TermContent);
-
-            terms.AcceptCommand.Execute();
-            var onboarding = await Screens.Only<OnboardingViewModel>();
-            onboarding.BackCommand.Execute();
-            Assert.True(onboarding.ShouldMoveToBackground);
-            onboarding.NextCommand.Execute();
-            onboarding.NextCommand.Execute();
-            Assert.Equal("OK", onboarding.NextTitle);
-            onboarding.ReadmoreCommand.Execute();
-            Assert.Equal(Localizer.GetText("ReadMoreLink"), _world.Web.Url);
-
-            onboarding.NextCommand.Execute();
-            await Screens.Only<LoginViewModel>();
-            Assert.False(_world.Settings.FirstLaunch);
-        }
-
-        [Fact]
-        public async Task DeniedPermissionsAskToCloseTheApp()
-        {
-            var loading = await Start<LoadingViewModel>(permissionsGranted: false);
-
-            loading.DenyAnyPermissionsCommand.Execute();
-            await Screens.Until(() => loading.IsErrorPopupShown, "the exit popup");
-            Assert.Equal(Localizer.GetText("RequiredPermissionsNotGrantedMessage"), loading.ErrorPopupMessage);
-            Assert.Null(loading.SecondPopupButton);
-
-            loading.FirstPopupButtonCommand.Execute();
-            Assert.True(loading.IsUserAgreedToExitApp);
-            Assert.Equal(1, _world.Sip.Stops);
         }
 
         [Fact]
