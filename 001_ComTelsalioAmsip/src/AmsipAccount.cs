@@ -1,4 +1,4 @@
-// Binding of com/telsalio/amsip/AmsipAccount written in the generator's style; the generated file was not in the first commit.
+// Binding of com/telsalio/amsip/AmsipAccount written in the generator's style.
 using System;
 using Android.Runtime;
 using Java.Interop;

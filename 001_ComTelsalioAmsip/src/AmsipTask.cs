@@ -4576,7 +4576,7 @@ namespace Com.Telsalio.Amsip
 			return __this.Amsessionunmute (p0);
 		}
 
-		// The unbound methods 003 calls (only their cb_ fields were in the first commit), the static
+		// The unbound methods 003 calls (their cb_ fields stand above), the static
 		// factory and the member table of the class.
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.telsalio.amsip']/class[@name='AmsipTask']/method[@name='amvideocodecattrmodify' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='int']]"

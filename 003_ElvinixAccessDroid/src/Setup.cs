@@ -32,9 +32,7 @@ namespace Elvinix.Access.Droid
             ioc.RegisterSingleton<ICryptoSecurityHelper>(new CryptoSecurityHelper());
             ioc.RegisterSingleton<IEmailHelper>(new EmailHelper());
             ioc.RegisterSingleton<ILocalForegroundNotificationHelper>(new LocalNotificationHelper());
-            var permissionHelper = new PermissionHelper();
-            ioc.RegisterSingleton<IPermissionHelper>(permissionHelper);
-            ioc.RegisterSingleton<IPermissionChecker>(permissionHelper);
+            ioc.RegisterSingleton<IPermissionChecker>(new PermissionHelper());
             ioc.RegisterSingleton<ISipClient>(new AndroidSipClient());
             // Started here, so that App's first event (app started) is tracked.
             var analytic = new AppCenterAnalytic();

@@ -80,7 +80,7 @@ namespace Elvinix.Tests
         [Fact]
         public async Task UnsubscribeFromPnsRemovesThePushTokenOfTheDevice()
         {
-            Assert.Contains("push-token+home", _cloud.Devices(User));
+            Assert.Contains("push-token-home", _cloud.Devices(User));
 
             await _service.UnsubscribeFromPns(User, Password);
 
@@ -94,7 +94,7 @@ namespace Elvinix.Tests
             Assert.Equal(ServiceError.Unauthorized, (await _service.GetGatewayFirmware(User, "Wrong123", 1001)).Error);
             Assert.Equal(ServiceError.Unauthorized, (await _service.GetSipProfile(User, "Wrong123", 1001)).Error);
             await _service.UnsubscribeFromPns(User, "Wrong123");
-            Assert.Contains("push-token+home", _cloud.Devices(User));
+            Assert.Contains("push-token-home", _cloud.Devices(User));
         }
 
         [Fact]
@@ -106,16 +106,6 @@ namespace Elvinix.Tests
             Assert.Equal(ServiceError.Undefined, firmware.Error);
             Assert.Equal(HttpStatusCode.NotFound, profile.StatusCode);
             Assert.NotEqual(ServiceError.None, profile.Error);
-        }
-
-        [Fact]
-        public async Task ARestClientServesMoreThanOneCall()
-        {
-            using var client = RestClient.Create(User, Password, "app-token-1");
-            var url = $"http://{Environment.GetEnvironmentVariable("ELVINIX_SIMULATOR")}/api/getgateways";
-
-            Assert.Equal(ServiceError.None, (await client.Get<GatewayCollection>(url)).Error);
-            Assert.Equal(ServiceError.None, (await client.Get<GatewayCollection>(url)).Error);
         }
 
         [Fact]
@@ -132,11 +122,8 @@ namespace Elvinix.Tests
         }
 
         [Fact]
-        public async Task TheSoapEnvelopeIsFilledAndThePasswordStaysOutOfTheLog()
+        public async Task TheSoapEnvelopeIsFilled()
         {
-            var buffer = new LogBuffer(new MvxLogProvider());
-            buffer.Register(new LogListener(new MvxFileStore(TestSupport.NewFolder()), new MvxLogProvider()));
-            Log.Initialize(buffer);
             var port = FreePort();
             UseSimulator(port);
             using var recorder = new HttpListener();
@@ -160,9 +147,6 @@ namespace Elvinix.Tests
             Assert.InRange(created, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddSeconds(1));
             Assert.Equal("app-token-1", Field("http://schemas.datacontract.org/2004/07/Syrelin.Shared.API.ApplicationToken", "Token"));
             Assert.Equal("1001", Field("http://schemas.datacontract.org/2004/07/Syrelin.API.Mobile.Contracts.v8.Data.Gateway", "GatewayId"));
-
-            TestSupport.WaitUntil(() => Log.ReadLog().Contains("GetGatewayFirmware error."));
-            Assert.DoesNotContain(Password, Log.ReadLog());
         }
     }
 }

@@ -44,7 +44,7 @@ namespace Elvinix.Tests
         public string Name => "Test phone";
         public string RemoteNotificationPlatform => "GCM";
         public event EventHandler RemoteNotificationTokenReceived { add { } remove { } }
-        public string RemoteNotificationToken { get; set; } = "push-token+home";
+        public string RemoteNotificationToken { get; set; } = "push-token-home";
         public string ApplicationToken => "app-token-1";
         public string Model => "Test";
         public DeviceType Type => DeviceType.Android;

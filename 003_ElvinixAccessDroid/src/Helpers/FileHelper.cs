@@ -60,10 +60,9 @@ namespace Elvinix.Access.Droid.Helpers
             var logcatFile = CreateNewFile(filePath, fileName);
             if (logcatFile != null)
             {
-                // With -d, logcat dumps the current buffer and exits instead of streaming; waiting
-                // for it leaves the file complete before it is attached.
+                // With -d, logcat dumps the current buffer and exits instead of streaming.
                 string cmd = "logcat -d -f" + logcatFile.Path;
-                Runtime.GetRuntime().Exec(cmd).WaitFor();
+                Runtime.GetRuntime().Exec(cmd);
             }
 
             return logcatFile;

@@ -70,14 +70,15 @@ namespace Elvinix.Access.Droid.Views
         }
         public ICommand AppearedExecutionCommand { get; set; }
         /// <summary>
-        /// Handlers are detached after base teardown, from what InitView got to set up.
+        /// Handlers are detached after base teardown. This assumes InitView ran, since the video
+        /// view and both animations are dereferenced without null checks.
         /// </summary>
         protected override void OnDestroy()
         {
             base.OnDestroy();
-            _videoView?.VideoStarted -= OnVideoStarted;
-            _loadingAnimation?.AnimationEnd -= OnLoadingAnimationEnd;
-            _loadingCleanAnimation?.AnimationEnd -= OnLoadingCleanAnimationEnd;
+            _videoView.VideoStarted -= OnVideoStarted;
+            _loadingAnimation.AnimationEnd -= OnLoadingAnimationEnd;
+            _loadingCleanAnimation.AnimationEnd -= OnLoadingCleanAnimationEnd;
         }
 
         protected override void InitView()

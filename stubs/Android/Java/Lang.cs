@@ -3,7 +3,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using Android.Host;
 
 namespace Java.Lang
@@ -152,7 +151,7 @@ namespace Java.Lang
         public static Runtime GetRuntime() => Current;
 
         /// <summary>Only `logcat -d -f FILE` (also `-fFILE`) is known: it writes the collected
-        /// Android.Util.Log lines to FILE in the background.</summary>
+        /// Android.Util.Log lines to FILE and has finished its output when it returns.</summary>
         public Process Exec(string command)
         {
             var words = (command ?? string.Empty).Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -174,30 +173,19 @@ namespace Java.Lang
                 }
             }
 
-            var lines = Android.Util.Log.Lines();
-            return new Process(Task.Run(() =>
+            if (file != null)
             {
-                if (file == null)
-                {
-                    return 0;
-                }
+                File.WriteAllLines(file, Android.Util.Log.Lines());
+            }
 
-                File.WriteAllLines(file, lines);
-                return 0;
-            }));
+            return new Process();
         }
     }
 
     public class Process : Object
     {
-        private readonly Task<int> _task;
-
-        internal Process(Task<int> task)
+        internal Process()
         {
-            _task = task;
         }
-
-        public int WaitFor() => _task.Result;
-
     }
 }

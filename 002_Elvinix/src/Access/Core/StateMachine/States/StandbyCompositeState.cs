@@ -16,8 +16,9 @@ namespace Elvinix.Access.Core.StateMachine.States
         {
             var region = new Region(REGION_STANDBY_COMPOSITE_STATE);
 
-            // The region starts in EndOfLifeState and only reaches LandingPageState after CLOSE.
-            // Entered again by a named trigger, at the end of a call, it starts in LandingPageState.
+            // Entered with no trigger (after login or at app start) the region starts in
+            // EndOfLifeState and reaches LandingPageState after CLOSE; entered again by a named
+            // trigger, at the end of a call, it starts in LandingPageState.
             this.StateFactory.InitialState()
                 .GoTo<LandingPageState>().If(() => EntryTrigger != null).And()
                 .GoTo<EndOfLifeState>().AddTo(region);
