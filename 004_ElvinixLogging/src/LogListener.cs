@@ -143,15 +143,16 @@ namespace Elvinix.Logging
             // A name with millisecond resolution; two switches in the same millisecond would reuse
             // the same file.
             _fullPath = Path.Combine(LOG_FOLDER, string.Format(LOG_FILE_NAME_BASE, DateTime.UtcNow.ToString(DATETIME_FORMAT)));
-            CleanOlderFiles();
+            // The new file is written next, so one less is kept.
+            CleanOlderFiles(MAX_FILES - 1);
         }
 
-        private void CleanOlderFiles()
+        private void CleanOlderFiles(int keep = MAX_FILES)
         {
             List<string> logFiles = _fileStore.GetFilesIn(LOG_FOLDER).ToList();
-            // Deletes the oldest files first, leaving MAX_FILES. Example: 12 files gives end = 2,
-            // so the first two listed are deleted.
-            var end = Math.Max(0, (logFiles.Count()) - MAX_FILES);
+            // Deletes the oldest files first, leaving keep. Example: 12 files and keep 10 gives
+            // end = 2, so the first two listed are deleted.
+            var end = Math.Max(0, (logFiles.Count()) - keep);
             try
             {
                 for (int i = 0; i < end; i++)

@@ -51,6 +51,17 @@ namespace Elvinix.Cloud
 
         public void Dispose() => Stop();
 
+        /// <summary>Subscribes a phone's push token for every account, as the phone's push
+        /// registration does outside the app.</summary>
+        public void Subscribe(string token)
+        {
+            lock (_accounts)
+            {
+                foreach (var account in _accounts.Where(a => !a.Devices.Contains(token)))
+                    account.Devices.Add(token);
+            }
+        }
+
         /// <summary>The push tokens still subscribed for the user.</summary>
         public IReadOnlyList<string> Devices(string username)
         {

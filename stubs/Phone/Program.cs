@@ -1,8 +1,9 @@
 // The host example: a stand-in phone. It starts the Cloud replacement (unless ELVINIX_SIMULATOR
-// already points the app at one), puts each gateway of the Cloud's data on the Wi-Fi network its
-// NetworkName names, starts the app on the Android stand-in the way a phone does, and then reads
-// one command a line from standard input; after each it waits until the app is idle and prints
-// what changed.
+// already points the app at one) and subscribes the phone's push token there, as the phone's push
+// registration does outside the app, puts each gateway of the Cloud's data on the Wi-Fi network
+// its NetworkName names, starts the app on the Android stand-in the way a phone does, and then
+// reads one command a line from standard input; after each it waits until the app is idle and
+// prints what changed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +35,7 @@ namespace Elvinix.Phone
             AddGatewaysToLan();
             Amsip.Engine.Register();
             Device.Boot(typeof(Elvinix.Access.Droid.Setup).Assembly);
+            cloud?.Subscribe(Device.PushToken);
             Console.WriteLine("device folder: " + Device.DeviceDir);
             Console.WriteLine("cloud: " + Environment.GetEnvironmentVariable("ELVINIX_SIMULATOR"));
             Console.WriteLine(Help);

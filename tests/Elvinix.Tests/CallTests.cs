@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Amsip;
 using Android.Host;
 using Android.Media;
 using Android.Widget;
 using Elvinix.Access.Core.ViewModels;
 using Elvinix.Cloud;
+using Microsoft.AppCenter.Analytics;
 using MvvmCross.Platforms.Android.Views;
 using Xunit;
 using static Elvinix.Tests.AppTestSupport;
@@ -178,10 +180,39 @@ namespace Elvinix.Tests
         }
 
         [Fact]
-        public void OnlyAwayFromHome_AtHome_TheAppDoesNotListenAndNoCallComes()
+        public void ACallRingingWhileTheMainThreadIsBusyShowsOneCallScreen_AndBackAfterItLeavesTheApp()
         {
-            Device.SetNetwork(true, "Home");
+            var before = Analytics.Events.Count;
+            Assert.True(Device.Push(new Dictionary<string, string> { { "VDS", "door station" } }));
+            TestSupport.WaitUntil(() => _engine.Registered, 15000);
+            // The landing screen's move and the push handler both start the call screen, and both
+            // starts wait for the main thread.
+            var busy = new ManualResetEventSlim();
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => busy.Wait(15000));
+            Assert.True(DoorStation.Ring("Front door", "Flat 12"));
+            TestSupport.WaitUntil(() => Analytics.Events.Skip(before).Any(e => e.Contains("target: InComingCallView")));
+            busy.Set();
+            AwaitScreen("InComingCallView");
+
+            Tap("btn_accept");
+            AwaitScreen("InCallView");
+            Tap("btn_end");
+            AwaitScreen("SettingView");
+            Assert.Single(Analytics.Events.Skip(before), e => e.Contains("target: InCallView"));
+            Device.Back();
+            Assert.Null(Screen());
+        }
+
+        [Fact]
+        public void OnlyAwayFromHome_AwayACallRings_AtHomeTheAppDoesNotListenAndNoCallComes()
+        {
             Tap("only_checkbox");
+            PushAndRing("Front door", "Flat 12");
+            Tap("btn_decline");
+            AwaitScreen("SettingView");
+            TestSupport.WaitUntil(() => !_engine.Registered, 15000);
+
+            Device.SetNetwork(true, "Home");
             TestSupport.WaitUntil(() => Text("connection_status") == "Home access active", 15000);
             Assert.Equal("Unable to receive calls", Text("receive_call_status"));
 

@@ -75,23 +75,26 @@ namespace Elvinix.Tests
         }
 
         [Fact]
-        public void TheFileRotatesPastMaxBytesAndTheReadJoinsTheNewestTwo()
+        public void TheFileRotatesPastMaxBytes_AtMostTenFilesStay_AndTheReadJoinsTheNewestTwo()
         {
             _store.EnsureFolderExists("ElvinixLog");
-            var full = Path.Combine("ElvinixLog", "ElvinixTripleA_20000101000000000.txt");
-            _store.WriteFile(full, new string('x', 500001));
+            for (var i = 0; i < 9; i++)
+                _store.WriteFile(Path.Combine("ElvinixLog", $"ElvinixTripleA_20000101000000{i:000}.txt"), "file " + i);
+            _store.WriteFile(Path.Combine("ElvinixLog", "ElvinixTripleA_20000101000000009.txt"), new string('x', 500001));
             var listener = new LogListener(_store, new MvxLogProvider());
 
             listener.Log("fresh line");
 
-            Assert.Equal(2, listener.LogFilePaths.Count);
+            var names = listener.LogFilePaths.Select(Path.GetFileName).ToList();
+            Assert.Equal(10, names.Count);
+            Assert.Equal("ElvinixTripleA_20000101000000001.txt", names.First());
             Assert.Equal("fresh line", listener.GetLogByIndex(0));
             Assert.EndsWith(Environment.NewLine + "fresh line", listener.GetLog());
             Assert.StartsWith("xxx", listener.GetLog());
         }
 
         [Fact]
-        public void AtMostTenFilesAreKeptAndTheOldestGoFirst()
+        public void AtTheStartAtMostTenFilesAreKept_TheOldestGoFirst_AndTheNewestIsResumed()
         {
             _store.EnsureFolderExists("ElvinixLog");
             for (var i = 10; i < 22; i++)

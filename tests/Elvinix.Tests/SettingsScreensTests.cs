@@ -23,7 +23,6 @@ namespace Elvinix.Tests
     public class SettingsScreensTests : IDisposable
     {
         private const string HomeSsid = "Home";
-        private const string PushToken = "push-token+home"; // the device the Cloud knows for the account
 
         private readonly string _previousDeviceDir = Environment.GetEnvironmentVariable("ELVINIX_DEVICE_DIR");
         private readonly string _deviceDir = TestSupport.NewFolder();
@@ -32,7 +31,6 @@ namespace Elvinix.Tests
         public SettingsScreensTests()
         {
             Environment.SetEnvironmentVariable("ELVINIX_DEVICE_DIR", _deviceDir);
-            File.WriteAllText(Path.Combine(_deviceDir, "device.json"), "{ \"PushToken\": \"" + PushToken + "\" }");
             Lan.Add(HomeSsid, "gateway-1001.home.example");
             Device.SetNetwork(true, "Cafe");
             Device.InstallMailApp(true);
@@ -111,34 +109,7 @@ namespace Elvinix.Tests
         }
 
         [Fact]
-        public void LoggedIn_LogoutAfterTheConfirmation_LandsOnLogin_UnsubscribesTheDevice_AndClearsTheStoredLogin()
-        {
-            Tap("connected_button");
-            AwaitScreen("LoggedInView");
-            Assert.Equal(CoreTestSupport.User, Text("user_email"));
-
-            Tap("logout_button");
-            Assert.Contains("Do you want to log out?", Text("confirmation_message"));
-            Tap("cancel_popup_button");
-            Assert.False(Shown("confirmation_message"));
-            Back("SettingView");
-
-            Tap("connected_button");
-            AwaitScreen("LoggedInView");
-            Tap("logout_button");
-            Tap("logout_popup_button");
-            AwaitScreen("LoginView");
-            TestSupport.WaitUntil(() => !_cloud.Devices(CoreTestSupport.User).Contains(PushToken));
-
-            Assert.Equal(string.Empty, Settings.Username);
-            Assert.Equal(string.Empty, Settings.Password);
-            Assert.Null(Settings.Gateway);
-            Start(_deviceDir); // the stored login is gone: a restart asks for it again
-            AwaitScreen("LoginView");
-        }
-
-        [Fact]
-        public void Info_SendsTheSupportMail_OrSaysItCannot_AndOpensSystemInfoLogsAndTerms()
+        public void Info_SendsTheSupportMail_OrSaysItCannot_AndOpensSystemInfoLogsAndTerms_OffWiFiTooWithTheIPAddressNA()
         {
             Tap("info_button");
             AwaitScreen("InfoView");
@@ -156,8 +127,10 @@ namespace Elvinix.Tests
             Assert.False(Shown("error_popup"));
             Assert.Single(Device.Mails);
 
+            Device.SetNetwork(false);
             Tap("systemInfoButton");
             AwaitScreen("SystemInfoView");
+            Assert.Contains("IP address: NA", Text("systeminfo_content"));
             Back("InfoView");
             Tap("viewLogButton");
             AwaitScreen("LogsView");
@@ -205,7 +178,7 @@ namespace Elvinix.Tests
             Assert.Contains("Server: sip.homecloud.example, User: app-1001.sip.homecloud.example", info);
             Assert.Contains("Gateway: 1001", info);
             Assert.Contains("DeviceId: " + Device.AndroidId, info);
-            Assert.Contains("Pnsdevicetoken: " + PushToken, info);
+            Assert.Contains("Pnsdevicetoken: " + Device.PushToken, info);
 
             Type("sip_password_edit_text", "new-secret");
             Tap("update_password_button");

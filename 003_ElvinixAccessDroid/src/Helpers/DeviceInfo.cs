@@ -6,6 +6,8 @@ using Android.Content.PM;
 using Android.Media;
 using Android.OS;
 using Android.Provider;
+using MvvmCross;
+using Elvinix.Access.Core.Helpers;
 using Elvinix.Access.Core.ViewModels.Base;
 using Elvinix.Shared.Enums;
 using Elvinix.Shared.Helpers;
@@ -18,9 +20,9 @@ namespace Elvinix.Access.Droid.Helpers
     /// </summary>
     public class DeviceInfo : IDeviceInfo, IWebsiteOpener
     {
-        private string _remoteNotificationToken;
-
         private static Context Context => Application.Context;
+
+        private static ISettingsHelper SettingsHelper => Mvx.IoCProvider.Resolve<ISettingsHelper>();
 
         public string UniqueIdType => "AndroidId";
 
@@ -33,14 +35,15 @@ namespace Elvinix.Access.Droid.Helpers
         public event EventHandler RemoteNotificationTokenReceived;
 
         /// <summary>
-        /// The push token, set by the push service whenever Firebase hands out a new one.
+        /// The push token, set by the push service whenever Firebase hands out a new one, which it
+        /// does once per install; the settings keep it across restarts.
         /// </summary>
         public string RemoteNotificationToken
         {
-            get => _remoteNotificationToken;
+            get => SettingsHelper.DeviceToken;
             set
             {
-                _remoteNotificationToken = value;
+                SettingsHelper.DeviceToken = value;
                 RemoteNotificationTokenReceived?.Invoke(this, EventArgs.Empty);
             }
         }

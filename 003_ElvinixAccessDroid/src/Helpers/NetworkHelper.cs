@@ -33,9 +33,9 @@ namespace Elvinix.Access.Droid.Helpers
         public NetworkInstance Current { get; private set; }
 
         /// <summary>
-        /// The phone's address on the Wi-Fi network; empty off Wi-Fi.
+        /// The phone's address on the Wi-Fi network; null off Wi-Fi.
         /// </summary>
-        public string IPAddress => Current.Ssid == null ? string.Empty : new System.Net.IPAddress(BitConverter.GetBytes(WifiInfo.IpAddress)).ToString();
+        public string IPAddress => Current.Ssid == null ? null : new System.Net.IPAddress(BitConverter.GetBytes(WifiInfo.IpAddress)).ToString();
 
         /// <summary>
         /// The Wi-Fi signal from 0 to 4; 0 off Wi-Fi.

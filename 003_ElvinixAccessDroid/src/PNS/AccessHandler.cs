@@ -90,10 +90,11 @@ public sealed class AccessHandler : IDisposable
                     (string)null);
         
             // A stored value that does not parse as AccessOption counts as calls enabled.
-            return !Enum.TryParse(setting, out AccessOption option) || option == AccessOption.Always;
+            return !Enum.TryParse(setting, out AccessOption option) || option == AccessOption.Always || option == AccessOption.Remote;
         }
+        // Whether a Remote phone is at home is the state machine's decision (NotCallableState).
         var settingsHelper = Mvx.IoCProvider.Resolve<ISettingsHelper>();
-        return settingsHelper.AccessOption == AccessOption.Always;
+        return settingsHelper.AccessOption == AccessOption.Always || settingsHelper.AccessOption == AccessOption.Remote;
     }
 
     /// <summary>

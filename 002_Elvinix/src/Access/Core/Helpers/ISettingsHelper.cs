@@ -9,6 +9,9 @@ namespace Elvinix.Access.Core.Helpers
     /// </summary>
     public interface ISettingsHelper
     {
+        event EventHandler DeviceTokenReceived;
+        string DeviceToken { get; set; }
+
         bool FirstLaunch { get; set; }
         int MissedCallNumber { get; set; }
 

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
+using Android.Content;
 using Android.OS;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.Views;
@@ -54,6 +55,16 @@ namespace MvvmCross.Platforms.Android.Views
             ViewModelViewCreated?.Invoke(this);
             if (ViewModel != null && MvxViewModelHandoff.TakeCloseRequest(ViewModel))
                 Finish();
+        }
+
+        /// <summary>A reused activity keeps its view model. One handed over with the new intent never
+        /// gets a view, so its view is destroyed and it leaves the flow.</summary>
+        protected override void OnNewIntent(Intent intent)
+        {
+            base.OnNewIntent(intent);
+            var handedOver = MvxViewModelHandoff.Take(intent?.GetStringExtra(MvxViewModelHandoff.ExtraKey));
+            if (handedOver != null && !ReferenceEquals(handedOver, ViewModel))
+                handedOver.ViewDestroy();
         }
 
         /// <summary>XxxView shows XxxViewModel, built with constructor injection and initialised without parameters.</summary>
