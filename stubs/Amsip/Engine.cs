@@ -1,7 +1,8 @@
 // Plain stand-in for the Java side of the amsip engine (com/telsalio/amsip/AmsipTask, and the
 // AudioCompatibility and AmsipMediaCodecFinder statics), registered into the JNI stand-in by
-// Engine.Register(). Options are recorded; the network and the registration are answered from what
-// the app passes; events wait in a queue read by ameventwait/ameventget and the ameventget* getters;
+// Engine.Register(). Options and codecs are accepted once the engine is initialized (the password
+// feeds the registration); the network and the registration are answered from what the app passes;
+// events wait in a queue read by ameventwait/ameventget and the ameventget* getters;
 // sessions are answered, muted and stopped; while a call is answered, each event wait draws a frame
 // of the door station's video into the app's VideoDisplay. The door station (DoorStation.cs) drives
 // the calls.
@@ -40,7 +41,6 @@ namespace Amsip
         }
 
         readonly object gate = new object();
-        readonly List<(string Id, object[] Args)> options = new List<(string, object[])>();
         readonly List<string> passwords = new List<string>();
         readonly Queue<SipEvent> pending = new Queue<SipEvent>();
         readonly Dictionary<long, SipEvent> delivered = new Dictionary<long, SipEvent>();
@@ -132,8 +132,6 @@ namespace Amsip
             return finder;
         }
 
-        public IReadOnlyList<(string Id, object[] Args)> Options { get { lock (gate) return options.ToList(); } }
-
         public bool Registered { get { lock (gate) return registered; } }
 
         public bool InCall { get { lock (gate) return call?.Answered == true; } }
@@ -197,7 +195,6 @@ namespace Amsip
                 if (id.StartsWith("ameventget"))
                     return EventValue(id, a);
                 if (id.StartsWith("amoption") || id.StartsWith("amcodec") || id.StartsWith("amvideocodec") || id.StartsWith("register")) {
-                    options.Add((id, a));
                     if (id.StartsWith("amoptionsetpassword"))
                         passwords.Add((string)a[2]);
                     return initialized ? 0 : -1;
