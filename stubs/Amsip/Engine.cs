@@ -2,7 +2,7 @@
 // AudioCompatibility and AmsipMediaCodecFinder statics), registered into the JNI stand-in by
 // Engine.Register(). Options and codecs are accepted once the engine is initialized (the password
 // feeds the registration); the network and the registration are answered from what the app passes;
-// events wait in a queue read by ameventwait/ameventget and the ameventget* getters;
+// events wait in a queue read by ameventwait and the ameventget* getters;
 // sessions are answered, muted and stopped; while a call is answered, each event wait draws a frame
 // of the door station's video into the app's VideoDisplay. The door station (DoorStation.cs) drives
 // the calls.
@@ -169,13 +169,10 @@ namespace Amsip
                     return 0;
                 case "ameventwait.(II)J":
                     return NextEvent((int)a[0] * 1000 + (int)a[1]);
-                case "ameventget.()J":
-                    return NextEvent(0);
                 case "ameventrelease.(J)V":
                     delivered.Remove((long)a[0]);
                     return null;
                 case "amsessionanswer.(IIII)I":
-                case "amsessionanswerrequest.(III)I":
                     return Answer((int)a[0], (int)a[1], (int)a[2]);
                 case "amsessionstop.(III)I":
                     if (call == null || call.Cid != (int)a[0])
@@ -189,7 +186,6 @@ namespace Amsip
                     call.Muted = id.StartsWith("amsessionmute");
                     return 0;
                 case "amsessiongetvideoremotepacketloss.(I)F":
-                case "amsessiongetaudioremotepacketloss.(I)F":
                     return call != null && call.Cid == (int)a[0] ? call.PacketLoss : -1f;
                 }
                 if (id.StartsWith("ameventget"))
@@ -293,9 +289,9 @@ namespace Amsip
 
         SipEvent CallEvent(int type, string method) => new SipEvent { Type = type, Cid = call.Cid, Did = call.Did, Tid = call.Tid, Method = method, Headers = call.Headers };
 
-        int Answer(int tidOrCid, int did, int code)
+        int Answer(int cid, int did, int code)
         {
-            if (call == null || (call.Tid != tidOrCid && call.Cid != tidOrCid) || call.Did != did || call.Answered)
+            if (call == null || call.Cid != cid || call.Did != did || call.Answered)
                 return -1;
             if (code >= 300)
                 End(CallReleased, null);
