@@ -27,14 +27,14 @@ namespace Amsip
 
         sealed class SipEvent
         {
-            public int Type, Cid, Did, Tid, Rid, StatusCode;
-            public string Reason, Method;
+            public int Type, Cid, Did, StatusCode;
+            public string Reason;
             public List<KeyValuePair<string, string>> Headers = new List<KeyValuePair<string, string>>();
         }
 
         sealed class SipCall
         {
-            public int Cid, Did, Tid;
+            public int Cid, Did;
             public bool Answered, Muted;
             public float PacketLoss;
             public List<KeyValuePair<string, string>> Headers;
@@ -177,7 +177,7 @@ namespace Amsip
                 case "amsessionstop.(III)I":
                     if (call == null || call.Cid != (int)a[0])
                         return -1;
-                    End(CallReleased, null);
+                    End(CallReleased);
                     return 0;
                 case "amsessionmute.(I)I":
                 case "amsessionunmute.(I)I":
@@ -220,9 +220,8 @@ namespace Amsip
             var hasPassword = passwords.Any(p => !string.IsNullOrEmpty(p));
             int status = string.IsNullOrEmpty(aor) || string.IsNullOrEmpty(host) ? 400 : hasPassword ? 200 : 401;
             registered = status == 200;
-            var e = new SipEvent { Type = status == 200 ? RegistrationSuccess : RegistrationFailure, Rid = id, StatusCode = status,
-                Reason = status == 200 ? "OK" : status == 401 ? "Unauthorized" : "Bad Request", Method = "REGISTER" };
-            e.Headers.Add(new KeyValuePair<string, string>("To", $"<{aor}>"));
+            var e = new SipEvent { Type = status == 200 ? RegistrationSuccess : RegistrationFailure, StatusCode = status,
+                Reason = status == 200 ? "OK" : status == 401 ? "Unauthorized" : "Bad Request" };
             Enqueue(e);
             return id;
         }
@@ -249,22 +248,18 @@ namespace Amsip
             case "ameventgettype": return e.Type;
             case "ameventgetcid": return e.Cid;
             case "ameventgetdid": return e.Did;
-            case "ameventgettid": return e.Tid;
-            case "ameventgetrid": return e.Rid;
             case "ameventgetstatuscode": return e.StatusCode;
             case "ameventgetreason": return e.Reason;
-            case "ameventgetmethod": return e.Method;
             case "ameventgetrequestheader":
                 return e.Headers.Where(h => string.Equals(h.Key, (string)a[1], StringComparison.OrdinalIgnoreCase)).Select(h => h.Value).ElementAtOrDefault((int)a[2]);
             case "ameventgetrequestfromparam":
-            case "ameventgetrequesttoparam":
-                var header = e.Headers.FirstOrDefault(h => h.Key == (name.EndsWith("fromparam") ? "From" : "To")).Value;
+                var header = e.Headers.FirstOrDefault(h => h.Key == "From").Value;
                 return header == null ? null : Param(header, (string)a[1]);
             }
             return null;
         }
 
-        /// <summary>A part of a From/To value `"Name" &lt;sip:user@host:port&gt;;tag=1`: displayname,
+        /// <summary>A part of a From value `"Name" &lt;sip:user@host:port&gt;;tag=1`: displayname,
         /// username, host, or a ;parameter.</summary>
         static string Param(string value, string name)
         {
@@ -287,26 +282,26 @@ namespace Amsip
             Monitor.PulseAll(gate);
         }
 
-        SipEvent CallEvent(int type, string method) => new SipEvent { Type = type, Cid = call.Cid, Did = call.Did, Tid = call.Tid, Method = method, Headers = call.Headers };
+        SipEvent CallEvent(int type) => new SipEvent { Type = type, Cid = call.Cid, Did = call.Did, Headers = call.Headers };
 
         int Answer(int cid, int did, int code)
         {
             if (call == null || call.Cid != cid || call.Did != did || call.Answered)
                 return -1;
             if (code >= 300)
-                End(CallReleased, null);
+                End(CallReleased);
             else if (code >= 200) {
                 call.Answered = true;
-                Enqueue(CallEvent(CallAck, "ACK"));
+                Enqueue(CallEvent(CallAck));
             }
             return 0;
         }
 
-        void End(int type, string method)
+        void End(int type)
         {
             if (type != CallReleased)
-                Enqueue(CallEvent(type, method));
-            Enqueue(CallEvent(CallReleased, null));
+                Enqueue(CallEvent(type));
+            Enqueue(CallEvent(CallReleased));
             call = null;
         }
 
@@ -315,16 +310,15 @@ namespace Amsip
             lock (gate) {
                 if (!registered || call != null)
                     return false;
-                call = new SipCall { Cid = ++lastId, Did = ++lastId, Tid = ++lastId };
+                call = new SipCall { Cid = ++lastId, Did = ++lastId };
                 var host = Param($"<{registrar}>", "host");
                 var user = new string(station.ToLowerInvariant().Select(c => char.IsLetterOrDigit(c) ? c : '-').ToArray());
                 call.Headers = new List<KeyValuePair<string, string>> {
                     new KeyValuePair<string, string>("From", $"\"{station}\" <sip:{user}@{host}>;tag={call.Cid}"),
-                    new KeyValuePair<string, string>("To", $"<{identity}>"),
                     new KeyValuePair<string, string>("Call-ID", $"{call.Cid}@{host}"),
                     new KeyValuePair<string, string>("Subject", button),
                 };
-                Enqueue(CallEvent(CallInvite, "INVITE"));
+                Enqueue(CallEvent(CallInvite));
                 return true;
             }
         }
@@ -336,9 +330,9 @@ namespace Amsip
                 if (call == null || (onlyIfRinging && call.Answered))
                     return false;
                 if (call.Answered)
-                    End(CallClosed, "BYE");
+                    End(CallClosed);
                 else
-                    End(CallCancelled, "CANCEL");
+                    End(CallCancelled);
                 return true;
             }
         }
