@@ -12,6 +12,11 @@ namespace Amsip
         /// <summary>Gives up a ringing call: EXOSIP_CALL_CANCELLED, then EXOSIP_CALL_RELEASED.</summary>
         public static bool Cancel() => Engine.Current?.HangUp(onlyIfRinging: true) == true;
 
+        /// <summary>The ringing call is answered on another phone: EXOSIP_CALL_CANCELLED whose CANCEL
+        /// carries `Reason: SIP;cause=200;text="Call completed elsewhere"` (RFC 3326), then
+        /// EXOSIP_CALL_RELEASED.</summary>
+        public static bool Answered() => Engine.Current?.HangUp(onlyIfRinging: true, reason: "SIP;cause=200;text=\"Call completed elsewhere\"") == true;
+
         /// <summary>Ends the call: answered, EXOSIP_CALL_CLOSED then EXOSIP_CALL_RELEASED; still
         /// ringing, the same as Cancel.</summary>
         public static bool HangUp() => Engine.Current?.HangUp(onlyIfRinging: false) == true;

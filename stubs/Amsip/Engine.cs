@@ -297,10 +297,16 @@ namespace Amsip
             return 0;
         }
 
-        void End(int type)
+        /// <summary>The event of the call's end, its request with the Reason header when one is given,
+        /// then EXOSIP_CALL_RELEASED.</summary>
+        void End(int type, string reason = null)
         {
-            if (type != CallReleased)
-                Enqueue(CallEvent(type));
+            if (type != CallReleased) {
+                var e = CallEvent(type);
+                if (reason != null)
+                    e.Headers = e.Headers.Append(new KeyValuePair<string, string>("Reason", reason)).ToList();
+                Enqueue(e);
+            }
             Enqueue(CallEvent(CallReleased));
             call = null;
         }
@@ -323,8 +329,9 @@ namespace Amsip
             }
         }
 
-        /// <summary>A ringing call is cancelled; an answered one is closed (BYE).</summary>
-        internal bool HangUp(bool onlyIfRinging)
+        /// <summary>A ringing call is cancelled, the CANCEL with the Reason header when one is given; an
+        /// answered one is closed (BYE).</summary>
+        internal bool HangUp(bool onlyIfRinging, string reason = null)
         {
             lock (gate) {
                 if (call == null || (onlyIfRinging && call.Answered))
@@ -332,7 +339,7 @@ namespace Amsip
                 if (call.Answered)
                     End(CallClosed);
                 else
-                    End(CallCancelled);
+                    End(CallCancelled, reason);
                 return true;
             }
         }
