@@ -19,7 +19,7 @@ namespace Elvinix.Phone
     public static class Program
     {
         private const string Help = "commands: screen | tap ID | type ID TEXT | done ID | swipe next|prev | back | grant | deny | push | "
-            + "ring NAME BUTTON | cancel | hangup | signal low|ok | network off | network on SSID | mail | mailapp on|off | sleep SECONDS | quit";
+            + "ring NAME BUTTON | cancel | answered | hangup | signal low|ok | network off | network on SSID | mail | mailapp on|off | sleep SECONDS | quit";
 
         public static int Main(string[] args)
         {
@@ -107,6 +107,8 @@ namespace Elvinix.Phone
                     return Amsip.DoorStation.Ring(argument, parts.Length > 2 ? parts[2] : string.Empty) || Say("nobody is registered to ring, or a call is on");
                 case "cancel":
                     return Amsip.DoorStation.Cancel() || Say("no call rings");
+                case "answered":
+                    return Amsip.DoorStation.Answered() || Say("no call rings");
                 case "hangup":
                     return Amsip.DoorStation.HangUp() || Say("no call is on");
                 case "signal" when argument == "low":
