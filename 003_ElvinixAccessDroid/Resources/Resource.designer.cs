@@ -381,6 +381,15 @@ namespace Elvinix.Access.Droid
 
             // aapt resource value: 0x7F090068
             public const int update_password_button = 2131296360;
+
+            // aapt resource value: 0x7F090069
+            public const int answered_call_popup = 2131296361;
+
+            // aapt resource value: 0x7F09006A
+            public const int answered_call_title = 2131296362;
+
+            // aapt resource value: 0x7F09006B
+            public const int answered_call_message = 2131296363;
         }
 
         public partial class Layout
@@ -447,6 +456,9 @@ namespace Elvinix.Access.Droid
 
             // aapt resource value: 0x7F0C0014
             public const int termandcon_view = 2131492884;
+
+            // aapt resource value: 0x7F0C0015
+            public const int answered_call_popup = 2131492885;
         }
 
         public partial class Xml

@@ -167,6 +167,17 @@ namespace Elvinix.Tests
         }
 
         [Fact]
+        public void ACallAnsweredOnAnotherPhoneLeadsBackToTheLandingScreenThatSaysSo()
+        {
+            PushAndRing("Front door", "Flat 12");
+            Assert.True(DoorStation.Answered());
+            // The popup closes itself after 3 s, so it is looked for without waiting for idle.
+            TestSupport.WaitUntil(() => Device.TopActivity?.GetType().Name == "SettingView" && Device.FindView("answered_call_popup")?.IsShown == true, 15000);
+            Assert.Equal("Call answered", ((TextView)Device.FindView("answered_call_title")).Text);
+            Assert.False(Device.RingtonePlaying);
+        }
+
+        [Fact]
         public void ANetworkChangeEndsTheCall_AndTheLandingScreenTellsItWasInterrupted()
         {
             PushAndRing("Front door", "Flat 12");

@@ -71,7 +71,7 @@ namespace Elvinix.Tests
         }
 
         [Fact]
-        public void ADeclinedCancelledOrElsewhereAnsweredCallIsMissedWithItsReason()
+        public void ADeclinedOrCancelledCallIsMissedWithItsReason()
         {
             StartRegistered();
             Assert.True(DoorStation.Ring("Front door", "Flat 12"));
@@ -83,12 +83,6 @@ namespace Elvinix.Tests
             Assert.Equal("CallIncoming Garden gate/Flat 3", Next());
             Assert.True(DoorStation.Cancel());
             Assert.Equal("CallMissed Timeout", Next());
-            Assert.False(Device.RingtonePlaying);
-
-            Assert.True(DoorStation.Ring("Front door", "Flat 12"));
-            Assert.Equal("CallIncoming Front door/Flat 12", Next());
-            Assert.True(DoorStation.Answered());
-            Assert.Equal("CallMissed AnwseredByOther", Next());
             Assert.False(Device.RingtonePlaying);
         }
 

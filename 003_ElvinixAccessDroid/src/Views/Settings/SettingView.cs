@@ -15,6 +15,14 @@ namespace Elvinix.Access.Droid.Views.Settings
         protected override int LayoutId => Resource.Layout.setting_view;
 
         /// <summary>
+        /// The one full-screen popup of this screen: the call was answered on another device.
+        /// </summary>
+        protected override void ShowFullPopup()
+        {
+            SetFullScreenPopupLayout(Resource.Layout.answered_call_popup);
+        }
+
+        /// <summary>
         /// The view model shows the popup its navigation trigger asks for when the screen first
         /// appears.
         /// </summary>
