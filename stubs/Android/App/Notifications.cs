@@ -1,10 +1,9 @@
 // Plain stand-in for the Android host: notifications (posted into the device's list the host reads),
-// channels, pending intents, the keyguard, and dialogs (shown over their activity).
+// channels, pending intents and the keyguard.
 using System;
 using Android.Content;
 using Android.Host;
 using Android.OS;
-using Android.Views;
 
 namespace Android.App
 {
@@ -122,89 +121,5 @@ namespace Android.App
 
         public bool IsKeyguardLocked => Device.Locked;
 
-    }
-
-    /// <summary>A dialog window over its activity; the host's Describe lists a showing one.</summary>
-    public class Dialog : Java.Lang.Object
-    {
-        private bool _created;
-
-        public Dialog(Context context)
-        {
-            Context = context;
-            Window = new Window(context, () => IsShowing);
-        }
-
-        public Dialog(Context context, int themeResId) : this(context)
-        {
-        }
-
-        public Context Context { get; }
-
-        public Window Window { get; }
-
-        public bool IsShowing { get; private set; }
-
-        internal bool Cancelable { get; private set; } = true;
-
-        public string Title { get; private set; }
-
-        public event EventHandler DismissEvent;
-
-        public event EventHandler CancelEvent;
-
-        protected virtual void OnCreate(Bundle savedInstanceState)
-        {
-        }
-
-        public void SetContentView(int layoutResID)
-        {
-            Window.Content.RemoveAllViews();
-            LayoutInflater.From(Context).Inflate(layoutResID, Window.Content, true);
-        }
-
-        public void SetContentView(View view)
-        {
-            Window.Content.RemoveAllViews();
-            Window.Content.AddView(view);
-        }
-
-        public View FindViewById(int id) => Window.Content.FindViewById(id);
-
-        public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
-
-        public virtual void Show()
-        {
-            if (!_created)
-            {
-                _created = true;
-                OnCreate(null);
-            }
-
-            if (IsShowing)
-            {
-                return;
-            }
-
-            IsShowing = true;
-            Device.Dialogs.Add(this);
-        }
-
-        public virtual void Dismiss()
-        {
-            if (!Device.Dialogs.Remove(this) && !IsShowing)
-            {
-                return;
-            }
-
-            IsShowing = false;
-            DismissEvent?.Invoke(this, EventArgs.Empty);
-        }
-
-        public virtual void Cancel()
-        {
-            CancelEvent?.Invoke(this, EventArgs.Empty);
-            Dismiss();
-        }
     }
 }

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using Android.App;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
@@ -17,8 +16,8 @@ namespace Android.Host
     {
         // ---- input ------------------------------------------------------------------------------
 
-        /// <summary>The view with that Resource.Id name in the open dialog or the top activity
-        /// (one on screen first).</summary>
+        /// <summary>The view with that Resource.Id name in the top activity (one on screen
+        /// first).</summary>
         public static View FindView(string idName)
         {
             return MainLoop.Invoke(() =>
@@ -138,23 +137,12 @@ namespace Android.Host
             });
         }
 
-        /// <summary>The back key: cancels a dialog, denies a permission request, or goes to the
-        /// top activity's OnBackPressed.</summary>
+        /// <summary>The back key: denies a permission request, or goes to the top activity's
+        /// OnBackPressed.</summary>
         public static void Back()
         {
             var deny = MainLoop.Invoke(() =>
             {
-                var dialog = Dialogs.LastOrDefault(d => d.IsShowing);
-                if (dialog != null)
-                {
-                    if (dialog.Cancelable)
-                    {
-                        dialog.Cancel();
-                    }
-
-                    return false;
-                }
-
                 if (_pendingPermissions != null)
                 {
                     return true;
@@ -198,12 +186,6 @@ namespace Android.Host
                 return false;
             }
 
-            if (Dialogs.Any(d => d.IsShowing && d.Window != view.Window && d.Context == view.Window?.Context))
-            {
-                Out?.WriteLine(Label(view) + " is under a dialog; " + what + " ignored.");
-                return false;
-            }
-
             return true;
         }
 
@@ -212,8 +194,7 @@ namespace Android.Host
         private static IEnumerable<Window> Windows()
         {
             var top = _inBackground ? null : Stack.LastOrDefault();
-            return Dialogs.Where(d => d.IsShowing && (d.Context == top || !(d.Context is Activity))).Select(d => d.Window).Reverse()
-                .Concat(top == null ? Enumerable.Empty<Window>() : new[] { top.Window });
+            return top == null ? Enumerable.Empty<Window>() : new[] { top.Window };
         }
 
         private static IEnumerable<View> All(View view)
@@ -264,8 +245,8 @@ namespace Android.Host
 
         /// <summary>The top activity and each view with an id: its Resource.Id name, type, text and
         /// disabled/hidden/checked marks. Views added over the layout (AddContentView) that are on
-        /// screen, a showing dialog and a pending permission request follow as popups, with the
-        /// views on screen.</summary>
+        /// screen and a pending permission request follow as popups, with the views on
+        /// screen.</summary>
         public static string Describe()
         {
             return MainLoop.Invoke(() =>
@@ -286,12 +267,6 @@ namespace Android.Host
                         text.AppendLine("popup: " + Label(overlay));
                         AppendViews(text, new[] { overlay }, true);
                     }
-                }
-
-                foreach (var dialog in Windows().Select(w => Dialogs.FirstOrDefault(d => d.Window == w)).Where(d => d != null).Reverse())
-                {
-                    text.AppendLine("popup: " + dialog.GetType().Name + (dialog.Title == null ? string.Empty : " \"" + dialog.Title + "\""));
-                    AppendViews(text, dialog.Window.Content.Children, true);
                 }
 
                 if (_pendingPermissions != null)

@@ -308,10 +308,6 @@ namespace Android.Host
             }
 
             Stop(activity);
-            foreach (var dialog in Dialogs.Where(d => d.Context == activity).ToList())
-            {
-                dialog.Dismiss();
-            }
 
             if (_pendingPermissions?.Activity == activity)
             {

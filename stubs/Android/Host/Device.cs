@@ -212,8 +212,6 @@ namespace Android.Host
 
         internal static System.Collections.Concurrent.ConcurrentDictionary<string, NotificationChannel> Channels { get; } = new System.Collections.Concurrent.ConcurrentDictionary<string, NotificationChannel>();
 
-        internal static readonly List<Dialog> Dialogs = new List<Dialog>();
-
         internal static WindowService Display { get; } = new WindowService();
 
         private static readonly Dictionary<string, Java.Lang.Object> SystemServices = new Dictionary<string, Java.Lang.Object>();
@@ -259,7 +257,6 @@ namespace Android.Host
             Stack.Clear();
             RunningServices.Clear();
             Receivers.Clear();
-            Dialogs.Clear();
             Channels.Clear();
             SystemServices.Clear();
             lock (Posted)
@@ -410,8 +407,8 @@ namespace Android.Host
         public static void Sleep(TimeSpan time) => Thread.Sleep(time);
 
         /// <summary>Closes the app as the user does from the recents screen: every activity
-        /// finishes, each running service gets OnTaskRemoved and is then destroyed, receivers and
-        /// dialogs go away.</summary>
+        /// finishes, each running service gets OnTaskRemoved and is then destroyed, receivers go
+        /// away.</summary>
         public static void Stop()
         {
             if (Application == null)
@@ -449,11 +446,6 @@ namespace Android.Host
 
         private static void FinishAll()
         {
-            foreach (var dialog in Dialogs.ToList())
-            {
-                dialog.Dismiss();
-            }
-
             foreach (var activity in Stack.AsEnumerable().Reverse().ToList())
             {
                 activity.IsFinishing = true;

@@ -2,7 +2,6 @@
 // the window manager's display, and the touch and key events the host sends.
 using System;
 using Android.App;
-using Android.Content;
 using Android.Graphics;
 using Android.Util;
 using Android.Widget;
@@ -32,29 +31,22 @@ namespace Android.Views
 
     public class Window : Java.Lang.Object
     {
-        private readonly Func<bool> _isVisible;
+        private readonly Activity _activity;
 
-        internal Window(Activity activity) : this(activity, () => activity.State >= Activity.Stage.Started && activity.State <= Activity.Stage.Paused)
+        internal Window(Activity activity)
         {
-        }
-
-        internal Window(Context context, Func<bool> isVisible)
-        {
-            Context = context;
-            _isVisible = isVisible;
-            var decor = new DecorView(context, this);
-            Content = new FrameLayout(context) { Id = Android.Resource.Id.Content };
+            _activity = activity;
+            var decor = new DecorView(activity, this);
+            Content = new FrameLayout(activity) { Id = Android.Resource.Id.Content };
             decor.AddView(Content, new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
             DecorView = decor;
         }
-
-        public Context Context { get; }
 
         public View DecorView { get; }
 
         internal FrameLayout Content { get; }
 
-        internal bool IsVisible => _isVisible();
+        internal bool IsVisible => _activity.State >= Activity.Stage.Started && _activity.State <= Activity.Stage.Paused;
 
         internal View FocusedView { get; set; }
 
