@@ -1,6 +1,6 @@
-// Plain stand-in for the Android host: colours, bitmaps (ARGB pixels in memory), typefaces from the
-// app's assets, drawables named by resource, and the paint/canvas types custom views draw with
-// (nothing is rendered).
+// Plain stand-in for the Android host: colours, bitmaps (no pixels), typefaces from the app's
+// assets, drawables named by resource, and the paint/canvas types custom views draw with (nothing
+// is rendered).
 using System;
 using Android.Content.Res;
 using Android.Host;
@@ -152,46 +152,16 @@ namespace Android.Graphics
         public override string ToString() => Name;
     }
 
-    /// <summary>A bitmap of ARGB pixels kept in memory.</summary>
+    /// <summary>A bitmap; no pixels are kept.</summary>
     public sealed class Bitmap : Java.Lang.Object
     {
-        private Bitmap(int width, int height)
+        private Bitmap()
         {
-            if (width <= 0 || height <= 0)
-            {
-                throw new Java.Lang.IllegalArgumentException("width and height must be > 0");
-            }
-
-            Width = width;
-            Height = height;
-            Pixels = new int[width * height];
         }
 
-        public int Width { get; }
+        public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap();
 
-        public int Height { get; }
-
-        internal int[] Pixels { get; }
-
-        public bool IsRecycled { get; private set; }
-
-        public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height);
-
-        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
-        {
-            var result = new Bitmap(dstWidth, dstHeight);
-            for (var y = 0; y < dstHeight; y++)
-            {
-                for (var x = 0; x < dstWidth; x++)
-                {
-                    result.Pixels[y * dstWidth + x] = src.Pixels[(y * src.Height / dstHeight) * src.Width + x * src.Width / dstWidth];
-                }
-            }
-
-            return result;
-        }
-
-        public void Recycle() => IsRecycled = true;
+        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) => new Bitmap();
 
         public sealed class Config : Java.Lang.Object
         {
