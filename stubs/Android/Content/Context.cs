@@ -63,8 +63,6 @@ namespace Android.Content
 
         public virtual Java.Lang.Object GetSystemService(string name) => Device.SystemService(this, name);
 
-        public string GetString(int resId) => Resources.GetString(resId);
-
         public virtual void StartActivity(Intent intent) => Device.StartActivity(this, intent);
 
         public virtual ComponentName StartService(Intent service) => Device.StartService(service);

@@ -1,5 +1,5 @@
-// Plain stand-in for the Android host: Resources (strings, colours, dimensions, drawables from the
-// app's Resources/values), TypedArray (app attributes of a layout element by styleable index),
+// Plain stand-in for the Android host: Resources (colours, dimensions, drawables from the app's
+// Resources/values), TypedArray (app attributes of a layout element by styleable index),
 // AssetManager (the app's Assets folder) and Configuration.
 using System;
 using System.IO;
@@ -34,10 +34,6 @@ namespace Android.Content.Res
         public DisplayMetrics DisplayMetrics => Device.Display.DefaultDisplay.Metrics();
 
         public Configuration Configuration => new Configuration { Orientation = Device.Display.DefaultDisplay.Landscape ? Orientation.Landscape : Orientation.Portrait };
-
-        public string GetString(int id) => AppResources.ValueOf(id, "string");
-
-        public string GetString(int id, params object[] formatArgs) => string.Format(GetString(id), formatArgs);
 
         public Color GetColor(int id) => new Color(AppResources.ResolveColor(Reference(id)));
 
@@ -87,8 +83,6 @@ namespace Android.Content.Res
                 : set.GetAttributeValue(XmlAttributeSet.AutoNs, name)).ToArray();
         }
 
-        public bool HasValue(int index) => Raw(index) != null;
-
         private string Raw(int index) => index >= 0 && index < _raw.Length ? _raw[index] : null;
 
         public int GetResourceId(int index, int defValue)
@@ -105,34 +99,10 @@ namespace Android.Content.Res
                 return defValue;
             }
 
-            return AppResources.AttrValue(_names[index], raw) ?? AppResources.ResolveInt(raw) ?? defValue;
+            return AppResources.AttrValue(_names[index], raw) ?? AppResources.ParseInt(raw) ?? defValue;
         }
 
         public int GetInteger(int index, int defValue) => GetInt(index, defValue);
-
-        public bool GetBoolean(int index, bool defValue)
-        {
-            var raw = Raw(index);
-            return raw == null ? defValue : AppResources.ResolveBool(raw) ?? defValue;
-        }
-
-        public string GetString(int index)
-        {
-            var raw = Raw(index);
-            return raw == null ? null : AppResources.ResolveText(raw);
-        }
-
-        public float GetDimension(int index, float defValue)
-        {
-            var raw = Raw(index);
-            return raw == null ? defValue : AppResources.ResolveDimension(raw);
-        }
-
-        public int GetColor(int index, int defValue)
-        {
-            var raw = Raw(index);
-            return raw == null ? defValue : AppResources.ResolveColor(raw);
-        }
 
         public void Recycle()
         {

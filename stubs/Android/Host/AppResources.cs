@@ -1,15 +1,14 @@
 // Plain stand-in for the Android host: the app's resources. Ids come from the app's hand-kept
-// `Resource` class (nested Layout, Id, String, Color, Dimension, Drawable, Attribute, ... classes of
-// int constants) and the framework's Android.Resource; a name the class lacks gets a generated id.
-// Values come from Resources/values/*.xml, layouts from Resources/layout/NAME.xml (other XML
-// resources from Resources/KIND/NAME.xml) beside the app.
+// `Resource` class (nested Layout, Id, Color, Dimension, Drawable, Attribute and Xml classes of int
+// constants) and the framework's Android.Resource; a name the class lacks gets a generated id.
+// Colours, dimensions and attribute enums come from Resources/values/*.xml, layouts from
+// Resources/layout/NAME.xml (other XML resources from Resources/KIND/NAME.xml) beside the app.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Android.Content.Res;
@@ -21,15 +20,8 @@ namespace Android.Host
         /// <summary>Reference kind in XML (@kind/name) → nested class of Resource.</summary>
         private static readonly Dictionary<string, string> ClassOfKind = new Dictionary<string, string>
         {
-            ["id"] = "Id", ["layout"] = "Layout", ["string"] = "String", ["color"] = "Color", ["dimen"] = "Dimension",
-            ["drawable"] = "Drawable", ["mipmap"] = "Mipmap", ["attr"] = "Attribute", ["style"] = "Style",
-            ["integer"] = "Integer", ["bool"] = "Boolean", ["anim"] = "Animation", ["animator"] = "Animator",
-            ["xml"] = "Xml", ["raw"] = "Raw", ["font"] = "Font", ["array"] = "Array", ["menu"] = "Menu"
-        };
-
-        private static readonly Dictionary<string, uint> FrameworkColors = new Dictionary<string, uint>
-        {
-            ["black"] = 0xFF000000, ["white"] = 0xFFFFFFFF, ["transparent"] = 0x00000000
+            ["id"] = "Id", ["layout"] = "Layout", ["color"] = "Color", ["dimen"] = "Dimension",
+            ["drawable"] = "Drawable", ["attr"] = "Attribute", ["xml"] = "Xml"
         };
 
         private static readonly object Gate = new object();
@@ -121,17 +113,9 @@ namespace Android.Host
                 var kind = element.Name.LocalName;
                 switch (kind)
                 {
-                    case "string":
-                        Values[Key("string", name)] = Unescape(element.Value);
-                        break;
                     case "color":
                     case "dimen":
-                    case "integer":
-                    case "bool":
                         Values[Key(kind, name)] = element.Value.Trim();
-                        break;
-                    case "item":
-                        Values[Key((string)element.Attribute("type") ?? "item", name)] = element.Value.Trim();
                         break;
                     case "attr":
                         ReadAttr(element);
@@ -149,7 +133,7 @@ namespace Android.Host
 
         private static void ReadAttr(XElement attr)
         {
-            var values = attr.Elements().Where(e => e.Name.LocalName == "enum" || e.Name.LocalName == "flag").ToList();
+            var values = attr.Elements("enum").ToList();
             if (values.Count == 0)
             {
                 return;
@@ -162,35 +146,6 @@ namespace Android.Host
             }
 
             AttrEnums[(string)attr.Attribute("name")] = table;
-        }
-
-        private static string Unescape(string raw)
-        {
-            var text = raw.Trim();
-            if (text.Length >= 2 && text[0] == '"' && text[text.Length - 1] == '"')
-            {
-                text = text.Substring(1, text.Length - 2);
-            }
-            else
-            {
-                text = Regex.Replace(text, @"\s+", " ");
-            }
-
-            var result = new StringBuilder();
-            for (var i = 0; i < text.Length; i++)
-            {
-                if (text[i] == '\\' && i + 1 < text.Length)
-                {
-                    var next = text[++i];
-                    result.Append(next == 'n' ? '\n' : next == 't' ? '\t' : next);
-                }
-                else
-                {
-                    result.Append(text[i]);
-                }
-            }
-
-            return result.ToString();
         }
 
         /// <summary>The id of a kind and name; a name the Resource class lacks gets a generated id.</summary>
@@ -231,7 +186,7 @@ namespace Android.Host
             }
         }
 
-        /// <summary>Splits `@+id/x`, `@id/x`, `@android:color/black`, `?attr/x` into kind and name.</summary>
+        /// <summary>Splits `@+id/x`, `@id/x`, `@color/x`, `?attr/x` into kind and name.</summary>
         internal static bool TryParseReference(string raw, out string kind, out string name)
         {
             kind = name = null;
@@ -260,11 +215,6 @@ namespace Android.Host
                     Values.TryGetValue(Key(kind, name), out value);
                 }
 
-                if (value == null && kind == "android:color" && FrameworkColors.TryGetValue(name, out var argb))
-                {
-                    return "#" + argb.ToString("X8");
-                }
-
                 if (value == null)
                 {
                     throw new Resources.NotFoundException("No " + expectedKind + " resource " + raw + " in " + _resDir + "/values");
@@ -275,18 +225,6 @@ namespace Android.Host
 
             return raw;
         }
-
-        internal static string ValueOf(int id, string expectedKind)
-        {
-            var entry = NameOf(id) ?? throw new Resources.NotFoundException("Resource ID #0x" + id.ToString("x"));
-            return ValueOf("@" + entry.Kind + "/" + entry.Name, expectedKind);
-        }
-
-        internal static string ResolveText(string raw) => raw.StartsWith("@string/", StringComparison.Ordinal) ? ValueOf(raw, "string") : raw;
-
-        internal static bool? ResolveBool(string raw) => bool.TryParse(ValueOf(raw, "bool"), out var b) ? b : (bool?)null;
-
-        internal static int? ResolveInt(string raw) => ParseInt(ValueOf(raw, "integer"));
 
         /// <summary>A dimension as a plain number: `16dp`, `14sp` and `2px` all give their number.</summary>
         internal static float ResolveDimension(string raw)
@@ -301,20 +239,10 @@ namespace Android.Host
             return float.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>A colour `#RGB`, `#ARGB`, `#RRGGBB` or `#AARRGGBB` as an ARGB int.</summary>
+        /// <summary>A colour `#AARRGGBB` as an ARGB int.</summary>
         internal static int ResolveColor(string raw)
         {
             var text = ValueOf(raw, "color").TrimStart('#');
-            if (text.Length == 3 || text.Length == 4)
-            {
-                text = string.Concat(text.Select(c => new string(c, 2)));
-            }
-
-            if (text.Length == 6)
-            {
-                text = "FF" + text;
-            }
-
             if (text.Length != 8 || !uint.TryParse(text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var argb))
             {
                 throw new Resources.NotFoundException("Not a colour: " + raw);
@@ -323,48 +251,18 @@ namespace Android.Host
             return unchecked((int)argb);
         }
 
-        /// <summary>An enum or flag value of an app attribute (values/attrs.xml), e.g. fontType="bold".</summary>
+        /// <summary>An enum value of an app attribute (values/attrs.xml), e.g. customFont="bold".</summary>
         internal static int? AttrValue(string attrName, string raw)
         {
             lock (Gate)
             {
-                if (!AttrEnums.TryGetValue(attrName, out var table))
-                {
-                    return null;
-                }
-
-                var total = 0;
-                foreach (var part in raw.Split('|'))
-                {
-                    if (!table.TryGetValue(part.Trim(), out var value))
-                    {
-                        return null;
-                    }
-
-                    total |= value;
-                }
-
-                return total;
+                return AttrEnums.TryGetValue(attrName, out var table) && table.TryGetValue(raw.Trim(), out var value) ? value : (int?)null;
             }
         }
 
-        internal static int? ParseInt(string text)
-        {
-            if (text == null)
-            {
-                return null;
-            }
+        internal static int? ParseInt(string text) => int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out var value) ? value : (int?)null;
 
-            text = text.Trim();
-            if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-            {
-                return int.TryParse(text.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var hex) ? hex : (int?)null;
-            }
-
-            return int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out var value) ? value : (int?)null;
-        }
-
-        /// <summary>The root element of a layout, read once from Resources/layout/NAME.xml (or .axml).</summary>
+        /// <summary>The root element of a layout, read once from Resources/layout/NAME.xml.</summary>
         internal static XElement Layout(int layoutId)
         {
             var entry = NameOf(layoutId);
@@ -399,7 +297,7 @@ namespace Android.Host
                 var dir = Path.Combine(_resDir, folder);
                 var file = Directory.Exists(dir)
                     ? Directory.GetFiles(dir).FirstOrDefault(f => string.Equals(Path.GetFileNameWithoutExtension(f), name, StringComparison.OrdinalIgnoreCase)
-                        && (f.EndsWith(".xml", StringComparison.OrdinalIgnoreCase) || f.EndsWith(".axml", StringComparison.OrdinalIgnoreCase)))
+                        && f.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
                     : null;
                 if (file == null)
                 {

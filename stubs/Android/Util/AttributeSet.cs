@@ -60,17 +60,7 @@ namespace Android.Util
             return raw == null ? null : AppResources.ResolveReference(raw);
         }
 
-        internal bool? Bool(string name)
-        {
-            var raw = Raw(name);
-            return raw == null ? null : AppResources.ResolveBool(raw);
-        }
-
-        internal string Text(string name)
-        {
-            var raw = Raw(name);
-            return raw == null ? null : AppResources.ResolveText(raw);
-        }
+        internal bool? Bool(string name) => bool.TryParse(Raw(name), out var b) ? b : (bool?)null;
 
         internal ViewStates? Visibility()
         {

@@ -58,7 +58,7 @@ namespace Android.Views
                 _enabled = a.Bool("enabled") ?? _enabled;
                 Clickable = a.Bool("clickable") ?? Clickable;
                 Focusable = a.Bool("focusable") ?? Focusable;
-                ContentDescription = a.Text("contentDescription");
+                ContentDescription = a.Raw("contentDescription");
                 LayoutParameters = a.LayoutParams();
             }
         }

@@ -97,8 +97,8 @@ namespace Android.Widget
             if (attrs != null)
             {
                 var a = new LayoutAttributes(attrs);
-                _text = a.Text("text") ?? _text;
-                Hint = a.Text("hint");
+                _text = a.Raw("text") ?? _text;
+                Hint = a.Raw("hint");
             }
         }
 
