@@ -1,62 +1,12 @@
 // Plain stand-in for the Android host: TextView, EditText, Button and the compound buttons, with
-// the text, hint and checked state from the layout and the text/editor/checked events.
+// the text, hint and checked state from the layout and the after-text/editor/checked events.
 using System;
-using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics;
 using Android.Runtime;
-using Android.Text;
 using Android.Util;
 using Android.Views;
 using Android.Views.InputMethods;
-
-namespace Android.Text
-{
-    public interface IEditable
-    {
-        int Length();
-    }
-
-    internal sealed class Editable : Java.Lang.Object, IEditable
-    {
-        private readonly string _text;
-
-        internal Editable(string text)
-        {
-            _text = text;
-        }
-
-        public int Length() => _text.Length;
-
-        public override string ToString() => _text;
-    }
-
-    public class TextChangedEventArgs : EventArgs
-    {
-        public TextChangedEventArgs(IEnumerable<char> text, int start, int beforeCount, int afterCount)
-        {
-            Text = text;
-            Start = start;
-            BeforeCount = beforeCount;
-            AfterCount = afterCount;
-        }
-
-        public IEnumerable<char> Text { get; }
-        public int Start { get; }
-        public int BeforeCount { get; }
-        public int AfterCount { get; }
-    }
-
-    public class AfterTextChangedEventArgs : EventArgs
-    {
-        public AfterTextChangedEventArgs(IEditable editable)
-        {
-            Editable = editable;
-        }
-
-        public IEditable Editable { get; }
-    }
-}
 
 namespace Android.Views.InputMethods
 {
@@ -106,19 +56,16 @@ namespace Android.Widget
         {
         }
 
-        /// <summary>Setting the text (on the main thread, once on a window) raises TextChanged and
-        /// AfterTextChanged, as on Android.</summary>
+        /// <summary>Setting the text (on the main thread, once on a window) raises AfterTextChanged,
+        /// as on Android.</summary>
         public string Text
         {
             get => _text;
             set
             {
                 CheckThread();
-                var before = _text;
-                var after = value ?? string.Empty;
-                _text = after;
-                TextChanged?.Invoke(this, new TextChangedEventArgs(after, 0, before.Length, after.Length));
-                AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new Editable(after)));
+                _text = value ?? string.Empty;
+                AfterTextChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -130,9 +77,7 @@ namespace Android.Widget
 
         public Color CurrentTextColor { get; private set; } = Color.Black;
 
-        public event EventHandler<TextChangedEventArgs> TextChanged;
-
-        public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
+        public event EventHandler AfterTextChanged;
 
         public event EventHandler<EditorActionEventArgs> EditorAction;
 
