@@ -119,7 +119,7 @@ namespace Android.App
         {
         }
 
-        public bool IsKeyguardLocked => Device.Locked;
+        public bool IsKeyguardLocked => false;
 
     }
 }

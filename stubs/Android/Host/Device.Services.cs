@@ -204,7 +204,7 @@ namespace Android.Host
             lock (Posted)
             {
                 Posted.RemoveAll(p => p.Id == id);
-                Posted.Add(new PostedNotification { Id = id, Channel = notification.ChannelId, Notification = notification, Owner = owner });
+                Posted.Add(new PostedNotification { Id = id, Notification = notification, Owner = owner });
             }
         }
 

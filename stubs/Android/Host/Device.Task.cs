@@ -113,7 +113,6 @@ namespace Android.Host
             return new Mail
             {
                 To = to,
-                Cc = intent.GetStringArrayExtra(Intent.ExtraCc) ?? new string[0],
                 Subject = intent.GetStringExtra(Intent.ExtraSubject),
                 Body = intent.GetStringExtra(Intent.ExtraText),
                 Attachments = streams.OfType<Android.Net.Uri>().Select(PathOf).ToList()
@@ -341,14 +340,6 @@ namespace Android.Host
             }
         }
 
-        internal static bool WasDenied(string permission)
-        {
-            lock (StateGate)
-            {
-                return _state.Denied.Contains(permission);
-            }
-        }
-
         /// <summary>A request of permissions not yet granted waits for the host (the activity is
         /// paused under the system dialog); otherwise the result comes at once.</summary>
         internal static void RequestPermissions(Activity activity, string[] permissions, int requestCode)
@@ -391,12 +382,14 @@ namespace Android.Host
 
                 var (activity, permissions, code) = _pendingPermissions.Value;
                 _pendingPermissions = null;
-                lock (StateGate)
+                if (grant)
                 {
-                    foreach (var permission in permissions.Where(p => CheckPermission(p) != Permission.Granted))
+                    lock (StateGate)
                     {
-                        (grant ? _state.Granted : _state.Denied).Add(permission);
-                        (grant ? _state.Denied : _state.Granted).Remove(permission);
+                        foreach (var permission in permissions.Where(p => CheckPermission(p) != Permission.Granted))
+                        {
+                            _state.Granted.Add(permission);
+                        }
                     }
                 }
 

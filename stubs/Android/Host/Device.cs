@@ -23,7 +23,6 @@ namespace Android.Host
     public sealed class Mail
     {
         public IReadOnlyList<string> To { get; internal set; }
-        public IReadOnlyList<string> Cc { get; internal set; }
         public string Subject { get; internal set; }
         public string Body { get; internal set; }
 
@@ -35,7 +34,6 @@ namespace Android.Host
     public sealed class PostedNotification
     {
         public int Id { get; internal set; }
-        public string Channel { get; internal set; }
         public string Title => Notification.Extras.GetString(Notification.ExtraTitle);
         public string Text => Notification.Extras.GetString(Notification.ExtraText);
 
@@ -83,7 +81,6 @@ namespace Android.Host
         private sealed class State
         {
             public List<string> Granted { get; set; } = new List<string>();
-            public List<string> Denied { get; set; } = new List<string>();
             public string AndroidId { get; set; }
             public string PushToken { get; set; }
             public bool TokenDelivered { get; set; }
@@ -109,9 +106,6 @@ namespace Android.Host
         /// <summary>Where the host's messages go (an ignored tap, a crash).</summary>
         public static TextWriter Out { get; set; } = Console.Out;
 
-        /// <summary>Where Android.Util.Log lines are echoed; null keeps them only in the log buffer.</summary>
-        public static TextWriter LogWriter { get; set; }
-
         /// <summary>How long the main thread must be quiet for WaitForIdle.</summary>
         public static TimeSpan QuietPeriod { get; set; } = TimeSpan.FromMilliseconds(150);
 
@@ -123,11 +117,6 @@ namespace Android.Host
         public static Application Application { get; private set; }
 
         public static Activity TopActivity => MainLoop.Invoke(() => Stack.LastOrDefault());
-
-        /// <summary>The task's activities, bottom first.</summary>
-        public static IReadOnlyList<Activity> Activities => MainLoop.Invoke(() => Stack.ToList());
-
-        public static IReadOnlyList<Service> Services => MainLoop.Invoke(() => RunningServices.ToList());
 
         public static IReadOnlyList<Exception> Crashes
         {
@@ -145,9 +134,6 @@ namespace Android.Host
 
         public static bool ScreenOn { get; set; } = true;
 
-        /// <summary>The keyguard (lock screen) is up.</summary>
-        public static bool Locked { get; set; }
-
         public static RingerMode RingerMode { get; set; } = RingerMode.Normal;
 
         public static bool Vibrating { get; internal set; }
@@ -157,9 +143,6 @@ namespace Android.Host
         internal static Ringtone PlayingRingtone { get; set; }
 
         internal static readonly List<PowerManager.WakeLock> WakeLocks = new List<PowerManager.WakeLock>();
-
-        /// <summary>Settings.System values (e.g. vibrate_when_ringing = "1").</summary>
-        public static System.Collections.Concurrent.ConcurrentDictionary<string, string> SystemSettings { get; } = new System.Collections.Concurrent.ConcurrentDictionary<string, string>();
 
         public static NetworkStatus Network { get; private set; } = new NetworkStatus { Connected = true, Ssid = "HomeWifi", IpAddress = "192.168.1.100" };
 
@@ -248,9 +231,6 @@ namespace Android.Host
                 Application.OnCreate();
             });
         }
-
-        /// <summary>Boots with the app assembly at a path.</summary>
-        public static void Boot(string appAssemblyPath, string deviceDir = null) => Boot(Assembly.LoadFrom(appAssemblyPath), deviceDir);
 
         private static void Reset()
         {

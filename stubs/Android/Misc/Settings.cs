@@ -1,19 +1,18 @@
-// Plain stand-in for the Android host: Settings.System (values the host may set) and Settings.Secure
-// (the device's Android id).
+// Plain stand-in for the Android host: Settings.System (no values: a read gives its default) and
+// Settings.Secure (the device's Android id).
 using Android.Content;
 using Android.Host;
 
 namespace Android.Provider
 {
-    /// <summary>System and secure settings of the device; the host may set System values.</summary>
+    /// <summary>System and secure settings of the device.</summary>
     public sealed class Settings
     {
         public class System
         {
             public const string VibrateWhenRinging = "vibrate_when_ringing";
 
-            public static int GetInt(ContentResolver cr, string name, int def) =>
-                Device.SystemSettings.TryGetValue(name, out var value) && int.TryParse(value, out var i) ? i : def;
+            public static int GetInt(ContentResolver cr, string name, int def) => def;
         }
 
         public sealed class Secure

@@ -1,6 +1,5 @@
 // Plain stand-in for the Android host: Android.Util.Log, whose lines are kept in memory in logcat's
-// format (Java.Lang.Runtime's `logcat` writes them out) and echoed when the host asks; and
-// AndroidRuntimeException.
+// format (Java.Lang.Runtime's `logcat` writes them out); and AndroidRuntimeException.
 using System;
 using System.Collections.Generic;
 using Android.Host;
@@ -35,7 +34,6 @@ namespace Android.Util
                 }
             }
 
-            Device.LogWriter?.WriteLine(line);
             return line.Length;
         }
 
