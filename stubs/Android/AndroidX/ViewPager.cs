@@ -1,7 +1,7 @@
 // Plain stand-in for the Android host: AndroidX ViewPager and PagerAdapter. The pager keeps the
 // pages within OffscreenPageLimit of the current one (the adapter adds them to the pager) and shows
 // only the current page. Pages are first made on the layout pass after the adapter is set; a page
-// change raises PageSelected, then PageScrolled.
+// change raises PageScrolled.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,22 +23,12 @@ namespace AndroidX.ViewPager.Widget
             throw new NotSupportedException("Required method destroyItem was not overridden");
 
         public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
-
-        public virtual void StartUpdate(ViewGroup container)
-        {
-        }
-
-        public virtual void FinishUpdate(ViewGroup container)
-        {
-        }
-
-        public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object)
-        {
-        }
     }
 
     public class ViewPager : ViewGroup
     {
+        private const int OffscreenPageLimit = 1;
+
         private readonly SortedDictionary<int, Java.Lang.Object> _items = new SortedDictionary<int, Java.Lang.Object>();
         private PagerAdapter _adapter;
         private int _current;
@@ -55,8 +45,6 @@ namespace AndroidX.ViewPager.Widget
         {
         }
 
-        public int OffscreenPageLimit { get; set; } = 1;
-
         public PagerAdapter Adapter
         {
             get => _adapter;
@@ -64,13 +52,11 @@ namespace AndroidX.ViewPager.Widget
             {
                 if (_adapter != null)
                 {
-                    _adapter.StartUpdate(this);
                     foreach (var item in _items.ToList())
                     {
                         _adapter.DestroyItem(this, item.Key, item.Value);
                     }
 
-                    _adapter.FinishUpdate(this);
                     _items.Clear();
                 }
 
@@ -85,7 +71,7 @@ namespace AndroidX.ViewPager.Widget
                         if (_adapter == adapter)
                         {
                             Populate();
-                            PageScrolled?.Invoke(this, new PageScrolledEventArgs(_current, 0f, 0));
+                            PageScrolled?.Invoke(this, EventArgs.Empty);
                         }
                     });
                 }
@@ -98,9 +84,7 @@ namespace AndroidX.ViewPager.Widget
             set => SetCurrentItem(value, true);
         }
 
-        public event EventHandler<PageScrolledEventArgs> PageScrolled;
-
-        public event EventHandler<PageSelectedEventArgs> PageSelected;
+        public event EventHandler PageScrolled;
 
         public void SetCurrentItem(int item, bool smoothScroll)
         {
@@ -117,8 +101,7 @@ namespace AndroidX.ViewPager.Widget
 
             _current = item;
             Populate();
-            PageSelected?.Invoke(this, new PageSelectedEventArgs(item));
-            PageScrolled?.Invoke(this, new PageScrolledEventArgs(item, 0f, 0));
+            PageScrolled?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Instantiates the pages near the current one and destroys the others.</summary>
@@ -128,7 +111,6 @@ namespace AndroidX.ViewPager.Widget
             _current = Math.Max(0, Math.Min(_current, count - 1));
             var first = Math.Max(0, _current - OffscreenPageLimit);
             var last = Math.Min(count - 1, _current + OffscreenPageLimit);
-            _adapter.StartUpdate(this);
             foreach (var item in _items.Where(i => i.Key < first || i.Key > last).ToList())
             {
                 _adapter.DestroyItem(this, item.Key, item.Value);
@@ -142,42 +124,9 @@ namespace AndroidX.ViewPager.Widget
                     _items[position] = _adapter.InstantiateItem(this, position);
                 }
             }
-
-            if (_items.TryGetValue(_current, out var primary))
-            {
-                _adapter.SetPrimaryItem(this, _current, primary);
-            }
-
-            _adapter.FinishUpdate(this);
         }
 
         internal override bool IsChildShown(View child) =>
             _adapter != null && _items.TryGetValue(_current, out var current) && _adapter.IsViewFromObject(child, current);
-
-        public class PageScrolledEventArgs : EventArgs
-        {
-            public PageScrolledEventArgs(int position, float positionOffset, int positionOffsetPixels)
-            {
-                Position = position;
-                PositionOffset = positionOffset;
-                PositionOffsetPixels = positionOffsetPixels;
-            }
-
-            public int Position { get; }
-
-            public float PositionOffset { get; }
-
-            public int PositionOffsetPixels { get; }
-        }
-
-        public class PageSelectedEventArgs : EventArgs
-        {
-            public PageSelectedEventArgs(int position)
-            {
-                Position = position;
-            }
-
-            public int Position { get; }
-        }
     }
 }
