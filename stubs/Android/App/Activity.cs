@@ -50,8 +50,6 @@ namespace Android.App
 
         public bool IsDestroyed => State == Stage.Destroyed;
 
-        public string Title { get; set; }
-
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
         }
@@ -60,19 +58,11 @@ namespace Android.App
         {
         }
 
-        protected virtual void OnRestart()
-        {
-        }
-
         protected virtual void OnResume()
         {
         }
 
         protected virtual void OnPause()
-        {
-        }
-
-        protected virtual void OnStop()
         {
         }
 
@@ -126,10 +116,8 @@ namespace Android.App
 
         internal void PerformCreate(Bundle state) => OnCreate(state);
         internal void PerformStart() => OnStart();
-        internal void PerformRestart() => OnRestart();
         internal void PerformResume() => OnResume();
         internal void PerformPause() => OnPause();
-        internal void PerformStop() => OnStop();
         internal void PerformDestroy() => OnDestroy();
         internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);
     }
@@ -146,10 +134,6 @@ namespace Android.App
 
         /// <summary>The application context of the booted device.</summary>
         public static Context Context => Device.Application;
-
-        public virtual void OnCreate()
-        {
-        }
     }
 
     public enum StartCommandResult

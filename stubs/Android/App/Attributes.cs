@@ -30,15 +30,6 @@ namespace Android.App
         public string Permission { get; set; }
     }
 
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
-    public sealed class ApplicationAttribute : Attribute
-    {
-        public string Name { get; set; }
-        public string Label { get; set; }
-        public string Icon { get; set; }
-        public string Theme { get; set; }
-    }
-
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
     public sealed class IntentFilterAttribute : Attribute
     {

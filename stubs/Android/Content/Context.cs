@@ -41,8 +41,6 @@ namespace Android.Content
 
         public virtual string PackageName => Device.PackageName;
 
-        public virtual Resources.Theme Theme => null;
-
         public virtual Java.IO.File FilesDir => Device.Folder("data/files");
 
         public virtual Java.IO.File CacheDir => Device.Folder("data/cache");
@@ -71,13 +69,7 @@ namespace Android.Content
 
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) => Device.RegisterReceiver(this, receiver, filter);
 
-        public virtual void UnregisterReceiver(BroadcastReceiver receiver) => Device.UnregisterReceiver(receiver);
-
-        public virtual void SendBroadcast(Intent intent) => Device.SendBroadcast(intent);
-
         public virtual Permission CheckSelfPermission(string permission) => Device.CheckPermission(permission);
-
-        public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs) => ObtainStyledAttributes(set, attrs, 0, 0);
 
         public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes) => new TypedArray(set, attrs);
     }
@@ -86,21 +78,11 @@ namespace Android.Content
     {
         public ContextWrapper(Context baseContext)
         {
-            BaseContext = baseContext;
         }
 
         protected ContextWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
-
-        public Context BaseContext { get; private set; }
-
-        protected virtual void AttachBaseContext(Context baseContext)
-        {
-            BaseContext = baseContext;
-        }
-
-        internal void Attach(Context baseContext) => AttachBaseContext(baseContext);
     }
 
     public sealed class ContentResolver : Java.Lang.Object

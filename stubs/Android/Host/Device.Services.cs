@@ -40,7 +40,6 @@ namespace Android.Host
             if (service == null)
             {
                 service = (Service)Create(type);
-                service.Attach(Application);
                 RunningServices.Add(service);
                 service.OnCreate();
             }
@@ -138,17 +137,6 @@ namespace Android.Host
                 }
             });
             return sticky;
-        }
-
-        internal static void UnregisterReceiver(BroadcastReceiver receiver)
-        {
-            MainLoop.RunOnMain(() =>
-            {
-                if (Receivers.RemoveAll(r => r.Receiver == receiver) == 0)
-                {
-                    throw new Java.Lang.IllegalArgumentException("Receiver not registered: " + receiver);
-                }
-            });
         }
 
         internal static void SendBroadcast(Intent intent)

@@ -185,7 +185,6 @@ namespace Android.Host
             }
 
             var activity = (Activity)Create(type);
-            activity.Attach(Application);
             activity.Intent = intent;
             Stack.Add(activity);
             activity.State = Activity.Stage.Created;
@@ -255,14 +254,9 @@ namespace Android.Host
             return true;
         }
 
-        /// <summary>Takes an activity to resumed: start (restart when stopped), then resume.</summary>
+        /// <summary>Takes an activity to resumed: start, then resume.</summary>
         private static void Bring(Activity activity)
         {
-            if (activity.State == Activity.Stage.Stopped)
-            {
-                activity.PerformRestart();
-            }
-
             if (activity.State == Activity.Stage.Created || activity.State == Activity.Stage.Stopped)
             {
                 activity.State = Activity.Stage.Started;
@@ -295,7 +289,6 @@ namespace Android.Host
             if (activity.State == Activity.Stage.Started || activity.State == Activity.Stage.Paused)
             {
                 activity.State = Activity.Stage.Stopped;
-                activity.PerformStop();
             }
         }
 

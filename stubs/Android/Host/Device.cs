@@ -208,7 +208,7 @@ namespace Android.Host
 
         /// <summary>Starts the device for an app: resources from appDir (default: beside the
         /// assembly), data in deviceDir (default: ELVINIX_DEVICE_DIR, else a temp folder); then the
-        /// app's Application is created and its OnCreate runs on the main thread.</summary>
+        /// Application is created on the main thread.</summary>
         public static void Boot(Assembly app, string deviceDir = null, string appDir = null)
         {
             Stop();
@@ -225,10 +225,7 @@ namespace Android.Host
                 ReadManifest(app);
                 AppResources.Load(app, AppDir);
                 LoadState();
-                var type = AppTypes().FirstOrDefault(t => typeof(Application).IsAssignableFrom(t) && !t.IsAbstract && t.GetCustomAttribute<ApplicationAttribute>() != null)
-                    ?? AppTypes().FirstOrDefault(t => typeof(Application).IsAssignableFrom(t) && !t.IsAbstract);
-                Application = type == null ? new Application() : (Application)Create(type);
-                Application.OnCreate();
+                Application = new Application();
             });
         }
 
