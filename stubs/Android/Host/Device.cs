@@ -142,8 +142,6 @@ namespace Android.Host
 
         internal static Ringtone PlayingRingtone { get; set; }
 
-        internal static readonly List<PowerManager.WakeLock> WakeLocks = new List<PowerManager.WakeLock>();
-
         public static NetworkStatus Network { get; private set; } = new NetworkStatus { Connected = true, Ssid = "HomeWifi", IpAddress = "192.168.1.100" };
 
         public static bool MailAppInstalled { get; private set; } = true;
@@ -254,11 +252,6 @@ namespace Android.Host
             lock (CrashList)
             {
                 CrashList.Clear();
-            }
-
-            lock (WakeLocks)
-            {
-                WakeLocks.Clear();
             }
 
             _pendingPermissions = null;

@@ -46,11 +46,6 @@ namespace Android.OS
             public void Acquire()
             {
                 IsHeld = true;
-                lock (Device.WakeLocks)
-                {
-                    Device.WakeLocks.Add(this);
-                }
-
                 if ((_flags & WakeLockFlags.AcquireCausesWakeup) != 0)
                 {
                     Device.ScreenOn = true;
@@ -65,10 +60,6 @@ namespace Android.OS
                 }
 
                 IsHeld = false;
-                lock (Device.WakeLocks)
-                {
-                    Device.WakeLocks.Remove(this);
-                }
             }
         }
     }
