@@ -9,7 +9,6 @@ namespace Elvinix.Access.Core.Helpers
     /// </summary>
     public interface ISettingsHelper
     {
-        event EventHandler DeviceTokenReceived;
         string DeviceToken { get; set; }
 
         bool FirstLaunch { get; set; }

@@ -62,9 +62,7 @@ namespace MvvmCross.Platforms.Android.Views
         protected override void OnNewIntent(Intent intent)
         {
             base.OnNewIntent(intent);
-            var handedOver = MvxViewModelHandoff.Take(intent?.GetStringExtra(MvxViewModelHandoff.ExtraKey));
-            if (handedOver != null && !ReferenceEquals(handedOver, ViewModel))
-                handedOver.ViewDestroy();
+            MvxViewModelHandoff.Take(intent?.GetStringExtra(MvxViewModelHandoff.ExtraKey))?.ViewDestroy();
         }
 
         /// <summary>XxxView shows XxxViewModel, built with constructor injection and initialised without parameters.</summary>
