@@ -5,15 +5,12 @@ using System.Net;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using Elvinix.Access.Core.Services;
-using Elvinix.Access.Core.Services.Rest;
 using Elvinix.Cloud;
 using Elvinix.Logging;
 using Elvinix.Mobile.Shared.Helpers.Interface;
 using Elvinix.Shared.Helpers;
 using Elvinix.Shared.Models.Common;
 using MvvmCross.IoC;
-using MvvmCross.Logging;
-using MvvmCross.Plugin.File;
 using Xunit;
 using static Elvinix.Tests.CoreTestSupport;
 
