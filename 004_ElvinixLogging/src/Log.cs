@@ -109,10 +109,12 @@ namespace Elvinix.Logging
             // string.Format. With args, a bad format string throws to the caller.
             var logMessage = LogPrefix(logMessageType) + (args.Length == 0 ? formatString : string.Format(formatString, args));
             WriteToNativeLogging(logMessageType, logMessage);
-            // Debug messages never reach the file buffer.
-            if (_logBuffer != null && logMessageType != LogMsgType.Debug)
+            // Debug messages never reach the file buffer. The buffer is read once, so a Close on
+            // another thread cannot clear it between the check and the call.
+            var logBuffer = _logBuffer;
+            if (logBuffer != null && logMessageType != LogMsgType.Debug)
             {
-                _logBuffer.Log(logMessage);
+                logBuffer.Log(logMessage);
             }
         }
 
@@ -128,7 +130,7 @@ namespace Elvinix.Logging
         {
             // Example prefix: "2024:01:31 09:05:07.123 GMT+00:00 " then the type padded to 10,
             // e.g. "WARNING   : ".
-            var sb = new StringBuilder(DateTime.UtcNow.ToString("yyyy:MM:dd HH:mm:ss.fff \"GMT\"zzz "));
+            var sb = new StringBuilder(DateTimeOffset.UtcNow.ToString("yyyy:MM:dd HH:mm:ss.fff \"GMT\"zzz "));
             sb.Append(logMessage.ToString().ToUpper().PadRight(10));
             sb.Append(": ");
             return sb.ToString();

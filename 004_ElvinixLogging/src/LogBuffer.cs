@@ -45,18 +45,23 @@ namespace Elvinix.Logging
                 // everything queued, not just one item.
                 _wakeUp.WaitOne();
 
-                // Locks are always taken in the order listeners then queue. Log takes only the
-                // queue lock, so producers block while a batch is being written.
+                // Locks are always taken in the order listeners then queue. The queue lock is held
+                // only to take the next line, so producers never wait for the file I/O.
                 lock (_listeners)
-                    lock (_queue)
-                        while (_queue.Count > 0)
+                    while (true)
+                    {
+                        string line;
+                        lock (_queue)
                         {
-                            var line = _queue.Dequeue();
-                            foreach (var listener in _listeners)
-                            {
-                                listener.Log(line);
-                            }
+                            if (_queue.Count == 0)
+                                break;
+                            line = _queue.Dequeue();
                         }
+                        foreach (var listener in _listeners)
+                        {
+                            listener.Log(line);
+                        }
+                    }
             }
         }
 

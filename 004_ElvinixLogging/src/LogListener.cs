@@ -77,9 +77,9 @@ namespace Elvinix.Logging
         public string GetLogByIndex(int index)
         {
             var log = string.Empty;
-            // Reversed so that index 0 is the newest file, given the name-sorted listing. An index
-            // past the end yields an empty string.
-            var logFiles = _fileStore.GetFilesIn(LOG_FOLDER).Reverse().ToList();
+            // Sorted by name and reversed so that index 0 is the newest file. An index past the
+            // end yields an empty string.
+            var logFiles = _fileStore.GetFilesIn(LOG_FOLDER).OrderBy(f => f, StringComparer.Ordinal).Reverse().ToList();
             if (logFiles != null && logFiles.Count > index)
             {
                 _fileStore.TryReadTextFile(logFiles[index], out log);
@@ -126,10 +126,10 @@ namespace Elvinix.Logging
 
         private void GetFullPath()
         {
-            var logFiles = _fileStore.GetFilesIn(LOG_FOLDER).ToList();
+            var logFiles = _fileStore.GetFilesIn(LOG_FOLDER).OrderBy(f => f, StringComparer.Ordinal).ToList();
             if (logFiles != null && logFiles.Any())
             {
-                // Assumes the store lists files in name order, so the last entry is the newest.
+                // Sorted by name, so the last entry is the newest.
                 _fullPath = logFiles.LastOrDefault();
             }
             else
@@ -149,7 +149,7 @@ namespace Elvinix.Logging
 
         private void CleanOlderFiles(int keep = MAX_FILES)
         {
-            List<string> logFiles = _fileStore.GetFilesIn(LOG_FOLDER).ToList();
+            List<string> logFiles = _fileStore.GetFilesIn(LOG_FOLDER).OrderBy(f => f, StringComparer.Ordinal).ToList();
             // Deletes the oldest files first, leaving keep. Example: 12 files and keep 10 gives
             // end = 2, so the first two listed are deleted.
             var end = Math.Max(0, (logFiles.Count()) - keep);

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using Elvinix.Logging;
 using Elvinix.Logging.Analytics;
 using Elvinix.Logging.Events;
@@ -100,13 +102,61 @@ namespace Elvinix.Tests
             for (var i = 10; i < 22; i++)
                 _store.WriteFile(Path.Combine("ElvinixLog", $"ElvinixTripleA_20000101000000{i:000}.txt"), "file " + i);
 
-            var listener = new LogListener(_store, new MvxLogProvider());
+            // A file system need not list a folder in name order.
+            var listener = new LogListener(new NewestFirstStore(_store), new MvxLogProvider());
 
-            var names = listener.LogFilePaths.Select(Path.GetFileName).ToList();
+            var names = listener.LogFilePaths.Select(Path.GetFileName).OrderBy(n => n).ToList();
             Assert.Equal(10, names.Count);
             Assert.Equal("ElvinixTripleA_20000101000000012.txt", names.First());
             listener.Log("appended");
             Assert.Equal("file 21" + Environment.NewLine + "appended", listener.GetLogByIndex(0));
+        }
+
+        [Fact]
+        public async Task AWriterDoesNotWaitWhileTheFilesAreWritten()
+        {
+            var buffer = new LogBuffer(new MvxLogProvider());
+            var listener = new SlowListener();
+            buffer.Register(listener);
+            buffer.Log("first");
+            Assert.True(listener.Writing.Wait(5000));
+
+            var second = Task.Run(() => buffer.Log("second"));
+            Assert.Same(second, await Task.WhenAny(second, Task.Delay(2000)));
+            listener.Release.Set();
+            TestSupport.WaitUntil(() => { lock (listener.Lines) return listener.Lines.Contains("second"); });
+            buffer.Dispose();
+        }
+
+        private sealed class SlowListener : ILogListener
+        {
+            public readonly ManualResetEventSlim Writing = new ManualResetEventSlim();
+            public readonly ManualResetEventSlim Release = new ManualResetEventSlim();
+            public readonly List<string> Lines = new List<string>();
+            public List<string> LogFilePaths => null;
+            public string GetLog() => null;
+            public string GetLogByIndex(int index) => null;
+
+            public void Log(string message)
+            {
+                Writing.Set();
+                Release.Wait();
+                lock (Lines)
+                    Lines.Add(message);
+            }
+        }
+
+        /// <summary>Lists a folder newest name first.</summary>
+        private sealed class NewestFirstStore : IMvxFileStore
+        {
+            private readonly IMvxFileStore _store;
+            public NewestFirstStore(IMvxFileStore store) => _store = store;
+            public IEnumerable<string> GetFilesIn(string folderPath) => _store.GetFilesIn(folderPath).OrderByDescending(f => f).ToList();
+            public void EnsureFolderExists(string folderPath) => _store.EnsureFolderExists(folderPath);
+            public bool TryReadTextFile(string path, out string contents) => _store.TryReadTextFile(path, out contents);
+            public bool Exists(string path) => _store.Exists(path);
+            public void WriteFile(string path, string contents) => _store.WriteFile(path, contents);
+            public void DeleteFile(string path) => _store.DeleteFile(path);
         }
 
         private sealed class RecordingAnalytic : BaseAppCenterAnalytic
