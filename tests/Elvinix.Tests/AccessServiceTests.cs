@@ -5,6 +5,7 @@ using System.Net;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using Elvinix.Access.Core.Services;
+using Elvinix.Access.Core.Services.Rest;
 using Elvinix.Cloud;
 using Elvinix.Logging;
 using Elvinix.Mobile.Shared.Helpers.Interface;
@@ -20,6 +21,7 @@ namespace Elvinix.Tests
     public class AccessServiceTests : IDisposable
     {
         private readonly FakeNetworkHelper _network = new FakeNetworkHelper();
+        private readonly FakeDeviceInfo _device = new FakeDeviceInfo();
         private readonly StringWriter _cloudLog = new StringWriter();
         private readonly CloudServer _cloud;
         private readonly AccessService _service = new AccessService();
@@ -27,7 +29,7 @@ namespace Elvinix.Tests
         public AccessServiceTests()
         {
             var ioc = MvxIoCProvider.Initialize();
-            ioc.RegisterSingleton<IDeviceInfo>(new FakeDeviceInfo());
+            ioc.RegisterSingleton<IDeviceInfo>(_device);
             ioc.RegisterSingleton<INetworkHelper>(_network);
             _cloud = StartCloud(_cloudLog);
         }
@@ -50,6 +52,14 @@ namespace Elvinix.Tests
             Assert.Equal("gateway-1001.home.example", gateway.Hostname);
             Assert.True(gateway.IsOnline);
             Assert.Equal(GatewayRemoteStatus.Available, gateway.RemoteStatus);
+
+            // One client serves more than one request.
+            var url = "http://" + Environment.GetEnvironmentVariable("ELVINIX_SIMULATOR") + "/api/getgateways";
+            using (var client = RestClient.Create(User, Password, "app-token-1"))
+            {
+                await client.Get<GatewayCollection>(url);
+                Assert.Equal(ServiceError.None, (await client.Get<GatewayCollection>(url)).Error);
+            }
         }
 
         [Fact]
@@ -81,6 +91,12 @@ namespace Elvinix.Tests
 
             await _service.UnsubscribeFromPns(User, Password);
 
+            Assert.Empty(_cloud.Devices(User));
+
+            // A token with characters that a query string reserves.
+            _device.RemoteNotificationToken = "a+b/c=d&e";
+            _cloud.Subscribe(_device.RemoteNotificationToken);
+            await _service.UnsubscribeFromPns(User, Password);
             Assert.Empty(_cloud.Devices(User));
         }
 
@@ -132,7 +148,7 @@ namespace Elvinix.Tests
             var envelope = XDocument.Load(context.Request.InputStream);
             context.Response.StatusCode = 500;
             context.Response.Close();
-            await call;
+            Assert.Equal(ServiceError.ServerError, (await call).Error);
 
             string Field(string ns, string name) => envelope.Descendants(XName.Get(name, ns)).Single().Value;
             const string wsse = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd";

@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Threading;
 using System.Threading.Tasks;
 using Elvinix.Access.Core.Helpers;
 using Elvinix.Access.Core.StateMachine;
@@ -73,6 +74,14 @@ namespace Elvinix.Tests
                 Assert.IsType(target, move.Target);
                 Assert.Same(move.Target, _h.Active(StandbyCompositeState.REGION_STANDBY_COMPOSITE_STATE));
             }
+
+            // Triggers fired back to back are applied in the order fired.
+            await _h.After<SipInfoState>(() =>
+            {
+                _h.Machine.Fire("INFO");
+                _h.Machine.Fire("SYSTEM_INFO");
+                _h.Machine.Fire("SIP_INFO");
+            });
         }
 
         [Theory]
@@ -151,6 +160,22 @@ namespace Elvinix.Tests
             await Push();
             await _h.After<RingingState>(() => _h.Sip.Ring());
             await _h.After<VideoState>(() => _h.Machine.AcceptCall());
+        }
+
+        [Fact]
+        public async Task ASessionEndedAndDisposedAtOnceStillStopsTheClient()
+        {
+            var session = new SipSession(_h.Sip);
+            Task<bool> ended = null;
+            // The stop is queued on this scheduler behind the task that ends and disposes.
+            await Task.Factory.StartNew(() =>
+            {
+                ended = session.End();
+                session.Dispose();
+            }, CancellationToken.None, TaskCreationOptions.None, new ConcurrentExclusiveSchedulerPair().ExclusiveScheduler);
+
+            Assert.True(await ended);
+            Assert.Equal(1, _h.Sip.Stops);
         }
 
         [Fact]

@@ -64,6 +64,9 @@ namespace Elvinix.Tests
             login.CheckValidEmailCommand.Execute();
             Assert.True(login.IsInvalidEmailMessageVisible);
             Assert.Equal("home@", login.EmailAddress);
+            // No login starts, so the screen is not left busy.
+            login.LoginCommand.Execute();
+            Assert.False(login.IsLoadingIndicatorShown);
 
             login.EmailAddress = User;
             login.Password = "wrong-password";

@@ -13,7 +13,7 @@ namespace Elvinix.Access.Core.Helpers
             }
             else
             {
-                const string pattern = @"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*";
+                const string pattern = @"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$";
                 if (Regex.IsMatch(email, pattern) == false)
                 {
                     return ValidationResult.Character;

@@ -29,6 +29,8 @@ namespace Elvinix.Access.Core.StateMachine
         }
 
         private readonly object _stateLock = new object();
+        private readonly object _fireLock = new object();
+        private Task _lastFire = Task.CompletedTask;
         public StateMachine(IMvxLogProvider logProvider)
         {
             StateFactory = new StateFactory();
@@ -186,23 +188,26 @@ namespace Elvinix.Access.Core.StateMachine
         }
 
         /// <summary>
-        /// Returns before the transition runs; each trigger is queued as its own task and the lock
-        /// only serializes them, so triggers fired back to back may be applied in any order.
+        /// Returns before the transition runs; each trigger is queued as a task that continues the
+        /// one fired before it, so triggers fired back to back are applied in the order fired.
         /// </summary>
         public void Fire(string trigger)
         {
-            Task.Factory.StartNew(() =>
+            lock (_fireLock)
             {
-                // One trigger is applied to every region before another can start, so regions
-                // never observe a half-applied trigger.
-                lock (_stateLock)
+                _lastFire = _lastFire.ContinueWith(_ =>
                 {
-                    foreach (var region in Regions)
+                    // One trigger is applied to every region before another can start, so regions
+                    // never observe a half-applied trigger.
+                    lock (_stateLock)
                     {
-                        region.MoveNext(trigger);
+                        foreach (var region in Regions)
+                        {
+                            region.MoveNext(trigger);
+                        }
                     }
-                }
-            });
+                });
+            }
         }
 
         /// <summary>
@@ -285,8 +290,7 @@ namespace Elvinix.Access.Core.StateMachine
         /// <summary>
         /// The lost/restored trigger fires only when connectivity flips. NETWORK_CHANGED fires on
         /// any change that ends connected, including a switch between two connected networks. A
-        /// disconnected-to-connected change queues both triggers, with no guaranteed order between
-        /// them.
+        /// disconnected-to-connected change queues both triggers, restored first.
         /// </summary>
         private void NetworkHelperOnNetworkChanged(object sender, NetworkChangedEventArgs args)
         {

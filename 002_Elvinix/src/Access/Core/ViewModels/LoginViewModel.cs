@@ -113,15 +113,16 @@ namespace Elvinix.Access.Core.ViewModels
         #region Event
 
         /// <summary>
-        /// The tap lock blocks repeated presses while a login is in flight; it is released only
-        /// when the state machine reaches LoggedOutState or EndOfLifeState.
+        /// The tap lock blocks repeated presses while a login is in flight; it is released when the
+        /// state machine reaches LoggedOutState or EndOfLifeState, or at once when no login starts.
         /// </summary>
         private void Login()
         {
+            var noLogin = false;
             _tapLock.Lock(() =>
             {
-                // The spinner turns on even when the data is invalid and no login is started; it
-                // is turned off only by a later state change.
+                // The spinner turns on with the press; when the data is invalid and no login is
+                // started, it is turned off again right away.
                 IsLoadingIndicatorShown = true;
                 Log.WriteLog(LogMsgType.Note, $"{Title} screen: {LoginText} button pressed");
                 // Rechecked here because the command can run even when the button is shown as
@@ -130,7 +131,18 @@ namespace Elvinix.Access.Core.ViewModels
                 {
                     StateMachine.Login(EmailAddress, Password);
                 }
+                else
+                {
+                    noLogin = true;
+                    IsLoadingIndicatorShown = false;
+                }
             });
+            // No state change follows when no login was started, so nothing else would release
+            // the lock.
+            if (noLogin)
+            {
+                _tapLock.ReleaseLock();
+            }
         }
 
         /// <summary>

@@ -71,12 +71,11 @@ namespace Elvinix.Access.Core.Services.Rest
                 if (!NetworkHelper.Current.Connected)
                     return new RestResponse<TResult>(null, ServiceError.NoInternet);
 
-                BaseAddress = new Uri(url);
-
-                // The query string is resolved relative to BaseAddress. For example, {a=1, b=2}
-                // becomes "?a=1&b=2", and null gives an empty relative URI, which requests the
-                // base URL itself.
-                string parameterText = parameters != null ? "?" + string.Join("&", parameters.Select(kvp => kvp.Key + "=" + kvp.Value)) : string.Empty;
+                // The query string is appended to the url, with keys and values escaped. For
+                // example, {a=1, b=2} becomes "?a=1&b=2", and null requests the url itself. The
+                // url is not set as BaseAddress, which HttpClient allows only before the first
+                // request.
+                string parameterText = parameters != null ? "?" + string.Join("&", parameters.Select(kvp => Uri.EscapeDataString(kvp.Key) + "=" + Uri.EscapeDataString(kvp.Value))) : string.Empty;
 
                 Log.WriteLog(LogMsgType.Debug, "RESTful GET called.");
                 Log.WriteLog(LogMsgType.Debug, "Url = {0}", url);
@@ -87,7 +86,7 @@ namespace Elvinix.Access.Core.Services.Rest
                 }
 
                 // The response is disposed once its body has been read into a string.
-                using (var response = await GetAsync(parameterText))
+                using (var response = await GetAsync(url + parameterText))
                 {
                     var data = await response.Content.ReadAsStringAsync();
                     Log.WriteLog(LogMsgType.Debug, "RESTful GET response = {0}", data);
@@ -122,7 +121,7 @@ namespace Elvinix.Access.Core.Services.Rest
         }
 
         /// <summary>
-        /// The url is both BaseAddress and the absolute request URI here.
+        /// The url is the absolute request URI here.
         /// </summary>
         public async Task<RestResponse<TResult>> Post<TResult>(string url, Dictionary<string, string> parameters)
         {
@@ -130,8 +129,6 @@ namespace Elvinix.Access.Core.Services.Rest
             {
                 if (!NetworkHelper.Current.Connected)
                     return new RestResponse<TResult>(null, ServiceError.NoInternet);
-
-                BaseAddress = new Uri(url);
 
                 // A null dictionary makes this constructor throw, and the general handler below
                 // then returns Undefined.
@@ -191,15 +188,13 @@ namespace Elvinix.Access.Core.Services.Rest
                 // of one DELETE.
                 traceId = Guid.NewGuid();
 
-                BaseAddress = new Uri(url);
-
-                var parameterText = parameters != null ? "?" + string.Join("&", parameters.Select(kvp => kvp.Key + "=" + kvp.Value)) : string.Empty;
+                var parameterText = parameters != null ? "?" + string.Join("&", parameters.Select(kvp => Uri.EscapeDataString(kvp.Key) + "=" + Uri.EscapeDataString(kvp.Value))) : string.Empty;
 
                 Log.WriteLog(LogMsgType.Debug, "[{0}]: RESTful DELETE called.", traceId);
 
                 // ConfigureAwait(false) lets the rest of this method continue off the caller's
                 // synchronization context, unlike Get and Post.
-                using (var response = await DeleteAsync(parameterText).ConfigureAwait(false))
+                using (var response = await DeleteAsync(url + parameterText).ConfigureAwait(false))
                 {
                     var data = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 

@@ -159,9 +159,15 @@ namespace Elvinix.Access.Core.Services.Soap {
 					using (var httpConent = httpResponse.Content) {
 						var xmlResponse = await httpConent.ReadAsStringAsync();
 						Log.WriteLog(LogMsgType.Debug, "Xml response = {0}", xmlResponse);
-						// The body is parsed before the status is checked, so a body that is not
-						// XML throws even for an error status.
-						var xmlDocument = XDocument.Parse(xmlResponse);
+						// The body is parsed before the status is checked. A body that is not XML
+						// throws for a success status; for an error status, such as a bare 401 or
+						// a proxy's error page, it is reported through the status code below.
+						XDocument xmlDocument = null;
+						try {
+							xmlDocument = XDocument.Parse(xmlResponse);
+						}
+						catch (System.Xml.XmlException) when (!httpResponse.IsSuccessStatusCode) {
+						}
 
 						// Only the HTTP status decides success; a 2xx response is returned as is
 						// without looking for a Fault.

@@ -63,9 +63,10 @@ namespace Elvinix.Access.Core.StateMachine.States
         private async Task DoWork(CancellationToken token)
         {
             // If a previous StopSession is still running, wait up to 5 seconds for it to finish so
-            // a new session is not created while the old one is being torn down. On timeout it
-            // only logs and carries on.
-            if (_stopping && !_stopWait.WaitOne(_stopTimeout))
+            // a new session is not created while the old one is being torn down. The wait runs off
+            // this thread, so a teardown continuing on it can finish. On timeout it only logs and
+            // carries on.
+            if (_stopping && !await Task.Run(() => _stopWait.WaitOne(_stopTimeout)))
                 Log.WriteLog(LogMsgType.Error, "SipSession cannot finish stopping in {0} seconds.", _stopTimeout.TotalSeconds);
             if (token.IsCancellationRequested)
                 return;
@@ -77,11 +78,12 @@ namespace Elvinix.Access.Core.StateMachine.States
                 // Handlers are attached before Begin so that a call arriving during registration
                 // is not lost.
                 RegisterForCalls();
-                // On failure this only requests SIP_FAILED. Execution still falls through to mark
-                // the session active and enter the loop.
+                // On failure this requests SIP_FAILED and stops the session that never registered.
                 if (!await _session.Begin(Settings.GetCurrentSipProfile(), token, _sessionExpiration).ConfigureAwait(continueOnCapturedContext: false))
                 {
                     OnMoveRequest("SIP_FAILED");
+                    await StopSession();
+                    return;
                 }
             }
             else
@@ -114,7 +116,8 @@ namespace Elvinix.Access.Core.StateMachine.States
 
         /// <summary>
         /// The _stopping flag makes a second concurrent call return at once. _stopWait is reset
-        /// here and set at the end, so DoWork can block until teardown completes.
+        /// here and set at the end, also when ending fails, so DoWork can wait until teardown
+        /// completes.
         /// </summary>
         private async Task StopSession()
         {
@@ -122,20 +125,25 @@ namespace Elvinix.Access.Core.StateMachine.States
                 return;
             _stopping = true;
             _stopWait.Reset();
-            // Handlers are removed before End so that events raised while the session closes do
-            // not trigger moves.
-            UnregisterForCalls();
-            if (_session != null)
+            try
             {
-                await _session.End();
-                _session.Dispose();
-                _session = null;
+                // Handlers are removed before End so that events raised while the session closes
+                // do not trigger moves.
+                UnregisterForCalls();
+                if (_session != null)
+                {
+                    await _session.End();
+                    _session.Dispose();
+                    _session = null;
+                }
+
+                SipClient.SetSessionActive(false);
             }
-
-            SipClient.SetSessionActive(false);
-
-            _stopping = false;
-            _stopWait.Set();
+            finally
+            {
+                _stopping = false;
+                _stopWait.Set();
+            }
         }
 
         /// <summary>

@@ -206,8 +206,10 @@ namespace Elvinix.Access.Core.StateMachine.States
             Log.WriteLog(LogMsgType.Note, "SipSession[{0}]: Ended.", _id);
 
             // Runs Stop on a separate task so that End does not block the caller. The value from
-            // Stop(false) becomes the task's result.
-            return Task.Factory.StartNew(() => _client.Stop(false));
+            // Stop(false) becomes the task's result. The client is taken now, so a Dispose right
+            // after End does not keep it from being stopped.
+            var client = _client;
+            return Task.Factory.StartNew(() => client.Stop(false));
         }
 
         private void OnRegistrationSucceeded(object sender, SipUserProfile args)

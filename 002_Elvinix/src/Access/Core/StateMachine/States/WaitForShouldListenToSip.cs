@@ -32,6 +32,11 @@ namespace Elvinix.Access.Core.StateMachine.States
             else
             {
                 _wait = new TaskCompletionSource<bool>();
+                // A value set on another thread after the check above, before the wait existed,
+                // completes the wait here instead of being lost.
+                var known = StateModel.ShouldListentoSip;
+                if (known != null)
+                    _wait.TrySetResult(known.Value);
                 shouldListenToSip = await _wait.Task.ConfigureAwait(false);
                 _wait = null;
             }

@@ -165,13 +165,16 @@ namespace Elvinix.Access.Core.ViewModels.Settings
         private async void ShowCallInterruptedPopup()
         {
             await Task.Delay(25);
+            var ok = new PopupButton(OK, CloseSystemPopup);
             ShowErrorPopup(Localizer.GetText("AccessConnectionLost"),
                            Localizer.GetText("AccessCallInterrupted"),
-                           new PopupButton(OK, CloseSystemPopup),
+                           ok,
                            null);
-            // The error popup also closes itself after 3 seconds, unless OK closes it first.
+            // The error popup also closes itself after 3 seconds, unless OK closes it first or
+            // another popup has taken its place.
             await Task.Delay(_popupAutoClose);
-            CloseSystemPopup();
+            if (FirstPopupButton == ok)
+                CloseSystemPopup();
         }
         #endregion
 
