@@ -158,7 +158,12 @@ namespace Elvinix.Tests
         [Fact]
         public void ACallTheStationGivesUpLeadsBackToTheLandingScreenWithoutAPopup()
         {
+            var before = Analytics.Events.Count;
+            Assert.True(Device.Push(new Dictionary<string, string> { { "VDS", "door station" } }));
+            TestSupport.WaitUntil(() => _engine.Registered, 15000);
+            // A second notification while the first is handled is skipped.
             PushAndRing("Front door", "Flat 12");
+            Assert.Single(Analytics.Events.Skip(before), e => e.Contains("PUSH RECEIVED"));
             Assert.True(DoorStation.Cancel());
             AwaitScreen("SettingView");
             Assert.False(Device.RingtonePlaying);

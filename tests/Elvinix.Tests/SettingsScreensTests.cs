@@ -187,6 +187,15 @@ namespace Elvinix.Tests
 
             Device.Push(new Dictionary<string, string> { { "VDS", "door station" } });
             TestSupport.WaitUntil(() => Settings.LastRegistrationStatus == "200 OK", 15000);
+            // The push is handled until its call rings; a call the station gives up ends it.
+            Assert.True(DoorStation.Ring("Front door", "Flat 12"));
+            AwaitScreen("InComingCallView");
+            Assert.True(DoorStation.Cancel());
+            AwaitScreen("SettingView");
+            Tap("info_button");
+            Tap("systemInfoButton");
+            Tap("sipinfo_button");
+            AwaitScreen("SipInfoView");
 
             Tap("refresh_profile_button");
             TestSupport.WaitUntil(() => Settings.GetCurrentSipProfile()?.Password == "sip-1001-secret", 15000);

@@ -161,7 +161,7 @@ namespace Elvinix.Access.Droid.AmSipClient
 		private void WebrtcApmConfigure(bool earpieceMode)
 		{
 			int echocancellationEnabled = 0;
-			int gainControlEnabled = 1;
+			int gainControlEnabled = 0;
 			int noisesuppressionEnabled = 0;
 			int highpassfilterEnabled = 0;
 			echocancellationEnabled = 1;

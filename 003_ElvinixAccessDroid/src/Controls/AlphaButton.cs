@@ -29,9 +29,11 @@ namespace Elvinix.Access.Droid.Controls
 
                 if (value != null)
                 {
-                    // LayoutParameters is not null-checked on this branch, so setting an icon
-                    // before the view has layout params throws.
-                    LayoutParameters.Width = (int)Android.App.Application.Context.Resources.GetDimension(Resource.Dimension.Button_height);
+                    // Before the view has layout params there is no width to set.
+                    if (LayoutParameters != null)
+                    {
+                        LayoutParameters.Width = (int)Android.App.Application.Context.Resources.GetDimension(Resource.Dimension.Button_height);
+                    }
                 }
                 else
                 {

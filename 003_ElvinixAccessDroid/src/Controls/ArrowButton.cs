@@ -52,9 +52,9 @@ namespace Elvinix.Access.Droid.Controls
 
         private void SetFrontIcon(Context context, Android.Util.IAttributeSet attrs)
         {
-            // The styled attributes are never recycled here.
             TypedArray styledAttrs = context.ObtainStyledAttributes(attrs,Resource.Styleable.ArrowButton, 0, 0);
             var iconId = styledAttrs.GetResourceId(0, 0);
+            styledAttrs.Recycle();
 
             // Without an icon, the icon slot shrinks to a small padding so the label stays aligned
             // but is not indented.

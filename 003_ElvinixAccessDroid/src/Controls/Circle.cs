@@ -25,6 +25,7 @@ namespace Elvinix.Access.Droid.Controls
             var backgroundColor = styleAttributes.GetResourceId(0, 0);
             // The stroke width is read as a raw integer, so it is in pixels, not dp.
             var widthOfStroke = styleAttributes.GetInt(1, 0);
+            styleAttributes.Recycle();
 
             // The rect is inset by 1 px on each side: a 100 px circle draws from 1 to 98.
             var paintWidth = context.Resources.GetDimension(Resource.Dimension.circleSize) - 2;

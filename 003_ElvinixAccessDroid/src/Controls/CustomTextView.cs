@@ -25,6 +25,7 @@ namespace Elvinix.Access.Droid.Controls
 
             // With the attribute missing, the font defaults to Regular.
             var font = styleAttributes.GetInteger(0, Regular);
+            styleAttributes.Recycle();
             switch (font)
             {
                 case Black:

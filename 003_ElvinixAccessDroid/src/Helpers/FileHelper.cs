@@ -60,9 +60,10 @@ namespace Elvinix.Access.Droid.Helpers
             var logcatFile = CreateNewFile(filePath, fileName);
             if (logcatFile != null)
             {
-                // With -d, logcat dumps the current buffer and exits instead of streaming.
+                // With -d, logcat dumps the current buffer and exits instead of streaming; the
+                // file is complete once it has exited.
                 string cmd = "logcat -d -f" + logcatFile.Path;
-                Runtime.GetRuntime().Exec(cmd);
+                Runtime.GetRuntime().Exec(cmd).WaitFor();
             }
 
             return logcatFile;

@@ -62,10 +62,11 @@ namespace Elvinix.Access.Droid.Helpers
             var output = System.IO.Path.Combine(storage == Storage.Internal ? InternalPath : ExternalPath, filePath);
 
             var dir = System.IO.Path.GetDirectoryName(output);
+            var dirCreated = dir != null && !System.IO.Directory.Exists(dir);
             try
             {
                 // File.Open does not create folders, so missing parents are created first.
-                if (dir != null && !System.IO.Directory.Exists(dir))
+                if (dirCreated)
                 {
                     System.IO.Directory.CreateDirectory(dir);
                 }
@@ -80,9 +81,10 @@ namespace Elvinix.Access.Droid.Helpers
             catch (Exception)
             {
                 Log.WriteLine(LogPriority.Error, Tag, "File writing error: " + output);
-                if (dir != null)
+                // Only a folder created here is removed again, with what this call left in it.
+                if (dirCreated && System.IO.Directory.Exists(dir))
                 {
-                    System.IO.Directory.Delete(dir);
+                    System.IO.Directory.Delete(dir, true);
                 }
                 return false;
             }
@@ -172,9 +174,10 @@ namespace Elvinix.Access.Droid.Helpers
             var output = System.IO.Path.Combine(storage == Storage.Internal ? InternalPath : ExternalPath, filePath);
 
             var dir = Path.GetDirectoryName(output);
+            var dirCreated = dir != null && !Directory.Exists(dir);
             try
             {
-                if (dir != null && !Directory.Exists(dir))
+                if (dirCreated)
                 {
                     Directory.CreateDirectory(dir);
                 }
@@ -186,9 +189,10 @@ namespace Elvinix.Access.Droid.Helpers
             catch (Exception)
             {
                 Log.WriteLine(LogPriority.Error, Tag, "File creating error: " + output);
-                if (dir != null)
+                // Only a folder created here is removed again, with what this call left in it.
+                if (dirCreated && Directory.Exists(dir))
                 {
-                    Directory.Delete(dir);
+                    Directory.Delete(dir, true);
                 }
                 return false;
             }
@@ -360,9 +364,10 @@ namespace Elvinix.Access.Droid.Helpers
         private static bool CommonWriteFile(string fileFullPath, byte[] data)
         {
             var dir = Path.GetDirectoryName(fileFullPath);
+            var dirCreated = dir != null && !Directory.Exists(dir);
             try
             {
-                if (dir != null && !Directory.Exists(dir))
+                if (dirCreated)
                 {
                     Directory.CreateDirectory(dir);
                 }
@@ -379,9 +384,10 @@ namespace Elvinix.Access.Droid.Helpers
             catch (Exception)
             {
                 Log.WriteLine(LogPriority.Error, Tag, "File writing error: " + fileFullPath);
-                if (dir != null)
+                // Only a folder created here is removed again, with what this call left in it.
+                if (dirCreated && Directory.Exists(dir))
                 {
-                    Directory.Delete(dir);
+                    Directory.Delete(dir, true);
                 }
                 return false;
             }

@@ -23,6 +23,10 @@ namespace Elvinix.Access.Droid.Helpers
             blurScript.SetRadius(radius);
             blurScript.ForEach(allOut);
             allOut.CopyTo(originalBitmap);
+            allIn.Destroy();
+            allOut.Destroy();
+            blurScript.Destroy();
+            renderScript.Destroy();
             return originalBitmap;
         }
 

@@ -108,8 +108,8 @@ namespace Elvinix.Access.Droid.Helpers
                 _bytesStaticImage[_] = 0;
             }
 
-            // A Java exception is logged and the inner loop restarts, so only StopThread ends
-            // sending.
+            // A Java exception, such as a write to a connection the receiver has closed, is logged
+            // and ends sending, as StopThread does; retrying at once would only fail again.
             while (_imagePosterRunning)
             {
                 try
@@ -148,6 +148,7 @@ namespace Elvinix.Access.Droid.Helpers
                 catch (Java.Lang.Exception e)
                 {
                     Log.Info("Image sending error: ", e.Message);
+                    _imagePosterRunning = false;
                 }
             }
         }

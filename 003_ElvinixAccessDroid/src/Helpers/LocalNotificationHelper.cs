@@ -23,7 +23,7 @@ namespace Elvinix.Access.Droid.Helpers
         private const string CHANNEL_SILENT_ID = "CHANNEL_SILENT_ID";
         private const string CHANNEL_SILENT_NAME = "Silent notification";
 
-        private const int NOTIFICATION_ICON_ID = 2131230880;
+        private const int NOTIFICATION_ICON_ID = Resource.Drawable.ic_notification;
 
         /// <summary>
         /// Ids are random in 1..499. A repeated id replaces the notification already shown under
@@ -57,7 +57,7 @@ namespace Elvinix.Access.Droid.Helpers
                 .SetSmallIcon(NOTIFICATION_ICON_ID)
                 .SetContentTitle(title)
                 .SetContentText(content)
-                .SetColor(Android.Resource.Color.Black)
+                .SetColor(Android.Graphics.Color.Black.ToArgb())
                 .SetGroup(id.ToString())
                 .SetAutoCancel(true)
                 .SetContentIntent(contentIntent);

@@ -99,32 +99,41 @@ public sealed class AccessHandler : IDisposable
 
     /// <summary>
     /// Each stage returns early on false or null; null means the state stayed undetermined after
-    /// the wait timed out.
+    /// the wait timed out. Handling is set until it returns, so CanHandle skips another
+    /// notification meanwhile.
     /// </summary>
     public async Task Handle(string from, IDictionary<string, string> data)
     {
-        // Must run before SetupStateMachine, which resolves from the MvvmCross IoC container that
-        // this setup initializes.
-        EnsureSetup();
-        var stateMachine = _stateMachine = SetupStateMachine();
-        stateMachine.StateChanged += OnStateChanged;
-        var callResult = IsCallable(stateMachine);
-        callResult ??= await WaitForCallable();
-        if (callResult == null || !callResult.Value)
+        Handling = true;
+        try
         {
-            return;
+            // Must run before SetupStateMachine, which resolves from the MvvmCross IoC container
+            // that this setup initializes.
+            EnsureSetup();
+            var stateMachine = _stateMachine = SetupStateMachine();
+            stateMachine.StateChanged += OnStateChanged;
+            var callResult = IsCallable(stateMachine);
+            callResult ??= await WaitForCallable();
+            if (callResult == null || !callResult.Value)
+            {
+                return;
+            }
+
+            var ringResult = IsRinging(stateMachine);
+            ringResult ??= await WaitForRinging();
+
+            Log.Info("AccessLogger", $"ringResult: {ringResult}");
+            if (ringResult == null || !ringResult.Value)
+            {
+                return;
+            }
+            Log.Info("AccessLogger", "This is family calling");
+            OpenApp();
         }
-
-        var ringResult = IsRinging(stateMachine);
-        ringResult ??= await WaitForRinging();
-
-        Log.Info("AccessLogger", $"ringResult: {ringResult}");
-        if (ringResult == null || !ringResult.Value)
+        finally
         {
-            return;
+            Handling = false;
         }
-        Log.Info("AccessLogger", "This is family calling");
-        OpenApp();
     }
 
     private void EnsureSetup()

@@ -187,5 +187,9 @@ namespace Java.Lang
         internal Process()
         {
         }
+
+        /// <summary>Exec has finished the command's output when it returns, so the exit status
+        /// is there at once.</summary>
+        public int WaitFor() => 0;
     }
 }

@@ -19,6 +19,10 @@ namespace Android.Renderscripts
         }
 
         public static RenderScript Create(Context context) => new RenderScript();
+
+        public void Destroy()
+        {
+        }
     }
 
     public class Element : Java.Lang.Object
@@ -53,6 +57,10 @@ namespace Android.Renderscripts
         {
         }
 
+        public void Destroy()
+        {
+        }
+
         public sealed class MipmapControl : Java.Lang.Object
         {
             private MipmapControl()
@@ -80,6 +88,10 @@ namespace Android.Renderscripts
         }
 
         public void ForEach(Allocation aout)
+        {
+        }
+
+        public void Destroy()
         {
         }
     }
