@@ -208,7 +208,7 @@ namespace Elvinix.Tests
             Log.Close();
         }
 
-        public static string AssetsFolder() => Path.Combine(RepositoryFolder(), "003_ElvinixAccessDroid", "Assets");
+        public static string AssetsFolder() => Path.Combine(RepositoryFolder(), "Elvinix.Access.Droid", "Assets");
 
         public static string RepositoryFolder()
         {

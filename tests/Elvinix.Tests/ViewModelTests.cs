@@ -46,8 +46,8 @@ namespace Elvinix.Tests
         public void EveryTextTheCodeAsksForIsInTheEnglishFile()
         {
             var texts = File.ReadLines(Path.Combine(AppWorld.AssetsFolder(), "Localization", "en.properties")).Select(l => l.Split('=')[0]);
-            var keys = Directory.GetFiles(AppWorld.RepositoryFolder(), "*.cs", SearchOption.AllDirectories)
-                .Where(f => f.Contains("002_Elvinix") || f.Contains("003_ElvinixAccessDroid"))
+            var keys = new[] { "Elvinix", "Elvinix.Access.Droid" }
+                .SelectMany(part => Directory.GetFiles(Path.Combine(AppWorld.RepositoryFolder(), part), "*.cs", SearchOption.AllDirectories))
                 .SelectMany(f => Regex.Matches(File.ReadAllText(f), "GetText\\(\"(\\w+)\"\\)").Select(m => m.Groups[1].Value))
                 .Distinct().ToList();
 
