@@ -36,7 +36,7 @@ namespace Elvinix.Logging
             {
                 // Falls back to a debugger that discards messages when the container is not set up
                 // or has no IDebugger, so logging never throws here.
-                return new NetDebubger();
+                return new NetDebugger();
             }
         }
 
@@ -181,7 +181,7 @@ namespace Elvinix.Logging
             _logBuffer = null;
         }
 
-        private sealed class NetDebubger : IDebugger
+        private sealed class NetDebugger : IDebugger
         {
             public void Write(string message)
             {
