@@ -126,12 +126,12 @@ namespace Elvinix.Logging
             }
         }
 
-        private static string LogPrefix(LogMsgType logMessage)
+        private static string LogPrefix(LogMsgType logMessageType)
         {
             // Example prefix: "2024:01:31 09:05:07.123 GMT+00:00 " then the type padded to 10,
             // e.g. "WARNING   : ".
             var sb = new StringBuilder(DateTimeOffset.UtcNow.ToString("yyyy:MM:dd HH:mm:ss.fff \"GMT\"zzz "));
-            sb.Append(logMessage.ToString().ToUpper().PadRight(10));
+            sb.Append(logMessageType.ToString().ToUpper().PadRight(10));
             sb.Append(": ");
             return sb.ToString();
         }
