@@ -1459,10 +1459,6 @@ namespace Com.Telsalio.Amsip
             }
         }
 
-        // The binding of ammessagegetresponsevideortpdirection (its handler is above) and of the
-        // amnetwork*/amoptionenable* methods that 003 calls: only their cb_ fields were in the first
-        // commit. The Java methods return int, like every bound amoption* method.
-
         // Metadata.xml XPath method reference: path="/api/package[@name='com.telsalio.amsip']/class[@name='AmsipTask']/method[@name='ammessagegetresponsevideortpdirection' and count(parameter)=1 and parameter[1][@type='long']]"
         [Register("ammessagegetresponsevideortpdirection", "(J)I", "GetAmmessagegetresponsevideortpdirection_JHandler")]
         public virtual unsafe int Ammessagegetresponsevideortpdirection(long p0)
@@ -4575,9 +4571,6 @@ namespace Com.Telsalio.Amsip
 			var __this = global::Java.Lang.Object.GetObject<AmsipTask> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			return __this.Amsessionunmute (p0);
 		}
-
-		// The unbound methods 003 calls (their cb_ fields stand above), the static
-		// factory and the member table of the class.
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.telsalio.amsip']/class[@name='AmsipTask']/method[@name='amvideocodecattrmodify' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='int']]"
 		[Register ("amvideocodecattrmodify", "(II)I", "GetAmvideocodecattrmodify_IIHandler")]

@@ -1,4 +1,3 @@
-// Binding of com/telsalio/amsip/H264MediaCodecEncoder written in the generator's style.
 using System;
 using Android.Runtime;
 using Java.Interop;
