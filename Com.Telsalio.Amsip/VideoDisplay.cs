@@ -79,7 +79,7 @@ namespace Com.Telsalio.Amsip
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.telsalio.amsip']/class[@name='VideoDisplay']/constructor[@name='VideoDisplay' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		[Register (".ctor", "(Landroid/content/Context;)V", "")]
-		public unsafe VideoDisplay (global::Android.Content.Context p0) : base ((IntPtr) 0, JniHandleOwnership.DoNotTransfer)
+		public unsafe VideoDisplay (global::Android.Content.Context p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero Handle means a peer is already attached, so no second Java object is
 			// created.
@@ -104,7 +104,7 @@ namespace Com.Telsalio.Amsip
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.telsalio.amsip']/class[@name='VideoDisplay']/constructor[@name='VideoDisplay' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='android.util.AttributeSet']]"
 		[Register (".ctor", "(Landroid/content/Context;Landroid/util/AttributeSet;)V", "")]
-		public unsafe VideoDisplay (global::Android.Content.Context p0, global::Android.Util.IAttributeSet p1) : base ((IntPtr) 0, JniHandleOwnership.DoNotTransfer)
+		public unsafe VideoDisplay (global::Android.Content.Context p0, global::Android.Util.IAttributeSet p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;

@@ -41,7 +41,7 @@ namespace Com.Telsalio.Amsip
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.telsalio.amsip']/class[@name='VideoOrientationCompatibility']/constructor[@name='VideoOrientationCompatibility' and count(parameter)=1 and parameter[1][@type='android.content.SharedPreferences']]"
 		[Register (".ctor", "(Landroid/content/SharedPreferences;)V", "")]
-		public unsafe VideoOrientationCompatibility (global::Android.Content.ISharedPreferences p0) : base ((IntPtr) 0, JniHandleOwnership.DoNotTransfer)
+		public unsafe VideoOrientationCompatibility (global::Android.Content.ISharedPreferences p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero Handle means a peer is already attached, so no second Java object is
 			// created.
