@@ -135,9 +135,9 @@ namespace Com.Telsalio.Amsip
             // GetObjectClass returns a local reference, which is only valid in the current native
             // frame. It is promoted to a global reference for later calls, then the local copy is
             // dropped so the local table does not fill.
-            IntPtr c = JNIEnv.GetObjectClass (Handle);
-            class_ref = JNIEnv.NewGlobalRef (c);
-            JNIEnv.DeleteLocalRef (c);
+            IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+            class_ref = JNIEnv.NewGlobalRef (local_ref);
+            JNIEnv.DeleteLocalRef (local_ref);
         }
 
         /// <summary>
