@@ -4,6 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Elvinix.Access.Core.StateMachine.Base;
 using Elvinix.Logging;
+using Elvinix.Shared.Constants;
 using Elvinix.Shared.Models.Access;
 using Elvinix.Shared.Models.Common;
 
@@ -94,11 +95,11 @@ namespace Elvinix.Access.Core.StateMachine.States
             var attempt = 1;
             // Five attempts with 20 seconds between failed ones, so about 80 seconds of waiting
             // before giving up.
-            while (attempt <= 5)
+            while (attempt <= Common.GETSIPPROFILE_RETRIES)
             {
                 try
                 {
-                    Log.WriteLog(LogMsgType.Debug, $"GetSipProfile {attempt}/{5}");
+                    Log.WriteLog(LogMsgType.Debug, $"GetSipProfile {attempt}/{Common.GETSIPPROFILE_RETRIES}");
                     var response = await AccessService.GetSipProfile(username, password, gatewayId).ConfigureAwait(false);
                     if (token.IsCancellationRequested)
                     {
@@ -118,7 +119,7 @@ namespace Elvinix.Access.Core.StateMachine.States
                         Log.WriteLog(LogMsgType.Error, $"Get SIP profile failed: {response.Error}");
                         // Cancellation during the delay throws OperationCanceledException, ending
                         // the retries with null.
-                        if (attempt < 5)
+                        if (attempt < Common.GETSIPPROFILE_RETRIES)
                             await Task.Delay(TimeSpan.FromSeconds(20), token);
                     }
                 }
