@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using Elvinix.Logging;
+using Elvinix.Shared.Constants;
 using Elvinix.Shared.Models.Common;
 using System;
 using System.Collections.Generic;
@@ -53,7 +54,7 @@ namespace Elvinix.Access.Core.Services.Rest
             // When a request exceeds this, HttpClient cancels it and throws a
             // TaskCanceledException, which the OperationCanceledException handlers report as
             // ServiceError.Timeout.
-            restClient.Timeout = TimeSpan.FromSeconds(20);
+            restClient.Timeout = TimeSpan.FromSeconds(Common.API_TIMEOUT);
 
             return restClient;
         }

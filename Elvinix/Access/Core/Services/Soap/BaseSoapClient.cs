@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using Elvinix.Logging;
+using Elvinix.Shared.Constants;
 using Elvinix.Shared.Models.Common;
 
 namespace Elvinix.Access.Core.Services.Soap {
@@ -152,7 +153,7 @@ namespace Elvinix.Access.Core.Services.Soap {
 			using (var client = new HttpClient()) {
 				// When this elapses, the call ends in an OperationCanceledException, which callers
 				// such as GetGatewayFirmware map to a timeout.
-				client.Timeout = TimeSpan.FromSeconds(20);
+				client.Timeout = TimeSpan.FromSeconds(Common.API_TIMEOUT);
 
 				var content = new StringContent(request.ToString(), Encoding.UTF8, "application/soap+xml");
 				using (var httpResponse = await client.PostAsync(url, content)) {
