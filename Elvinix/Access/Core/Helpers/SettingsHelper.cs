@@ -173,7 +173,7 @@ namespace Elvinix.Access.Core.Helpers
         public AccessOption AccessOption
         {
             // An unparsable stored value falls back to Always rather than throwing.
-            get => Enum.TryParse(_appSettings.GetValueOrDefault(ACCESS_OPTION_KEY, DefaultAccessOption), out AccessOption outVar) ? outVar : AccessOption.Always;
+            get => Enum.TryParse(_appSettings.GetValueOrDefault(ACCESS_OPTION_KEY, DefaultAccessOption), out AccessOption option) ? option : AccessOption.Always;
             set
             {
                 // Stored as the enum name, for example "Remote", which Enum.TryParse reads back in

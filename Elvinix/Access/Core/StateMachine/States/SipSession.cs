@@ -105,10 +105,10 @@ namespace Elvinix.Access.Core.StateMachine.States
             // session.
             while (tasks.Count > 0)
             {
-                var r = await Task.WhenAny(tasks);
-                tasks.Remove(r);
+                var completed = await Task.WhenAny(tasks);
+                tasks.Remove(completed);
 
-                if (r == register)
+                if (completed == register)
                 {
                     // A cancelled token makes WaitRegister throw OperationCanceledException, which
                     // leaves the task cancelled. That counts as a normal end, so the result is
@@ -139,7 +139,7 @@ namespace Elvinix.Access.Core.StateMachine.States
                     }
                 }
 
-                if (r == expire)
+                if (completed == expire)
                 {
                     Log.WriteLog(LogMsgType.Note, expire.IsCanceled
                         ? "SipSession[{0}]: Original expiration cancelled."
@@ -167,9 +167,9 @@ namespace Elvinix.Access.Core.StateMachine.States
 
             token.ThrowIfCancellationRequested();
 
-            var r = await Task.WhenAny(wait, timeout);
+            var completed = await Task.WhenAny(wait, timeout);
 
-            if (r == wait)
+            if (completed == wait)
             {
                 // A cancellation that arrives with the registration result takes precedence over
                 // the result.
@@ -186,7 +186,7 @@ namespace Elvinix.Access.Core.StateMachine.States
 
 
             }
-            else if (r == timeout)
+            else if (completed == timeout)
             {
                 token.ThrowIfCancellationRequested();
 
