@@ -107,12 +107,12 @@ namespace Elvinix.Access.Core.ViewModels.Settings
         }
         private void SetText()
         {
-            var token = SettingsHelper.GetCurrentSipProfile() != null ?
+            var profileText = SettingsHelper.GetCurrentSipProfile() != null ?
                 SettingsHelper.GetCurrentSipProfile().ToString() :
                 "Getting SIP profile...";
             // SettingsHelper.Gateway is read without a null check. DeviceId has its ":" and "-"
             // characters removed, so for example "AA:BB-CC" becomes "AABBCC".
-            SipInfo = $"{token} {System.Environment.NewLine}{System.Environment.NewLine}" +
+            SipInfo = $"{profileText} {System.Environment.NewLine}{System.Environment.NewLine}" +
                           $"Gateway: {SettingsHelper.Gateway.Id}" +
                           $"{System.Environment.NewLine}DeviceId: {DeviceInfo.UniqueId.Replace(":", "").Replace("-", "")} " +
                           $"{System.Environment.NewLine}DeviceName: {DeviceInfo.Name} " +
@@ -125,8 +125,8 @@ namespace Elvinix.Access.Core.ViewModels.Settings
 
         private void SetErrorText()
         {
-            var token = SettingsHelper.GetCurrentSipProfile() != null ? SettingsHelper.GetCurrentSipProfile().ToString() : "No Sip profile found";
-            SipInfo = $"{token} {System.Environment.NewLine}{System.Environment.NewLine}" +
+            var profileText = SettingsHelper.GetCurrentSipProfile() != null ? SettingsHelper.GetCurrentSipProfile().ToString() : "No Sip profile found";
+            SipInfo = $"{profileText} {System.Environment.NewLine}{System.Environment.NewLine}" +
                           $"Gateway: {SettingsHelper.Gateway.Id}" +
                           $"{System.Environment.NewLine}DeviceId: {DeviceInfo.UniqueId.Replace(":", "").Replace("-", "")} " +
                           $"{System.Environment.NewLine}DeviceName: {DeviceInfo.Name} " +
@@ -160,10 +160,10 @@ namespace Elvinix.Access.Core.ViewModels.Settings
             try
             {
                 ClearText();
-                var token = "Getting SIP profile...";
+                var profileText = "Getting SIP profile...";
                 // The SipInfo text is rebuilt with the "fetching" placeholder before the retry is
                 // requested.
-                SipInfo = $"{token} {System.Environment.NewLine}{System.Environment.NewLine}" +
+                SipInfo = $"{profileText} {System.Environment.NewLine}{System.Environment.NewLine}" +
                           $"Gateway: {SettingsHelper.Gateway.Id}" +
                           $"{System.Environment.NewLine}DeviceId: {DeviceInfo.UniqueId.Replace(":", "").Replace("-", "")} " +
                           $"{System.Environment.NewLine}DeviceName: {DeviceInfo.Name} " +
