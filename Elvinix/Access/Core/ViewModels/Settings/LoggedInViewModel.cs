@@ -64,12 +64,12 @@ namespace Elvinix.Access.Core.ViewModels.Settings
 
             switch (args.Target)
             {
-                case LoggedOutState o:
+                case LoggedOutState _:
                     Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to login screen");
                     Move<LoginViewModel>();
                     Analytic.TrackScreenChanged("LoggedInView", "LoginView", args.Trigger);
                     break;
-                case LandingPageState o:
+                case LandingPageState _:
                     Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to landing screen");
                     Move<SettingViewModel>();
                     Analytic.TrackScreenChanged("LoggedInView", "LandingView", args.Trigger);

@@ -38,7 +38,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
             {
                 // InfoState is the only target handled. Other state changes leave this screen
                 // open.
-                case InfoState o:
+                case InfoState _:
                     Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to info screen");
                     Move<InfoViewModel>();
                     Analytic.TrackScreenChanged("LogsView", "InfoView", args.Trigger);

@@ -255,12 +255,12 @@ namespace Elvinix.Access.Core.ViewModels.Settings
 
             switch (args.Target)
             {
-                case LoggedInfoState o:
+                case LoggedInfoState _:
                     Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to logged info screen");
                     Move<LoggedInViewModel>();
                     Analytic.TrackScreenChanged("SettingView", "LoggedInView", args.Trigger);
                     break;
-                case InfoState o:
+                case InfoState _:
                     Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to info screen");
                     Move<InfoViewModel>();
                     Analytic.TrackScreenChanged("SettingView", "InfoView", args.Trigger);

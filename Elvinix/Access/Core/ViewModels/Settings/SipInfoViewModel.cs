@@ -79,12 +79,12 @@ namespace Elvinix.Access.Core.ViewModels.Settings
 
             switch (args.Target)
             {
-                case SystemInfoState o:
+                case SystemInfoState _:
                     Log.WriteLog(LogMsgType.Note, $"{Title} screen: Move to SystemInfo screen");
                     Move<SystemInfoViewModel>();
                     Analytic.TrackScreenChanged("SipInfoView", "SystemInfo", args.Trigger);
                     break;
-                case NotCallableState o:
+                case NotCallableState _:
                     // Only a profile fetch error switches to the error text. Other transitions
                     // into NotCallableState leave the text as it is.
                     if (args.Trigger == "GET_SIP_PROFILE_ERROR")
@@ -92,7 +92,7 @@ namespace Elvinix.Access.Core.ViewModels.Settings
                         SetErrorText();
                     }
                     break;
-                case CallableCompositeState o:
+                case CallableCompositeState _:
                     SetText();
                     break;
             }
