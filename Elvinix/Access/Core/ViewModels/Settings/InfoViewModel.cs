@@ -72,15 +72,13 @@ namespace Elvinix.Access.Core.ViewModels.Settings
         private void SendErrorLogFile()
         {
             Log.WriteLog(Logging.LogMsgType.Note, $"{Title} Screen: {SendLogfile} button pressed");
-            var subject = MAIL_SUBJECT;
             var content = PrepareMailBody();
             // Only the support address from the localized text is a recipient; a false return,
             // such as when no mail app can send it, shows an error popup.
-            var isEmailSent = EmailHelper.SendEmail(new[] { Localizer.GetText("AccessSupportMailInfo") }, null, subject, content, Log.GetLogFilePaths(), true);
+            var isEmailSent = EmailHelper.SendEmail(new[] { Localizer.GetText("AccessSupportMailInfo") }, null, MAIL_SUBJECT, content, Log.GetLogFilePaths(), true);
             if (!isEmailSent)
             {
-                var buttonContent = OK;
-                var button = new Models.PopupButton(buttonContent, () => CloseSystemPopup());
+                var button = new Models.PopupButton(OK, () => CloseSystemPopup());
 
                 ShowErrorPopup(Localizer.GetText("CannotSendEmail"),Localizer.GetText("NoAppErrorMessage"), button);
             }
