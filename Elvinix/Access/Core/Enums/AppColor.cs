@@ -1,8 +1,7 @@
 namespace Elvinix.Access.Core.Enums
 {
     /// <summary>
-    /// These enums sit in the Elvinix.Access.Core.Enums namespace even though the file is under
-    /// Shared.
+    /// These enums sit in the Elvinix.Access.Core.Enums namespace.
     /// </summary>
     public enum AppColor
     {
