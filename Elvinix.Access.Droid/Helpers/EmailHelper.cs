@@ -84,7 +84,7 @@ namespace Elvinix.Access.Droid.Helpers
         private static Uri GetUriForFile(File file)
         {
             Uri result;
-            if ((int)Build.VERSION.SdkInt < 24)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.N)
             {
                 result = Uri.FromFile(file);
             }

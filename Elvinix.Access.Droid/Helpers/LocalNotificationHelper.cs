@@ -93,7 +93,7 @@ namespace Elvinix.Access.Droid.Helpers
         private void CreateNotificationChannelCompact(string channelId, string channelName, NotificationImportance importance = NotificationImportance.Default, bool? lights = null, bool? vibration = null)
         {
             // Channels exist only from API 26. Below that, the builder's channel id is ignored.
-            if ((int)Build.VERSION.SdkInt < 26)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.O)
             {
                 return;
             }

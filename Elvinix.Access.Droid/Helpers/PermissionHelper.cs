@@ -55,7 +55,7 @@ namespace Elvinix.Access.Droid.Helpers
 
             // Below API 23 nothing is requested and requestCode stays -1, so callers can tell that
             // no result callback will come.
-            if ((int) Build.VERSION.SdkInt >= 23)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 if (!CheckRuntimePermissionsCompat(activity, permissions, out remainingPermissions))
                 {
@@ -74,7 +74,7 @@ namespace Elvinix.Access.Droid.Helpers
 
             // Below API 23 permissions are granted at install time, so the remaining list stays
             // empty and the check passes.
-            if ((int) Build.VERSION.SdkInt >= 23)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 foreach (var permission in permissions)
                 {
