@@ -105,7 +105,7 @@ namespace Elvinix.Access.Droid.AmSipClient
         /// </summary>
         private void InitCodecs()
         {
-            if ((int)Build.VERSION.SdkInt >= 16)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBean)
             {
                 Task.Factory.StartNew(() =>
                 {
@@ -166,7 +166,7 @@ namespace Elvinix.Access.Droid.AmSipClient
             // the next in-call switch free to run.
             _inCallAudioMode = false;
 
-            if ((int)Build.VERSION.SdkInt < 8)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Froyo)
                 return;
 
             try
@@ -186,7 +186,7 @@ namespace Elvinix.Access.Droid.AmSipClient
             if (_inCallAudioMode == true)
                 return;
 
-            if ((int)Build.VERSION.SdkInt >= 8)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Froyo)
             {
                 try
                 {
