@@ -53,7 +53,7 @@ namespace Elvinix.Access.Droid.Controls
         private void SetFrontIcon(Context context, Android.Util.IAttributeSet attrs)
         {
             TypedArray styledAttrs = context.ObtainStyledAttributes(attrs,Resource.Styleable.ArrowButton, 0, 0);
-            var iconId = styledAttrs.GetResourceId(0, 0);
+            var iconId = styledAttrs.GetResourceId(Resource.Styleable.ArrowButton_frontIcon, 0);
             styledAttrs.Recycle();
 
             // Without an icon, the icon slot shrinks to a small padding so the label stays aligned

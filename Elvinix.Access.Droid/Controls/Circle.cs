@@ -22,9 +22,9 @@ namespace Elvinix.Access.Droid.Controls
         {
             Android.Content.Res.TypedArray styleAttributes = context.ObtainStyledAttributes(attrs, Resource.Styleable.Circle, 0, 0);
  
-            var backgroundColor = styleAttributes.GetResourceId(0, 0);
+            var backgroundColor = styleAttributes.GetResourceId(Resource.Styleable.Circle_circleColor, 0);
             // The stroke width is read as a raw integer, so it is in pixels, not dp.
-            var widthOfStroke = styleAttributes.GetInt(1, 0);
+            var widthOfStroke = styleAttributes.GetInt(Resource.Styleable.Circle_circleStrokeWidth, 0);
             styleAttributes.Recycle();
 
             // The rect is inset by 1 px on each side: a 100 px circle draws from 1 to 98.

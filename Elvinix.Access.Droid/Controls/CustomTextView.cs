@@ -24,7 +24,7 @@ namespace Elvinix.Access.Droid.Controls
                 context.ObtainStyledAttributes(attrs, Resource.Styleable.CustomTextView, 0, 0);
 
             // With the attribute missing, the font defaults to Regular.
-            var font = styleAttributes.GetInteger(0, Regular);
+            var font = styleAttributes.GetInteger(Resource.Styleable.CustomTextView_customFont, Regular);
             styleAttributes.Recycle();
             switch (font)
             {
