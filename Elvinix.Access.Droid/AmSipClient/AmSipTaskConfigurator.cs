@@ -359,7 +359,7 @@ namespace Elvinix.Access.Droid.AmSipClient
 			var result2 = _amsipTask.Amvideocodecinfomodify(0, 1, "VP8/90000", 0, 0, 0);
 			var result3 = _amsipTask.Amvideocodecinfomodify(1, 1, "H264/90000", 1, 0, 0);
 			var result4 = _amsipTask.Amvideocodecinfomodify(2, 1, "H263-1998/90000", 0, 0, 0);
-			_amsipTask.Amoptionsetoptioninteger(1025, 0);
+			_amsipTask.Amoptionsetoptioninteger(Com.Telsalio.Amsip.AmsipOptions.AmsipOptionAutoMasqueradeContact, 0);
 		}
 
 		public void ConfigureUpDownRate()
