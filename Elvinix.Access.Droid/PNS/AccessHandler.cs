@@ -87,7 +87,7 @@ public sealed class AccessHandler : IDisposable
         {
             var setting =
                 CrossSettings.Current.GetValueOrDefault(ACCESS_OPTION_KEY, DefaultAccessOption,
-                    (string)null);
+                    null);
         
             // A stored value that does not parse as AccessOption counts as calls enabled.
             return !Enum.TryParse(setting, out AccessOption option) || option == AccessOption.Always || option == AccessOption.Remote;
