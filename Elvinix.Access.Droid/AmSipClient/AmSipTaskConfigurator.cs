@@ -286,7 +286,7 @@ namespace Elvinix.Access.Droid.AmSipClient
 			// call does not stay enabled.
 			for (int i = 0; i < 5; i++)
 			{
-				var result = _amsipTask.Amcodecinfomodify(i, 0, "PCMU/8000", 0, 0, 0);
+				_amsipTask.Amcodecinfomodify(i, 0, "PCMU/8000", 0, 0, 0);
 			}
 
 			// Enabled codecs are packed from slot 0 in this fixed priority order; e.g. with only
@@ -341,24 +341,24 @@ namespace Elvinix.Access.Droid.AmSipClient
 			// has an audio codec to offer.
 			if (idecodec == 0)
 			{
-				var result = _amsipTask.Amcodecinfomodify(0, 1, "SILK/8000", 0, 0, 0);
-				result = _amsipTask.Amcodecinfomodify(1, 1, "GSM/8000", 0, 0, 0);
-				result = _amsipTask.Amcodecinfomodify(2, 1, "iLBC/8000", 0, 0, 0);
-				result = _amsipTask.Amcodecinfomodify(3, 1, "PCMU/8000", 0, 0, 0);
-				result = _amsipTask.Amcodecinfomodify(4, 1, "PCMA/8000", 0, 0, 0);
+				_amsipTask.Amcodecinfomodify(0, 1, "SILK/8000", 0, 0, 0);
+				_amsipTask.Amcodecinfomodify(1, 1, "GSM/8000", 0, 0, 0);
+				_amsipTask.Amcodecinfomodify(2, 1, "iLBC/8000", 0, 0, 0);
+				_amsipTask.Amcodecinfomodify(3, 1, "PCMU/8000", 0, 0, 0);
+				_amsipTask.Amcodecinfomodify(4, 1, "PCMA/8000", 0, 0, 0);
 			}
 
-			var ret = _amsipTask.Amcodecattrmodify(0, 0);
+			_amsipTask.Amcodecattrmodify(0, 0);
 
 			// Video slots are reset the same way, then VP8, H264 and H263-1998 are always enabled
 			// in slots 0..2 regardless of preferences.
 			for (int i = 0; i < 5; i++)
 			{
-				var res = _amsipTask.Amvideocodecinfomodify(i, 0, "VP8/90000", 0, 0, 0);
+				_amsipTask.Amvideocodecinfomodify(i, 0, "VP8/90000", 0, 0, 0);
 			}
-			var result2 = _amsipTask.Amvideocodecinfomodify(0, 1, "VP8/90000", 0, 0, 0);
-			var result3 = _amsipTask.Amvideocodecinfomodify(1, 1, "H264/90000", 1, 0, 0);
-			var result4 = _amsipTask.Amvideocodecinfomodify(2, 1, "H263-1998/90000", 0, 0, 0);
+			_amsipTask.Amvideocodecinfomodify(0, 1, "VP8/90000", 0, 0, 0);
+			_amsipTask.Amvideocodecinfomodify(1, 1, "H264/90000", 1, 0, 0);
+			_amsipTask.Amvideocodecinfomodify(2, 1, "H263-1998/90000", 0, 0, 0);
 			_amsipTask.Amoptionsetoptioninteger(Com.Telsalio.Amsip.AmsipOptions.AmsipOptionAutoMasqueradeContact, 0);
 		}
 
