@@ -22,7 +22,7 @@ namespace Elvinix.Access.Droid.Controls
         {
             Android.Content.Res.TypedArray styleAttributes = context.ObtainStyledAttributes(attrs, Resource.Styleable.Circle, 0, 0);
  
-            var backgroundColor = styleAttributes.GetResourceId(Resource.Styleable.Circle_circleColor, 0);
+            var circleColorId = styleAttributes.GetResourceId(Resource.Styleable.Circle_circleColor, 0);
             // The stroke width is read as a raw integer, so it is in pixels, not dp.
             var widthOfStroke = styleAttributes.GetInt(Resource.Styleable.Circle_circleStrokeWidth, 0);
             styleAttributes.Recycle();
@@ -34,7 +34,7 @@ namespace Elvinix.Access.Droid.Controls
             _paint.AntiAlias = true;
             _paint.SetStyle(Paint.Style.Stroke);
             _paint.StrokeWidth = widthOfStroke;
-            _paint.Color = new Color(ResourcesCompat.GetColor(context.Resources, backgroundColor, null)); 
+            _paint.Color = new Color(ResourcesCompat.GetColor(context.Resources, circleColorId, null)); 
 
             _rect = new RectF(1, 1, paintWidth, paintWidth);
             Angle = 0;

@@ -17,11 +17,11 @@ namespace Elvinix.Access.Droid.Helpers
         {
             // The target is created empty if it is missing, because it is opened below with
             // FileMode.Open, which needs it to exist.
-            var dir = new File(Context.GetExternalFilesDir(ExternalStorageDirectory.AbsolutePath + destFilePath), fileName);
-            dir.SetReadable(true, true);
-            if (!dir.Exists())
+            var destFile = new File(Context.GetExternalFilesDir(ExternalStorageDirectory.AbsolutePath + destFilePath), fileName);
+            destFile.SetReadable(true, true);
+            if (!destFile.Exists())
             {
-                dir.CreateNewFile();
+                destFile.CreateNewFile();
             }
 
             // The whole source is buffered in memory before writing. FileShare.ReadWrite lets a
@@ -34,13 +34,13 @@ namespace Elvinix.Access.Droid.Helpers
                 }
 
                 toCopyStream.Position = 0;
-                using (Stream output = new FileStream(dir.Path, FileMode.Open)) // open the file you want to copy the data to
+                using (Stream output = new FileStream(destFile.Path, FileMode.Open)) // open the file you want to copy the data to
                 {
                     toCopyStream.CopyTo(output);
                 }
             }
 
-            return dir;
+            return destFile;
         }
 
         public static File CreateNewFile(string filePath, string fileName)

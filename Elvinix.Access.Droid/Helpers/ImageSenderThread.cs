@@ -103,9 +103,9 @@ namespace Elvinix.Access.Droid.Helpers
             var frameNumber = 2;
 
             _bytesStaticImage = new byte[bitmapSize];
-            for (int _ = 0; _ < bitmapSize; ++_)
+            for (int i = 0; i < bitmapSize; ++i)
             {
-                _bytesStaticImage[_] = 0;
+                _bytesStaticImage[i] = 0;
             }
 
             // A Java exception, such as a write to a connection the receiver has closed, is logged

@@ -67,7 +67,7 @@ namespace Elvinix.Access.Droid.Helpers
             }
         }
 
-        private bool CheckRuntimePermissionsCompat(Context activity, string[] permissions,
+        private bool CheckRuntimePermissionsCompat(Context context, string[] permissions,
             out List<string> remainingPermissions)
         {
             remainingPermissions = new List<string>();
@@ -78,7 +78,7 @@ namespace Elvinix.Access.Droid.Helpers
             {
                 foreach (var permission in permissions)
                 {
-                    if (activity.CheckSelfPermission(permission) != Permission.Granted)
+                    if (context.CheckSelfPermission(permission) != Permission.Granted)
                     {
                         remainingPermissions.Add(permission);
                     }
